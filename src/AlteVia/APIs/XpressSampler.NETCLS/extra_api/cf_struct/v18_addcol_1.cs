@@ -1,0 +1,20 @@
+namespace Optimizer
+{
+    //XPRSloadlp
+
+    internal struct Cf_ArrayArgSizes_XPRSloadlp
+    {
+        public int functionID;
+        public int structSize;
+        public Cf_ArrayArgSizes_FlatArray rowtype;
+        public Cf_ArrayArgSizes_FlatArray rhs;
+        public Cf_ArrayArgSizes_FlatArray rng;
+        public Cf_ArrayArgSizes_FlatArray objcoef;
+        public Cf_ArrayArgSizes_FlatArray start;
+        public Cf_ArrayArgSizes_FlatArray collen;
+        public Cf_ArrayArgSizes_FlatArray rowind;
+        public Cf_ArrayArgSizes_FlatArray rowcoef;
+        public Cf_ArrayArgSizes_FlatArray lb;
+        public Cf_ArrayArgSizes_FlatArray ub;
+    }
+}

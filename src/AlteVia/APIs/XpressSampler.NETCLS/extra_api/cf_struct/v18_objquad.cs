@@ -1,0 +1,23 @@
+namespace Optimizer
+{
+    //XPRSloadqp
+
+    internal struct Cf_ArrayArgSizes_XPRSloadqp
+    {
+        public int functionID;
+        public int structSize;
+        public Cf_ArrayArgSizes_FlatArray rowtype;
+        public Cf_ArrayArgSizes_FlatArray rhs;
+        public Cf_ArrayArgSizes_FlatArray rng;
+        public Cf_ArrayArgSizes_FlatArray objcoef;
+        public Cf_ArrayArgSizes_FlatArray start;
+        public Cf_ArrayArgSizes_FlatArray collen;
+        public Cf_ArrayArgSizes_FlatArray rowind;
+        public Cf_ArrayArgSizes_FlatArray rowcoef;
+        public Cf_ArrayArgSizes_FlatArray lb;
+        public Cf_ArrayArgSizes_FlatArray ub;
+        public Cf_ArrayArgSizes_FlatArray objqcol1;
+        public Cf_ArrayArgSizes_FlatArray objqcol2;
+        public Cf_ArrayArgSizes_FlatArray objqcoef;
+    }
+}

@@ -1,0 +1,14 @@
+namespace Optimizer.Objects
+{
+    public enum ExpressionRTTI
+    {
+        Constant = 0,
+        Variable = 1,
+        LinTerm = 2,
+        QuadTerm = 3,
+        LinExpression = 4,
+        QuadExpression = 5,
+        Formula = 6,
+        Sum = 7
+    }
+}

@@ -1,0 +1,58 @@
+namespace Optimizer
+{
+    /// <summary>
+    /// XPRSprob version of NlpMessageDispatcher. 
+    /// This handles calls into XPRSaddcbmessage, while storing
+    /// the XPRSprob object so that it can be passed into the user
+    /// delegate.
+    /// </summary>
+    internal sealed class NlpMessageDispatcherXPRSprob
+      : NlpMessageDispatcher
+    {
+        /// <summary>
+        /// User delegate to be called from Dispatch()
+        /// </summary>
+        internal NlpMessageCallback userDelegate;
+
+        /// <summary>
+        /// User context to be passed in callback
+        /// </summary>
+        internal object            userContext;
+
+
+        /// <summary>
+        /// Constructor, storing the user delegate and data to be applied
+        /// in Dispatch().
+        /// </summary>
+        /// <param name="del">Callback delegate</param>
+        /// <param name="ctx">Optional context</param>
+        /// <param name="userObj">The userobject this reference belongs to</param>
+        internal NlpMessageDispatcherXPRSprob(NlpMessageCallback del, object ctx, XPRSobject userObj) : base(userObj)
+        {
+            this.userDelegate = del;
+            this.userContext = ctx;
+        }
+
+        // Documented in XPRS.cs
+        protected override int Dispatch(System.IntPtr dll_cbprob, string dll_msg, int dll_msglen, int dll_msgtype)
+        {
+            try
+            {
+                XPRSprob prob = (XPRSprob)XPRSobject.findOrMakeObject(dll_cbprob);
+                object context = this.userContext;
+                string msg = dll_msg;
+                int msglen = dll_msglen;
+                int msgtype = dll_msgtype;
+
+                return this.userDelegate(prob, context, msg, msglen, msgtype);
+            }
+            catch (System.Exception e)
+            {
+                userObj.StoreCBException(e);
+                DLLImports.XPRSinterrupt (dll_cbprob, 7) ;
+
+                return 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+namespace Optimizer
+{
+    /// <summary>
+    /// Definition of SlpIterStartDispatcherXPRSprob used by
+    /// XPRSprob.addSlpIterStartListener() and
+    /// XPRSprob.removeSlpIterStartListener()
+    /// </summary>
+    internal sealed class SlpIterStartDispatcherXPRSprob
+      : SlpIterStartDispatcher
+    {
+        /// <summary>
+        /// User delegate to be called from Dispatch()
+        /// </summary>
+        internal SlpIterStartCallback userDelegate;
+
+        /// <summary>
+        /// User context to be passed in callback
+        /// </summary>
+        internal object               userContext;
+
+
+        /// <summary>
+        /// Constructor, storing the user delegate and data to be applied
+        /// in Dispatch().
+        /// </summary>
+        /// <param name="del">Callback delegate</param>
+        /// <param name="ctx">Optional context</param>
+        /// <param name="userObj">The userobject this reference belongs to</param>
+        internal SlpIterStartDispatcherXPRSprob(SlpIterStartCallback del, object ctx, XPRSobject userObj) : base(userObj)
+        {
+            this.userDelegate = del;
+            this.userContext = ctx;
+        }
+
+
+        // Documented in XPRS.cs
+        protected override int Dispatch(System.IntPtr dll_cbprob)
+        {
+            try
+            {
+                XPRSprob prob = (XPRSprob)XPRSobject.findOrMakeObject(dll_cbprob);
+                object context = this.userContext;
+
+                return this.userDelegate(prob, context);
+            }
+            catch (System.Exception e)
+            {
+                userObj.StoreCBException(e);
+                DLLImports.XPRSinterrupt (dll_cbprob, 7) ;
+                return 1;
+            }
+        }
+    }
+}
