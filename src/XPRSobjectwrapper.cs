@@ -618,7 +618,7 @@ namespace Optimizer
         public override void AddMsgHandlerCallback(MsgHandlerCallback cb, object data, int priority)
         {
             CheckNullObject();
-            MsgHandlerDispatcher disp = new MsgHandlerDispatcher(cb, data);
+            MsgHandlerDispatcher disp = new MsgHandlerDispatcherXPRSprob(cb, data, this);
             IntPtr cvh = disp.CreateReferenceCounterHandle();
             int code = DLLImports.XPRS_ptb_addcbmsghandler(objPtr, MsgHandlerDispatcher.DllDelegate, cvh, priority);
             XPRS.CbDispatchersRefCounter.DecrementReferenceCount(cvh);
@@ -651,7 +651,7 @@ namespace Optimizer
             }
             for (int i = 0; i < count && code == 0; ++i)
             {
-                if (cb == null || ((MsgHandlerDispatcher) XPRS.CbDispatchersRefCounter.DereferenceHandle(cvhs[i])).userDelegate == cb)
+                if (cb == null || ((MsgHandlerDispatcherXPRSprob) XPRS.CbDispatchersRefCounter.DereferenceHandle(cvhs[i])).userDelegate == cb)
                 {
                     code = DLLImports.XPRS_ptb_removecbmsghandler(objPtr, MsgHandlerDispatcher.DllDelegate, cvhs[i]);
                 }

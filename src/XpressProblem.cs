@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Optimizer.Functional;
 using Optimizer.Maps;
-using static Optimizer.Objects.Util;
 
 namespace Optimizer.Objects
 {
@@ -12,15 +11,14 @@ namespace Optimizer.Objects
         // toplevel problem will be a reference to the primal problem that
         // the callback is working on, and is used to resolve the indices of
         // the original variables.
-        internal readonly XpressProblem toplevel;
-        private readonly VariableHandler variableHandler = new VariableHandler();
 
         /// <summary>
         /// The constant <code>NULL_VARIABLE</code> is returned from a callback function,
         /// and signifies that no branching on a variable should be performed.
         /// This object cannot be used for anything else.
         /// </summary>
-        public static readonly Variable NULL_VARIABLE;
+        public static readonly Variable NULL_VARIABLE = new Variable(null, -1, NULL_VARIABLE_INDEX);
+        internal const int NULL_VARIABLE_INDEX = -2;
 
         private static double[] getValuesSolution(XPRSprob prob, int first, int last)
         {
@@ -65,6 +63,24 @@ namespace Optimizer.Objects
                 throw new ArgumentException("no reduced costs available");
             }
 
+            return ret;
+        }
+
+        private double[] GetValues(VariableHandler h, IEnumerable<Variable> vars, GetValuesFunctor f)
+        {
+            int[] ind = ToIndexArray(this, vars);
+            if (ind.Length == 0)
+                return new double[0];
+            int min = ind[0], max = ind[0];
+            foreach (int i in ind)
+            {
+                min = Math.Min(min, i);
+                max = Math.Max(max, i);
+            }
+            double[] all = f(this, min, max);
+            var ret = new double[ind.Length];
+            for (int i = 0; i < ind.Length; ++i)
+                ret[i] = all[ind[i] - min];
             return ret;
         }
 
@@ -199,6 +215,32 @@ namespace Optimizer.Objects
         }
 
         /// <summary>
+        /// Computes the ranges for simultaneous non-zero perturbations of the right-hand sides of the
+        /// named inequalities.
+        /// </summary>
+        /// <param name="len">The number of inequalities</param>
+        /// <param name="rows">The inequalities</param>
+        /// <param name="lower">Where the lower bounds of the right-hand side ranges will be stored</param>
+        /// <param name="upper">Where the upper bounds of the right-hand side ranges will be stored</param>
+        public void RhsSA(int len, Inequality[] rows, double[] lower, double[] upper)
+        {
+            CheckOperation("perform sensitivity", "Inequality");
+            base.RhsSA(len, ToIndexArray(len, this, rows), lower, upper);
+        }
+
+        /// <summary>
+        /// Computes the ranges for simultaneous non-zero perturbations of the right-hand sides of the
+        /// named inequalities.
+        /// </summary>
+        /// <param name="rows">The inequalities</param>
+        /// <param name="lower">Where the lower bounds of the right-hand side ranges will be stored</param>
+        /// <param name="upper">Where the upper bounds of the right-hand side ranges will be stored</param>
+        public void RhsSA(Inequality[] rows, double[] lower, double[] upper)
+        {
+            RhsSA(rows.Length, rows, lower, upper);
+        }
+
+        /// <summary>
         /// Adds a MIP solution for the given variables to the problem.
         /// </summary>
         /// <param name="values">The solution values to load</param>
@@ -219,6 +261,85 @@ namespace Optimizer.Objects
         {
             var cols = InputCols;
             return VariablesForIndices(0, cols - 1);
+        }
+
+        /// <summary>
+        /// Returns the variable of the given column index.
+        /// </summary>
+        /// <param name="index">A column index</param>
+        /// <returns>The variable for that column</returns>
+        public Variable VariableForIndex(int index)
+        {
+            return (toplevel ?? this).variableHandler.ObjectForIndex(toplevel ?? this, index);
+        }
+
+        /// <summary>
+        /// Returns the variables of the columns <code>first</code> to <code>last</code> (inclusive).
+        /// </summary>
+        /// <param name="first">The first column index</param>
+        /// <param name="last">The last column index</param>
+        /// <returns>The variables for those columns</returns>
+        public Variable[] VariablesForIndices(int first, int last)
+        {
+            return (toplevel ?? this).variableHandler.ObjectsForIndices(toplevel ?? this, first, last);
+        }
+
+        /// <summary>
+        /// Returns the inequality of the given row index.
+        /// </summary>
+        /// <param name="index">A row index</param>
+        /// <returns>The inequality for that row</returns>
+        public Inequality InequalityForIndex(int index)
+        {
+            return (toplevel ?? this).rowHandler.ObjectForIndex(toplevel ?? this, index);
+        }
+
+        /// <summary>
+        /// Changes a coefficient of the constraint matrix.
+        /// </summary>
+        /// <param name="row">The inequality</param>
+        /// <param name="col">The variable</param>
+        /// <param name="coef">The new coefficient</param>
+        public void ChgCoef(Inequality row, Variable col, double coef)
+        {
+            CheckOperation("change coefficient", "Inequality");
+            ChgCoef(row.GetIndexForProb(this), col.GetIndexForProb(this), coef);
+        }
+
+        /// <summary>
+        /// Changes coefficients of the constraint matrix, given as parallel arrays.
+        /// </summary>
+        /// <param name="rows">The inequalities</param>
+        /// <param name="cols">The variables</param>
+        /// <param name="coefs">The new coefficients</param>
+        public void ChgCoefs(Inequality[] rows, Variable[] cols, double[] coefs)
+        {
+            CheckOperation("change coefficients", "Inequality");
+            if (rows.Length != cols.Length || rows.Length != coefs.Length)
+            {
+                throw new ArgumentException("arrays have different length");
+            }
+
+            ChgMCoef(rows.Length, ToIndexArray(this, rows), ToIndexArray(this, cols), coefs);
+        }
+
+        /// <summary>
+        /// A row creator that never commits: its arrays hold the rows for the caller to read.
+        /// </summary>
+        internal sealed class NoCommitRowCreator : RowCreator
+        {
+            internal NoCommitRowCreator(XPRSprob prob, int initialInequalitiesSize, int initialNzsSize, bool hasNames, bool errorIfVariables)
+                : base(prob, initialInequalitiesSize, initialNzsSize, hasNames, errorIfVariables)
+            {
+            }
+
+            public override void ConditionalCommit()
+            {
+            }
+
+            public override void Commit()
+            {
+            }
         }
 
         /// <summary>
@@ -440,7 +561,7 @@ namespace Optimizer.Objects
         /// <param name="type">The column type for the variable</param>
         /// <param name="name">The name of the variable, or null</param>
         /// <returns>The new Variable</returns>
-        public Variable AddVariable(double lb, double ub, Optimizer.Objects.ColumnType type, String name)
+        public Variable AddVariable(double lb, double ub, ColumnType type, String name)
         {
             var creator = new ColumnCreator(this, 1, name != null);
             bool success = false;
@@ -472,15 +593,15 @@ namespace Optimizer.Objects
         /// <param name="limit">The column type limit for the variable</param>
         /// <param name="name">The name of the variable, or null</param>
         /// <returns>The new Variable</returns>
-        public Variable AddVariable(double lb, double ub, Optimizer.Objects.ColumnType type, double limit, String name)
+        public Variable AddVariable(double lb, double ub, ColumnType type, double limit, String name)
         {
             var creator = new ColumnCreator(this, 1, name != null);
             bool success = false;
             Variable ret = null;
             try
             {
-                int idx = creator.AddColumn(this, lb, ub, (char)type, (type == Objects.ColumnType.SemiContinuous
-                            || type == Objects.ColumnType.SemiInteger || type == Objects.ColumnType.PartialInteger)
+                int idx = creator.AddColumn(this, lb, ub, (char)type, (type == ColumnType.SemiContinuous
+                            || type == ColumnType.SemiInteger || type == ColumnType.PartialInteger)
                             ? limit : 0, name);
                 creator.Commit(this);
                 ret = VariableForIndex(idx);
@@ -516,7 +637,7 @@ namespace Optimizer.Objects
         /// <returns>The new Variable</returns>
         public Variable AddVariable(String name)
         {
-            return AddVariable(0, Double.PositiveInfinity, Optimizer.Objects.ColumnType.Continuous, name);
+            return AddVariable(0, Double.PositiveInfinity, ColumnType.Continuous, name);
         }
 
         /// <summary>
@@ -546,7 +667,7 @@ namespace Optimizer.Objects
         /// <returns>The new Variable</returns>
         public Variable AddVariable()
         {
-            return AddVariable(Optimizer.Objects.ColumnType.Continuous);
+            return AddVariable(ColumnType.Continuous);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Optimizer.Objects
     {
         internal static Variable UnifyConstantKey(Variable v)
         {
-            return (v != null) ? v : XpressProblem.NULL_VARIABLE;
+            return ((object)v != null) ? v : XpressProblem.NULL_VARIABLE;
         }
 
         internal static bool IsVariablePairOrdered(Variable v1, Variable v2)

@@ -115,6 +115,14 @@ namespace Optimizer
         public abstract void AddMsgHandlerCallback(MsgHandlerCallback cb);
         public abstract void RemoveMsgHandlerCallback(MsgHandlerCallback cb);
         public abstract void RemoveMsgHandlerCallbacks();
+        /// <summary>
+        /// Event wrapping the message handler callbacks.
+        /// </summary>
+        public virtual event MsgHandlerCallback MsgHandlerCallbacks
+        {
+            add { AddMsgHandlerCallback(value, null); }
+            remove { RemoveMsgHandlerCallback(value); }
+        }
         #endregion
 
         private IntPtr obj_ptr_value;

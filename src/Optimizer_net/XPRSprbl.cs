@@ -634,7 +634,7 @@ public partial class XPRSprob : XPRSobject, System.ICloneable
             start.Append(0);
             rhsvals.Append(0);
             rngvals.Append(0);
-            if (names != null) { names.Append(null); }
+            if (names != null) { names.Append((string)null); }
         }
 
         /// <exception cref="XPRSprob.CannotReferenceVariablesException">Thrown when <c>errorIfVariables</c> property of this <c>RowCreator</c> is set to <c>true</c>.</exception>
@@ -704,7 +704,7 @@ public partial class XPRSprob : XPRSobject, System.ICloneable
             start.Append(rowcoefs.GetLength());
             rhsvals.Append(0);
             rngvals.Append(0);
-            if (names != null) { names.Append(null); }
+            if (names != null) { names.Append((string)null); }
             if (formulaStart != null)
             {
                 if (formulasInCurrentRow > 0)
@@ -769,7 +769,7 @@ public partial class XPRSprob : XPRSobject, System.ICloneable
                     start.Append(0);
                     rhsvals.Append(0);
                     rngvals.Append(0);
-                    if (names != null) { names.Append(null); }
+                    if (names != null) { names.Append((string)null); }
                     if (qind1base >= 0)
                     { qind1.Reset(); qind2.Reset(); qcoef.Reset(); }
                     if (formulaRows != null)

@@ -31,7 +31,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use ObjSA instead.")]
         new public void Objsa(int len, Variable[] variables, double[] lower, double[] upper)
         {
-            base.ObjSA(len, variables, lower, upper);
+            this.ObjSA(len, variables, lower, upper);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use BndSA instead.")]
         new public void Bndsa(int len, Variable[] variables, double[] lblower, double[] lbupper, double[] ublower, double[] ubupper)
         {
-            base.BndSA(len, variables, lblower, lbupper, ublower, ubupper);
+            this.BndSA(len, variables, lblower, lbupper, ublower, ubupper);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use RhsSA instead.")]
         new public void RHSsa(int len, Inequality[] rows, double[] lower, double[] upper)
         {
-            base.RhsSA(len, rows, lower, upper);
+            this.RhsSA(len, rows, lower, upper);
         }
         
         /// <summary>
@@ -75,7 +75,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use ObjSA instead.")]
         new public void Objsa(Variable[] variables, double[] lower, double[] upper)
         {
-            base.ObjSA(variables, lower, upper);
+            this.ObjSA(variables, lower, upper);
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use BndSA instead.")]
         new public void Bndsa(Variable[] variables, double[] lblower, double[] lbupper, double[] ublower, double[] ubupper)
         {
-            base.BndSA(variables, lblower, lbupper, ublower, ubupper);
+            this.BndSA(variables, lblower, lbupper, ublower, ubupper);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Optimizer.Objects
         [Obsolete("Deprecated since 47.01, use RhsSA instead.")]
         new public void RHSsa(Inequality[] rows, double[] lower, double[] upper)
         {
-            base.RhsSA(rows, lower, upper);
+            this.RhsSA(rows, lower, upper);
         }
         
         internal String GetNameSafe(Namespaces ns, int origIndex)

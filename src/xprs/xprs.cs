@@ -50,6 +50,13 @@ namespace Optimizer
         /// <summary>Used internally to verify the correct version of the library has been loaded</summary>
         internal const string XPRS_VERSION_RELEASE = "01";
 
+        /// <summary>Reasons passed to XPRSinterrupt</summary>
+        internal static class InterruptReason
+        {
+            /// <summary>A callback raised an exception (StopType.GenericError)</summary>
+            internal const int CALLBACKERROR = (int)StopType.GenericError;
+        }
+
         private static XPRSglobalenv globenv = null;
         internal static ReferenceCounter CbDispatchersRefCounter = null;
 

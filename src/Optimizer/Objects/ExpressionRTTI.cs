@@ -9,6 +9,11 @@ namespace Optimizer.Objects
         LinExpression = 4,
         QuadExpression = 5,
         Formula = 6,
-        Sum = 7
+        Sum = 7,
+        Constant0 = Constant,
+        MetaBinary = 8,
+        BinaryMin = 9,
+        BinaryMax = 10,
+        MetaAbs = 11
     }
 }

@@ -7,7 +7,6 @@ using System.Collections;
 namespace Optimizer.Objects
 {
     using XPRSprob = Optimizer.XPRSprob;
-    using InternalUtils = Optimizer.Objects.InternalUtils;
 
     /// <summary>
     /// Collection of linear terms.

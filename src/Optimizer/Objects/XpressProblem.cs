@@ -10,6 +10,13 @@ namespace Optimizer.Objects
 
         public sealed partial class CallbackAPI
         {
+            private readonly XpressProblem prob;
+
+            internal CallbackAPI(XpressProblem prob)
+            {
+                this.prob = prob;
+            }
+
             #region Callback Delegates
 
             public delegate void AfterObjectiveCallback(XpressProblem cbprob);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Optimizer.AtomicReferenceCounter;
 
 namespace Optimizer
 {
@@ -927,7 +926,7 @@ namespace Optimizer
     {
             int nEntities, nSetMembers;
 
-            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, null, null, null);
+            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, (int[])null, null, null);
             if (nEntities <= 0 && nSetMembers <= 0)
                 return new MIPEntityInfo();
 
@@ -959,13 +958,13 @@ namespace Optimizer
     {
             int nEntities, nSetMembers;
 
-            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, null, null, null);
+            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, (int[])null, null, null);
             if (nEntities <= 0)
                 return new MIPEntityInfo();
 
             MIPEntityInfo ret = new MIPEntityInfo(nEntities, 0, 0);
             GetMIPEntities(out nEntities, out nSetMembers, ret.coltype, ret.colind, ret.limit,
-                    null, null, null, null);
+                    null, (int[])null, null, null);
 
             return ret;
     }
@@ -1000,7 +999,7 @@ namespace Optimizer
 
             int nEntities, nSetMembers;
 
-            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, null, null, null);
+            GetMIPEntities(out nEntities, out nSetMembers, null, null, null, null, (int[])null, null, null);
             if (nSetMembers <= 0)
                 return new MIPEntityInfo();
 

@@ -812,7 +812,7 @@ namespace Optimizer
 		public override void AddMsgHandlerCallback(MsgHandlerCallback cb, object data, int priority) {
 			
 			CheckNullObject();
-			MsgHandlerDispatcher cbWrapper = new MsgHandlerDispatcher(cb, data);
+			MsgHandlerDispatcher cbWrapper = new MsgHandlerDispatcherXPRSprob(cb, data, this);
 			IntPtr dispatcherRefHandle = cbWrapper.CreateReferenceCounterHandle();
 			int retval = DLLImports.XPRS_pwq_addcbmsghandler(
 				objPtr, MsgHandlerDispatcher.DllDelegate, dispatcherRefHandle, priority);
@@ -867,7 +867,7 @@ namespace Optimizer
 			}
 			for (int i = 0; i<cbCnt && retval == 0; ++i)
 			{
-				if (cb == null || ((MsgHandlerDispatcher)XPRS.CbDispatchersRefCounter.DereferenceHandle(allRefCounters[i])).userDelegate == cb)
+				if (cb == null || ((MsgHandlerDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(allRefCounters[i])).userDelegate == cb)
 				{
 					retval = DLLImports.XPRS_pwq_removecbmsghandler(objPtr, MsgHandlerDispatcher.DllDelegate, allRefCounters[i]);
 				}

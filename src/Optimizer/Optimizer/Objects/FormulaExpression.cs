@@ -155,7 +155,7 @@ namespace Optimizer.Objects {
                 res = new PWLExpression(argument, ReverseArgs(breakList, n => new PwlBreakpoint[n]));
                 break;
             }
-            if(res == null) throw new ArgumentException("unknown internal function " + t.ToString());
+            if(res is null) throw new ArgumentException("unknown internal function " + t.ToString());
             stack.Push(res);
             break;
           default:

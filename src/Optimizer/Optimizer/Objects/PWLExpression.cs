@@ -64,7 +64,7 @@ namespace Optimizer.Objects {
       BreakToY(points)) { }
 
     public override double Evaluate(double[] solution) {
-      double x = this.argumentVariable == null ? solution[this.argumentColumn] : this.argumentVariable.GetValue(solution);
+      double x = this.argumentVariable is null ? solution[this.argumentColumn] : this.argumentVariable.GetValue(solution);
       int last = this.breakX.Length - 1;
       if(x <= this.breakX[0]) {
         // careful, the only information is breakX[0] != breakX[1], nothing else
@@ -89,7 +89,7 @@ namespace Optimizer.Objects {
         extractor.AddToken((int)ExpressionToken.Number, this.breakY[i]);
         extractor.AddToken((int)ExpressionToken.Number, this.breakX[i]);
       }
-      if(this.argumentVariable == null)
+      if(this.argumentVariable is null)
         extractor.AddToken((int)ExpressionToken.ColReference, this.argumentColumn);
       else extractor.AddToken((int)ExpressionToken.ColReference, extractor.DereferenceVariable(this.argumentVariable));
       extractor.AddToken((int)ExpressionToken.InternalFunction, (int)ExpressionTokenSub.pwl);
@@ -100,7 +100,7 @@ namespace Optimizer.Objects {
       var buffer = new StringBuilder();
       buffer.Append("pwl");
       buffer.Append("(");
-      if(this.argumentVariable == null) {
+      if(this.argumentVariable is null) {
         buffer.Append("column[");
         buffer.Append(this.argumentColumn);
         buffer.Append("]");

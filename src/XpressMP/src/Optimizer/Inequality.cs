@@ -390,7 +390,7 @@ public sealed class Definition : ConstraintDefinition<Inequality> {
     /// <summary>
     /// Define an inequality that encodes either an equality, <=, >=,  non-binding (N) or...
     /// </summary>
-    public Definition(Expression lhs, RowType type, Expression rhs, string name) : base(name)
+    public Definition(Expression lhs, RowType type, Expression rhs, string name = null) : base(name)
     {
         this.lhs = lhs;
         this.type = type;
@@ -400,13 +400,13 @@ public sealed class Definition : ConstraintDefinition<Inequality> {
             throw new ArgumentException("cannot create ranges with this constructor");
     }
 
-    public Definition(Expression lhs, RowType type, double rhs, string name) : this(lhs, type, new ConstantExpression(rhs), name) {}
-    public Definition(double lhs, RowType type, Expression rhs, string name) : this(new ConstantExpression(lhs), type, rhs, name) {}
+    public Definition(Expression lhs, RowType type, double rhs, string name = null) : this(lhs, type, new ConstantExpression(rhs), name) {}
+    public Definition(double lhs, RowType type, Expression rhs, string name = null) : this(new ConstantExpression(lhs), type, rhs, name) {}
 
     /// <summary>
     /// ... or a ranged inequality.
     /// </summary>
-    public Definition(Expression expr, double lb, double ub, string name) : base(name)
+    public Definition(Expression expr, double lb, double ub, string name = null) : base(name)
     {
         this.lhs = expr;
         this.type = RowType.Range;
@@ -426,7 +426,7 @@ public sealed class Definition : ConstraintDefinition<Inequality> {
         }else{
             hasTerms |= prb.AddToRow(-1, this.Rhs, creator);
             creator.SetType((char)this.Type);
-            if(this.Lhs.GetRTTI() != ValueTypes.Constant && this.Rhs.GetRTTI() != ValueTypes.Constant) {
+            if(this.Lhs.GetRTTI() != ExpressionRTTI.Constant && this.Rhs.GetRTTI() != ExpressionRTTI.Constant) {
                 hasTerms = true;
             }
         }

@@ -322,7 +322,7 @@ namespace Optimizer.Objects
     internal override IEnumerator<LinCoef> GetEnumerator()
     {
       return map
-          .Where(e => e.Key != XpressProblem.NULL_VARIABLE)
+          .Where(e => !ReferenceEquals(e.Key, XpressProblem.NULL_VARIABLE))
           .Select(e => new LinCoef(e.Key, e.Value))
           .GetEnumerator();
     }
@@ -333,7 +333,7 @@ namespace Optimizer.Objects
       if (!deterministic)
         return GetEnumerator();
       return map
-             .Where(e => e.Key != XpressProblem.NULL_VARIABLE)
+             .Where(e => !ReferenceEquals(e.Key, XpressProblem.NULL_VARIABLE))
         .Select(e => new LinCoef(e.Key, e.Value))
         .OrderBy(e => e.Variable)
         .GetEnumerator();

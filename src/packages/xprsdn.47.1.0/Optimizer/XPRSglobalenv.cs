@@ -15,7 +15,7 @@ namespace Optimizer
       try
       {
         IntPtr l_objPtr;
-        if(XPRS.DLLImports.XPRS_ge_getglobalenv(out l_objPtr) != 0)
+        if(DLLImports.XPRS_ge_getglobalenv(out l_objPtr) != 0)
           throw new XPRSException("ERROR getting XPRSglobalenv pointer!");
         objPtr = l_objPtr;
         addObject(this);
@@ -52,12 +52,12 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackAdded callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddUserCallbackAddedCallback(XPRSglobalenv.CallbackAddedCallback cb, object data, int priority)
+    internal virtual void AddUserCallbackAddedCallback(CallbackAddedCallback cb, object data, int priority)
     {
       this.CheckNullObject();
       CallbackAddedDispatcherXPRSprob callbackAddedDispatcherXPRSprob = new CallbackAddedDispatcherXPRSprob(cb, data, this);
       IntPtr userdataReferenceCounterHandle = callbackAddedDispatcherXPRSprob.CreateReferenceCounterHandle();
-      int num = XPRS.DLLImports.XPRS_ge_addcbuser_callback_added(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
+      int num = DLLImports.XPRS_ge_addcbuser_callback_added(CallbackAddedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
       XPRS.CbDispatchersRefCounter.DecrementReferenceCount(userdataReferenceCounterHandle);
       if (num != 0)
       {
@@ -68,7 +68,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackAdded callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddUserCallbackAddedCallback(XPRSglobalenv.CallbackAddedCallback cb, int priority)
+    internal virtual void AddUserCallbackAddedCallback(CallbackAddedCallback cb, int priority)
     {
       this.AddUserCallbackAddedCallback(cb, null, priority);
     }
@@ -76,7 +76,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackAdded callback for the CALLBACK API at default priority.
     /// </summary>
-    internal virtual void AddUserCallbackAddedCallback(XPRSglobalenv.CallbackAddedCallback cb, object data)
+    internal virtual void AddUserCallbackAddedCallback(CallbackAddedCallback cb, object data)
     {
       this.AddUserCallbackAddedCallback(cb, data, 1);
     }
@@ -84,7 +84,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackAdded callback for the CALLBACK API at default priority without data.
     /// </summary>
-    internal virtual void AddUserCallbackAddedCallback(XPRSglobalenv.CallbackAddedCallback cb)
+    internal virtual void AddUserCallbackAddedCallback(CallbackAddedCallback cb)
     {
       this.AddUserCallbackAddedCallback(cb, null, 1);
     }
@@ -92,15 +92,15 @@ namespace Optimizer
     /// <summary>
     /// Remove one or all onCallbackAdded callbacks for the CALLBACK API.
     /// </summary>
-    internal virtual void RemoveUserCallbackAddedCallback(XPRSglobalenv.CallbackAddedCallback cb)
+    internal virtual void RemoveUserCallbackAddedCallback(CallbackAddedCallback cb)
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
+        num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
       }
       for (int i = 0; i < num; i++)
       {
@@ -108,9 +108,9 @@ namespace Optimizer
         {
           break;
         }
-        if (cb == null || (((XPRSglobalenv.CallbackAddedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as XPRSglobalenv.CallbackAddedCallback) == cb)
+        if (cb == null || (((CallbackAddedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as CallbackAddedCallback) == cb)
         {
-          num2 = XPRS.DLLImports.XPRS_ge_removecbuser_callback_added(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, array[i]);
+          num2 = DLLImports.XPRS_ge_removecbuser_callback_added(CallbackAddedDispatcher.DllDelegate, array[i]);
         }
       }
       if (num2 != 0)
@@ -130,12 +130,12 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackRemoved callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddUserCallbackRemovedCallback(XPRSglobalenv.CallbackRemovedCallback cb, object data, int priority)
+    internal virtual void AddUserCallbackRemovedCallback(CallbackRemovedCallback cb, object data, int priority)
     {
       this.CheckNullObject();
       CallbackRemovedDispatcherXPRSprob callbackRemovedDispatcherXPRSprob = new CallbackRemovedDispatcherXPRSprob(cb, data, this);
       IntPtr userdataReferenceCounterHandle = callbackRemovedDispatcherXPRSprob.CreateReferenceCounterHandle();
-      int num = XPRS.DLLImports.XPRS_ge_addcbuser_callback_removed(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
+      int num = DLLImports.XPRS_ge_addcbuser_callback_removed(CallbackRemovedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
       XPRS.CbDispatchersRefCounter.DecrementReferenceCount(userdataReferenceCounterHandle);
       if (num != 0)
       {
@@ -146,7 +146,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackRemoved callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddUserCallbackRemovedCallback(XPRSglobalenv.CallbackRemovedCallback cb, int priority)
+    internal virtual void AddUserCallbackRemovedCallback(CallbackRemovedCallback cb, int priority)
     {
       this.AddUserCallbackRemovedCallback(cb, null, priority);
     }
@@ -154,7 +154,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackRemoved callback for the CALLBACK API at default priority.
     /// </summary>
-    internal virtual void AddUserCallbackRemovedCallback(XPRSglobalenv.CallbackRemovedCallback cb, object data)
+    internal virtual void AddUserCallbackRemovedCallback(CallbackRemovedCallback cb, object data)
     {
       this.AddUserCallbackRemovedCallback(cb, data, 1);
     }
@@ -162,7 +162,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onCallbackRemoved callback for the CALLBACK API at default priority without data.
     /// </summary>
-    internal virtual void AddUserCallbackRemovedCallback(XPRSglobalenv.CallbackRemovedCallback cb)
+    internal virtual void AddUserCallbackRemovedCallback(CallbackRemovedCallback cb)
     {
       this.AddUserCallbackRemovedCallback(cb, null, 1);
     }
@@ -170,15 +170,15 @@ namespace Optimizer
     /// <summary>
     /// Remove one or all onCallbackRemoved callbacks for the CALLBACK API.
     /// </summary>
-    internal virtual void RemoveUserCallbackRemovedCallback(XPRSglobalenv.CallbackRemovedCallback cb)
+    internal virtual void RemoveUserCallbackRemovedCallback(CallbackRemovedCallback cb)
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
+        num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
       }
       for (int i = 0; i < num; i++)
       {
@@ -186,9 +186,9 @@ namespace Optimizer
         {
           break;
         }
-        if (cb == null || (((XPRSglobalenv.CallbackRemovedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as XPRSglobalenv.CallbackRemovedCallback) == cb)
+        if (cb == null || (((CallbackRemovedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as CallbackRemovedCallback) == cb)
         {
-          num2 = XPRS.DLLImports.XPRS_ge_removecbuser_callback_removed(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, array[i]);
+          num2 = DLLImports.XPRS_ge_removecbuser_callback_removed(CallbackRemovedDispatcher.DllDelegate, array[i]);
         }
       }
       if (num2 != 0)
@@ -208,12 +208,12 @@ namespace Optimizer
     /// <summary>
     /// Add an onObjectDestroyed callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddObjectDestroyedCallback(XPRSglobalenv.ObjectDestroyedCallback cb, object data, int priority)
+    internal virtual void AddObjectDestroyedCallback(ObjectDestroyedCallback cb, object data, int priority)
     {
       this.CheckNullObject();
       ObjectDestroyedDispatcherXPRSprob objectDestroyedDispatcherXPRSprob = new ObjectDestroyedDispatcherXPRSprob(cb, data, this);
       IntPtr userdataReferenceCounterHandle = objectDestroyedDispatcherXPRSprob.CreateReferenceCounterHandle();
-      int num = XPRS.DLLImports.XPRS_ge_addcbobject_destroyed(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
+      int num = DLLImports.XPRS_ge_addcbobject_destroyed(ObjectDestroyedDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
       XPRS.CbDispatchersRefCounter.DecrementReferenceCount(userdataReferenceCounterHandle);
       if (num != 0)
       {
@@ -224,7 +224,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onObjectDestroyed callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddObjectDestroyedCallback(XPRSglobalenv.ObjectDestroyedCallback cb, int priority)
+    internal virtual void AddObjectDestroyedCallback(ObjectDestroyedCallback cb, int priority)
     {
       this.AddObjectDestroyedCallback(cb, null, priority);
     }
@@ -232,7 +232,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onObjectDestroyed callback for the CALLBACK API at default priority.
     /// </summary>
-    internal virtual void AddObjectDestroyedCallback(XPRSglobalenv.ObjectDestroyedCallback cb, object data)
+    internal virtual void AddObjectDestroyedCallback(ObjectDestroyedCallback cb, object data)
     {
       this.AddObjectDestroyedCallback(cb, data, 1);
     }
@@ -240,7 +240,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onObjectDestroyed callback for the CALLBACK API at default priority without data.
     /// </summary>
-    internal virtual void AddObjectDestroyedCallback(XPRSglobalenv.ObjectDestroyedCallback cb)
+    internal virtual void AddObjectDestroyedCallback(ObjectDestroyedCallback cb)
     {
       this.AddObjectDestroyedCallback(cb, null, 1);
     }
@@ -248,15 +248,15 @@ namespace Optimizer
     /// <summary>
     /// Remove one or all onObjectDestroyed callbacks for the CALLBACK API.
     /// </summary>
-    internal virtual void RemoveObjectDestroyedCallback(XPRSglobalenv.ObjectDestroyedCallback cb)
+    internal virtual void RemoveObjectDestroyedCallback(ObjectDestroyedCallback cb)
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
+        num2 = DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
       }
       for (int i = 0; i < num; i++)
       {
@@ -264,9 +264,9 @@ namespace Optimizer
         {
           break;
         }
-        if (cb == null || (((XPRSglobalenv.ObjectDestroyedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as XPRSglobalenv.ObjectDestroyedCallback) == cb)
+        if (cb == null || (((ObjectDestroyedDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as ObjectDestroyedCallback) == cb)
         {
-          num2 = XPRS.DLLImports.XPRS_ge_removecbobject_destroyed(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, array[i]);
+          num2 = DLLImports.XPRS_ge_removecbobject_destroyed(ObjectDestroyedDispatcher.DllDelegate, array[i]);
         }
       }
       if (num2 != 0)
@@ -286,12 +286,12 @@ namespace Optimizer
     /// <summary>
     /// Add an onThreadEvent callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddThreadEventCallback(XPRSglobalenv.ThreadEventCallback cb, object data, int priority)
+    internal virtual void AddThreadEventCallback(ThreadEventCallback cb, object data, int priority)
     {
       this.CheckNullObject();
       ThreadEventDispatcherXPRSprob threadEventDispatcherXPRSprob = new ThreadEventDispatcherXPRSprob(cb, data, this);
       IntPtr userdataReferenceCounterHandle = threadEventDispatcherXPRSprob.CreateReferenceCounterHandle();
-      int num = XPRS.DLLImports.XPRS_ge_addcbthread_event(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
+      int num = DLLImports.XPRS_ge_addcbthread_event(ThreadEventDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
       XPRS.CbDispatchersRefCounter.DecrementReferenceCount(userdataReferenceCounterHandle);
       if (num != 0)
       {
@@ -302,7 +302,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onThreadEvent callback for the CALLBACK API.
     /// </summary>
-    internal virtual void AddThreadEventCallback(XPRSglobalenv.ThreadEventCallback cb, int priority)
+    internal virtual void AddThreadEventCallback(ThreadEventCallback cb, int priority)
     {
       this.AddThreadEventCallback(cb, null, priority);
     }
@@ -310,7 +310,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onThreadEvent callback for the CALLBACK API at default priority.
     /// </summary>
-    internal virtual void AddThreadEventCallback(XPRSglobalenv.ThreadEventCallback cb, object data)
+    internal virtual void AddThreadEventCallback(ThreadEventCallback cb, object data)
     {
       this.AddThreadEventCallback(cb, data, 1);
     }
@@ -318,7 +318,7 @@ namespace Optimizer
     /// <summary>
     /// Add an onThreadEvent callback for the CALLBACK API at default priority without data.
     /// </summary>
-    internal virtual void AddThreadEventCallback(XPRSglobalenv.ThreadEventCallback cb)
+    internal virtual void AddThreadEventCallback(ThreadEventCallback cb)
     {
       this.AddThreadEventCallback(cb, null, 1);
     }
@@ -326,15 +326,15 @@ namespace Optimizer
     /// <summary>
     /// Remove one or all onThreadEvent callbacks for the CALLBACK API.
     /// </summary>
-    internal virtual void RemoveThreadEventCallback(XPRSglobalenv.ThreadEventCallback cb)
+    internal virtual void RemoveThreadEventCallback(ThreadEventCallback cb)
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
+        num2 = DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
       }
       for (int i = 0; i < num; i++)
       {
@@ -342,9 +342,9 @@ namespace Optimizer
         {
           break;
         }
-        if (cb == null || (((XPRSglobalenv.ThreadEventDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as XPRSglobalenv.ThreadEventCallback) == cb)
+        if (cb == null || (((ThreadEventDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as ThreadEventCallback) == cb)
         {
-          num2 = XPRS.DLLImports.XPRS_ge_removecbthread_event(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, array[i]);
+          num2 = DLLImports.XPRS_ge_removecbthread_event(ThreadEventDispatcher.DllDelegate, array[i]);
         }
       }
       if (num2 != 0)
@@ -361,12 +361,12 @@ namespace Optimizer
       this.RemoveThreadEventCallback(null);
     }
 
-    public override void AddMsgHandlerCallback(XPRSobject.MsgHandlerCallback cb, object data, int priority)
+    public override void AddMsgHandlerCallback(MsgHandlerCallback cb, object data, int priority)
     {
       this.CheckNullObject();
       MsgHandlerDispatcherXPRSprob msgHandlerDispatcherXPRSprob = new MsgHandlerDispatcherXPRSprob(cb, data, this);
       IntPtr userdataReferenceCounterHandle = msgHandlerDispatcherXPRSprob.CreateReferenceCounterHandle();
-      int num = XPRS.DLLImports.XPRS_ge_addcbmsghandler(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
+      int num = DLLImports.XPRS_ge_addcbmsghandler(MsgHandlerDispatcher.DllDelegate, userdataReferenceCounterHandle, priority);
       XPRS.CbDispatchersRefCounter.DecrementReferenceCount(userdataReferenceCounterHandle);
       if (num != 0)
       {
@@ -374,30 +374,30 @@ namespace Optimizer
       }
     }
 
-    public override void AddMsgHandlerCallback(XPRSobject.MsgHandlerCallback cb, int priority)
+    public override void AddMsgHandlerCallback(MsgHandlerCallback cb, int priority)
     {
       this.AddMsgHandlerCallback(cb, null, priority);
     }
 
-    public override void AddMsgHandlerCallback(XPRSobject.MsgHandlerCallback cb, object data)
+    public override void AddMsgHandlerCallback(MsgHandlerCallback cb, object data)
     {
       this.AddMsgHandlerCallback(cb, data, 1);
     }
 
-    public override void AddMsgHandlerCallback(XPRSobject.MsgHandlerCallback cb)
+    public override void AddMsgHandlerCallback(MsgHandlerCallback cb)
     {
       this.AddMsgHandlerCallback(cb, null, 1);
     }
 
-    public override void RemoveMsgHandlerCallback(XPRSobject.MsgHandlerCallback cb)
+    public override void RemoveMsgHandlerCallback(MsgHandlerCallback cb)
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
+        num2 = DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, null, 0L);
       }
       for (int i = 0; i < num; i++)
       {
@@ -405,9 +405,9 @@ namespace Optimizer
         {
           break;
         }
-        if (cb == null || (((XPRSglobalenv.MsgHandlerDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as XPRSobject.MsgHandlerCallback) == cb)
+        if (cb == null || (((MsgHandlerDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(array[i])).userDelegate as MsgHandlerCallback) == cb)
         {
-          num2 = XPRS.DLLImports.XPRS_ge_removecbmsghandler(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, array[i]);
+          num2 = DLLImports.XPRS_ge_removecbmsghandler(MsgHandlerDispatcher.DllDelegate, array[i]);
         }
       }
       if (num2 != 0)
@@ -426,7 +426,7 @@ namespace Optimizer
     static internal void BeginLicensing(out bool p_notyet)
     {
       int num;
-      int num2 = XPRS.DLLImports.XPRSbeginlicensing(out num);
+      int num2 = DLLImports.XPRSbeginlicensing(out num);
       if (num2 != 0)
       {
         throw new XPRSException("Error " + num2 + " returned by XPRSbeginlicensing");
@@ -446,7 +446,7 @@ namespace Optimizer
     /// <include file='Doc/xprssrv_glb.xml' path='XPRSSRV_GLB/DOC[@name="ENDLICENSING"]/*' />
     static public void EndLicensing()
     {
-      int num = XPRS.DLLImports.XPRSendlicensing();
+      int num = DLLImports.XPRSendlicensing();
       if (num != 0)
       {
         throw new XPRSException("Error " + num + " returned by XPRSendlicensing");
@@ -460,7 +460,7 @@ namespace Optimizer
       this.CheckNullObject();
       try
       {
-        int num = XPRS.DLLImports.XPRSsetcheckedmode(checkedmode ? 1 : 0);
+        int num = DLLImports.XPRSsetcheckedmode(checkedmode ? 1 : 0);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -480,7 +480,7 @@ namespace Optimizer
       try
       {
         int num;
-        int num2 = XPRS.DLLImports.XPRSgetcheckedmode(out num);
+        int num2 = DLLImports.XPRSgetcheckedmode(out num);
         base.ConsumeCBException();
         if (num2 != 0)
         {
@@ -509,7 +509,7 @@ namespace Optimizer
       StringBuilder stringBuilder = new StringBuilder(512);
       try
       {
-        int num = XPRS.DLLImports.XPRSgetbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
+        int num = DLLImports.XPRSgetbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -538,7 +538,7 @@ namespace Optimizer
       StringBuilder stringBuilder = new StringBuilder(512);
       try
       {
-        int num = XPRS.DLLImports.XPRSgetgitbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
+        int num = DLLImports.XPRSgetgitbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -556,7 +556,7 @@ namespace Optimizer
     static public void GetVersion(out string version)
     {
       StringBuilder stringBuilder = new StringBuilder(16);
-      int num = XPRS.DLLImports.XPRSgetversion_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
+      int num = DLLImports.XPRSgetversion_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
       if (num != 0)
       {
         throw new XPRSException("Error " + num + " returned by XPRSgetversion");
@@ -578,7 +578,7 @@ namespace Optimizer
       int num;
       int num2;
       int num3;
-      int num4 = XPRS.DLLImports.XPRSgetversionnumbers(out num, out num2, out num3);
+      int num4 = DLLImports.XPRSgetversionnumbers(out num, out num2, out num3);
       if (num4 != 0)
       {
         throw new XPRSException("Error " + num4 + " returned by XPRSgetversionnumbers");
@@ -595,7 +595,7 @@ namespace Optimizer
       try
       {
         int num;
-        int num2 = XPRS.DLLImports.XPRSgetdaysleft(out num);
+        int num2 = DLLImports.XPRSgetdaysleft(out num);
         base.ConsumeCBException();
         if (num2 != 0)
         {
@@ -624,7 +624,7 @@ namespace Optimizer
       try
       {
         int num;
-        int num2 = XPRS.DLLImports.XPRSfeaturequery(feature, out num);
+        int num2 = DLLImports.XPRSfeaturequery(feature, out num);
         base.ConsumeCBException();
         if (num2 != 0)
         {
@@ -643,7 +643,7 @@ namespace Optimizer
     {
       StringBuilder stringBuilder = new StringBuilder(1024);
       int num = len;
-      int num2 = XPRS.DLLImports.XPRSgetrecordingerrmsg_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity, num);
+      int num2 = DLLImports.XPRSgetrecordingerrmsg_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity, num);
       if (num2 != 0)
       {
         throw new XPRSException("Error " + num2 + " returned by XPRSgetrecordingerrmsg");
@@ -659,7 +659,7 @@ namespace Optimizer
       this.CheckNullObject();
       try
       {
-        int num = XPRS.DLLImports.XPRS_ge_setarchconsistency(consistent);
+        int num = DLLImports.XPRS_ge_setarchconsistency(consistent);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -679,7 +679,7 @@ namespace Optimizer
       this.CheckNullObject();
       try
       {
-        int num = XPRS.DLLImports.XPRS_ge_setdebugmode(debugmode);
+        int num = DLLImports.XPRS_ge_setdebugmode(debugmode);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -699,7 +699,7 @@ namespace Optimizer
       try
       {
         int num;
-        int num2 = XPRS.DLLImports.XPRS_ge_getdebugmode(out num);
+        int num2 = DLLImports.XPRS_ge_getdebugmode(out num);
         base.ConsumeCBException();
         if (num2 != 0)
         {
@@ -723,7 +723,7 @@ namespace Optimizer
       {
         int num2 = maxbytes;
         int num3;
-        int num4 = XPRS.DLLImports.XPRS_ge_getlasterror_witharraysizes(out num, stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity, num2, out num3);
+        int num4 = DLLImports.XPRS_ge_getlasterror_witharraysizes(out num, stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity, num2, out num3);
         base.ConsumeCBException();
         if (num4 != 0)
         {
@@ -761,12 +761,12 @@ namespace Optimizer
 
     /// <preliminary />
     /// <include file='Doc/xprssrv_glb.xml' path='XPRSSRV_GLB/DOC[@name="setComputeAllowed"]/*' />
-    public void SetComputeAllowed(XPRSglobalenv.AllowCompute allow)
+    public void SetComputeAllowed(AllowCompute allow)
     {
       this.CheckNullObject();
       try
       {
-        int num = XPRS.DLLImports.XPRS_ge_setcomputeallowed((int) allow);
+        int num = DLLImports.XPRS_ge_setcomputeallowed((int) allow);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -781,19 +781,19 @@ namespace Optimizer
 
     /// <preliminary />
     /// <include file='Doc/xprssrv_glb.xml' path='XPRSSRV_GLB/DOC[@name="getComputeAllowed"]/*' />
-    internal void GetComputeAllowed(out XPRSglobalenv.AllowCompute p_allow)
+    internal void GetComputeAllowed(out AllowCompute p_allow)
     {
       this.CheckNullObject();
       try
       {
         int num;
-        int num2 = XPRS.DLLImports.XPRS_ge_getcomputeallowed(out num);
+        int num2 = DLLImports.XPRS_ge_getcomputeallowed(out num);
         base.ConsumeCBException();
         if (num2 != 0)
         {
           throw XPRSException.FromRetCode(this, num2);
         }
-        p_allow = (XPRSglobalenv.AllowCompute) num;
+        p_allow = (AllowCompute) num;
       }
       finally
       {
@@ -803,9 +803,9 @@ namespace Optimizer
 
     /// <preliminary />
     /// <include file='Doc/xprssrv_glb.xml' path='XPRSSRV_GLB/DOC[@name="getComputeAllowed"]/*' />
-    public XPRSglobalenv.AllowCompute GetComputeAllowed()
+    public AllowCompute GetComputeAllowed()
     {
-      XPRSglobalenv.AllowCompute allowCompute;
+      AllowCompute allowCompute;
       this.GetComputeAllowed(out allowCompute);
       return allowCompute;
     }
@@ -817,7 +817,7 @@ namespace Optimizer
       StringBuilder stringBuilder = new StringBuilder(256);
       try
       {
-        int num = XPRS.DLLImports.XPRSnlpgetbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
+        int num = DLLImports.XPRSnlpgetbanner_witharraysizes(stringBuilder, (stringBuilder == null) ? 0 : stringBuilder.Capacity);
         base.ConsumeCBException();
         if (num != 0)
         {
@@ -836,12 +836,12 @@ namespace Optimizer
     {
       this.CheckNullObject();
       int num = 0;
-      int num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
+      int num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array = new IntPtr[num];
       int[] array2 = new int[num];
       if (num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, array2, num);
+        num2 = DLLImports.XPRS_ge_getcbarrayuser_callback_added_witharraysizes(CallbackAddedDispatcher.DllDelegate, IntPtr.Zero, out num, num, null, 0L, array, num, array2, num);
       }
       if (num2 != 0)
       {
@@ -851,7 +851,7 @@ namespace Optimizer
       int num3 = 0;
       while (num3 < num && num2 == 0)
       {
-        num2 = XPRS.DLLImports.XPRS_ge_addcbuser_callback_added(XPRSglobalenv.CallbackAddedDispatcher.DllDelegate, array[num3], array2[num3]);
+        num2 = DLLImports.XPRS_ge_addcbuser_callback_added(CallbackAddedDispatcher.DllDelegate, array[num3], array2[num3]);
         num3++;
       }
       if (num2 != 0)
@@ -859,12 +859,12 @@ namespace Optimizer
         throw XPRSException.FromRetCode(this, num2);
       }
       int num4 = 0;
-      int num5 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num4, 0, null, 0L, null, 0L, null, 0L);
+      int num5 = DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num4, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array3 = new IntPtr[num4];
       int[] array4 = new int[num4];
       if (num5 == 0)
       {
-        num5 = XPRS.DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num4, num4, null, 0L, array3, num4, array4, num4);
+        num5 = DLLImports.XPRS_ge_getcbarrayuser_callback_removed_witharraysizes(CallbackRemovedDispatcher.DllDelegate, IntPtr.Zero, out num4, num4, null, 0L, array3, num4, array4, num4);
       }
       if (num5 != 0)
       {
@@ -873,19 +873,19 @@ namespace Optimizer
       this.RemoveUserCallbackRemovedCallbacks();
       for (int i = 0; i < num4 && num5 == 0; i++)
       {
-        num5 = XPRS.DLLImports.XPRS_ge_addcbuser_callback_removed(XPRSglobalenv.CallbackRemovedDispatcher.DllDelegate, array3[i], array4[i]);
+        num5 = DLLImports.XPRS_ge_addcbuser_callback_removed(CallbackRemovedDispatcher.DllDelegate, array3[i], array4[i]);
       }
       if (num5 != 0)
       {
         throw XPRSException.FromRetCode(this, num5);
       }
       int num6 = 0;
-      int num7 = XPRS.DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num6, 0, null, 0L, null, 0L, null, 0L);
+      int num7 = DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num6, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array5 = new IntPtr[num6];
       int[] array6 = new int[num6];
       if (num7 == 0)
       {
-        num7 = XPRS.DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num6, num6, null, 0L, array5, num6, array6, num6);
+        num7 = DLLImports.XPRS_ge_getcbarrayobject_destroyed_witharraysizes(ObjectDestroyedDispatcher.DllDelegate, IntPtr.Zero, out num6, num6, null, 0L, array5, num6, array6, num6);
       }
       if (num7 != 0)
       {
@@ -895,7 +895,7 @@ namespace Optimizer
       int num8 = 0;
       while (num8 < num6 && num7 == 0)
       {
-        num7 = XPRS.DLLImports.XPRS_ge_addcbobject_destroyed(XPRSglobalenv.ObjectDestroyedDispatcher.DllDelegate, array5[num8], array6[num8]);
+        num7 = DLLImports.XPRS_ge_addcbobject_destroyed(ObjectDestroyedDispatcher.DllDelegate, array5[num8], array6[num8]);
         num8++;
       }
       if (num7 != 0)
@@ -903,12 +903,12 @@ namespace Optimizer
         throw XPRSException.FromRetCode(this, num7);
       }
       int num9 = 0;
-      int num10 = XPRS.DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num9, 0, null, 0L, null, 0L, null, 0L);
+      int num10 = DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num9, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array7 = new IntPtr[num9];
       int[] array8 = new int[num9];
       if (num10 == 0)
       {
-        num10 = XPRS.DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num9, num9, null, 0L, array7, num9, array8, num9);
+        num10 = DLLImports.XPRS_ge_getcbarraythread_event_witharraysizes(ThreadEventDispatcher.DllDelegate, IntPtr.Zero, out num9, num9, null, 0L, array7, num9, array8, num9);
       }
       if (num10 != 0)
       {
@@ -917,19 +917,19 @@ namespace Optimizer
       this.RemoveThreadEventCallbacks();
       for (int j = 0; j < num9 && num10 == 0; j++)
       {
-        num10 = XPRS.DLLImports.XPRS_ge_addcbthread_event(XPRSglobalenv.ThreadEventDispatcher.DllDelegate, array7[j], array8[j]);
+        num10 = DLLImports.XPRS_ge_addcbthread_event(ThreadEventDispatcher.DllDelegate, array7[j], array8[j]);
       }
       if (num10 != 0)
       {
         throw XPRSException.FromRetCode(this, num10);
       }
       int num11 = 0;
-      int num12 = XPRS.DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num11, 0, null, 0L, null, 0L, null, 0L);
+      int num12 = DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num11, 0, null, 0L, null, 0L, null, 0L);
       IntPtr[] array9 = new IntPtr[num11];
       int[] array10 = new int[num11];
       if (num12 == 0)
       {
-        num12 = XPRS.DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num11, num11, null, 0L, array9, num11, array10, num11);
+        num12 = DLLImports.XPRS_ge_getcbarraymsghandler_witharraysizes(MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out num11, num11, null, 0L, array9, num11, array10, num11);
       }
       if (num12 != 0)
       {
@@ -938,7 +938,7 @@ namespace Optimizer
       this.RemoveMsgHandlerCallbacks();
       for (int k = 0; k < num11 && num12 == 0; k++)
       {
-        num12 = XPRS.DLLImports.XPRS_ge_addcbmsghandler(XPRSglobalenv.MsgHandlerDispatcher.DllDelegate, array9[k], array10[k]);
+        num12 = DLLImports.XPRS_ge_addcbmsghandler(MsgHandlerDispatcher.DllDelegate, array9[k], array10[k]);
       }
       if (num12 != 0)
       {

@@ -568,5 +568,6 @@ namespace Optimizer.Objects
         }
 
         #endregion Specialized
+        internal static int SizeHint<T>(IEnumerable<T> data) => global::Optimizer.Utils.SizeHint(data);
     }
 }

@@ -14,7 +14,13 @@ namespace Optimizer
         /// <summary><para>Row of type R</para></summary>
         Range = (byte)'R',
         /// <summary><para>Row of type N</para></summary>
-        N = (byte)'N'
+        N = (byte)'N',
+        /// <summary><para>Same as LEQ</para></summary>
+        Leq = LEQ,
+        /// <summary><para>Same as EQ</para></summary>
+        Eq = EQ,
+        /// <summary><para>Same as GEQ</para></summary>
+        Geq = GEQ
     }
     /// <summary><para>Use this value to enable flags for XPRSobject::addRow.</para></summary>
     public enum RowFlag
@@ -750,5 +756,30 @@ namespace Optimizer
         /// <summary><para>Dropped because user function failed that was called to check the solution</para></summary>
         Dropped = 8,
         RejectedCutoff = 9,
+    }
+
+    /// <summary><para>Ordering algorithm for the Cholesky factorisation of the barrier (control BarOrder)</para></summary>
+    public enum BarOrder
+    {
+        /// <summary><para>Chosen automatically</para></summary>
+        Default = 0,
+        /// <summary><para>Minimum degree</para></summary>
+        MinDegree = 1,
+        /// <summary><para>Minimum local fill-in</para></summary>
+        MinLocalFill = 2,
+        /// <summary><para>Nested dissection</para></summary>
+        NestedDissection = 3,
+    }
+
+    /// <summary><para>Return codes of the native library</para></summary>
+    internal enum XPRS_RETURNCODES
+    {
+        OK = 0,
+    }
+
+    /// <summary><para>Return codes of the native library, as integers</para></summary>
+    internal static class XPRS_Fields
+    {
+        internal const int XPRS_OK = (int)XPRS_RETURNCODES.OK;
     }
 }

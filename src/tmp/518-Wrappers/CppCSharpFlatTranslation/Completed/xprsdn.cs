@@ -560,6 +560,8 @@ public enum LPStatus{
   Unsolved = 7,
   Nonconvex = 8};
 public delegate int LplogCallback(XPRSprob cbprob,object cbdata);
+public delegate int BarlogCallback(XPRSprob cbprob,object cbdata);
+public delegate void BarIterationCallback(XPRSprob cbprob,object cbdata,ref int p_action);
 public delegate int MsgHandlerCallback(XPRSobject xprsobj,object cbdata,System.IntPtr thread,string msg,int msgtype,int msgcode);
 public delegate int MipSolEnumHandlerCallback(XPRSmipsolenum mse,XPRSprob prob,XPRSmipsolpool msp,object vContext,ref int nMaxSols,double[] x_Zb,int nCols,double dMipObject,ref double dModifiedObject,ref bool bRejectSoln,ref bool bUpdateMipAbsCutOffOnCurrentSet);
 public enum MIPStatus{
