@@ -1,10 +1,12 @@
 using System;
 using Optimizer;
+using Optimizer.Objects;
 
 namespace Example
 {
     /// <summary>
-    /// Solves max 3x + 2y s.t. x + y &lt;= 4, x + 3y &lt;= 5, x &lt;= 3 as an LP, then with y integer.
+    /// Solves max 3x + 2y s.t. x + y &lt;= 4, x + 3y &lt;= 5, x &lt;= 3 as an LP, then with y integer,
+    /// through <see cref="XPRSprob"/>; then a model written with <see cref="XpressProblem"/>.
     /// </summary>
     public static class Program
     {
@@ -29,6 +31,26 @@ namespace Example
                 prob.MipOptimize();
                 Console.WriteLine("MIP status: " + prob.MIPStatus + ", objective " + prob.MIPObjVal);
                 Console.WriteLine("  x, y  = " + string.Join(", ", prob.GetSolution()));
+            }
+
+            using (XpressProblem prob = new XpressProblem("objects"))
+            {
+                Variable[] v = prob.AddVariables(2)
+                    .Named(i => i == 0 ? "x" : "y")
+                    .Ub(i => 10)
+                    .Type(i => i == 0 ? ColumnType.Continuous : ColumnType.Integer)
+                    .ToArray();
+                Variable x = v[0], y = v[1];
+                prob.AddConstraints(2, 1, (i, j) => i == 0 ? x + 2 * y <= 10 : 3 * x + y <= 14);
+                prob.SetObjective(Utils.Sum(2 * x, 3 * y), ObjSense.Maximize);
+                prob.Optimize();
+                Console.WriteLine("XpressProblem: status " + prob.MIPStatus + ", objective " + prob.ObjVal);
+                Console.WriteLine("  x = " + x.GetSolution() + ", y = " + y.GetSolution());
+                Inequality first = prob.InequalityForIndex(0);
+                Console.WriteLine("  slack of x + 2y <= 10: " + first.GetSlack());
+                prob.ChgColType(new[] { y }, new[] { ColumnType.Continuous });
+                prob.Optimize();
+                Console.WriteLine("  as an LP: objective " + prob.ObjVal + ", dual of x + 2y <= 10: " + first.GetDual());
             }
             XPRS.Free();
         }

@@ -744,7 +744,7 @@ public partial class XPRSprob : XPRSobject, System.ICloneable
                 int qind1base = -1;
                 try
                 {
-                    if (qind1 != null && qind1.GetLength() > 0) { qind1base = prob.Rows; }
+                    if (qind1 != null && qind1.GetLength() > 0) { qind1base = prob.Rows + types.GetLength() - 1; }
                     prob.AddRows(types.GetLength(), rowcoefs.GetLength(), types.GetData(), rhsvals.GetData(), (flags & FLAG_RANGE) != 0 ? rngvals.GetData() : null,
                                  start.GetData(), colinds.GetData(), rowcoefs.GetData());
                     created += types.GetLength();

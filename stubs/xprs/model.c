@@ -1,8 +1,9 @@
 /* xprs stand-in: a replacement for the native FICO Xpress library (libxprs.so),
  * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
  * handed to GLPK. This file: problems, loading, modifying and querying the model,
- * names, MIP column types, stored quadratic terms. Xpress indices are 0-based. */
+ * names, MIP column types, stored quadratic terms, linear formulas. Xpress indices are 0-based. */
 #include <ctype.h>
+#include <math.h>
 #include "xprs.h"
 
 void prob_destroy_owned(xprob *p);
@@ -568,6 +569,80 @@ EXP int XPRSgetmipentities64_witharraysizes(void *prob, int *ne, int *ns, char *
     char *st, int64_t sts, int64_t *ss_, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
   (void)st; (void)sts; (void)sc; (void)scs; (void)ref; (void)refs;
   P(prob) return mipents(p, "XPRSgetmipentities64", ne, ns, ct, cts, ci, cis, lim, lims, NULL, ss_, sss);
+}
+
+/* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; anything nonlinear is refused ----
+ * parsed postfix tokens: 0 end, 1 constant, 10 column, 11 user function, 12 internal function (36 SUM),
+ * 22 start of function arguments, 24 delimiter (1 comma), 31 operator (1 -x, 2 ^, 3 *, 4 /, 5 +, 6 -) */
+typedef struct { int64_t b, n; double c; int mark; } lform;  /* c + terms t[b..b+n); mark: argument start */
+static int lconst(iv *t, lform *f) { for (int64_t k = f->b; k < f->b + f->n; k++) if (t[k].v != 0) return 0; return 1; }
+static void lscale(iv *t, lform *f, double s) { for (int64_t k = f->b; k < f->b + f->n; k++) t[k].v *= s; f->c *= s; }
+#define NL(cond) do { if (!(cond)) return seterr(p, RC_NA, "XPRSnlpaddformulas: nonlinear formulas are not available in the xprs stand-in"); } while (0)
+/* evaluate tokens [b,e) into st[0] = constant + terms t[0..st[0].n); the terms of the stack entries stay contiguous in t */
+static int linform(xprob *p, int f, const int *ty, const double *va, int64_t b, int64_t e, lform *st, iv *t) {
+  int64_t sp = 0, nt = 0;
+  for (int64_t q = b; q < e && ty[q] != 0; q++) {
+    double v = va[q]; lform *x = sp > 1 ? &st[sp - 2] : NULL, *y = sp ? &st[sp - 1] : NULL;
+    switch (ty[q]) {
+      case 1: st[sp++] = (lform){nt, 0, v, 0}; break;
+      case 10: CHK(v >= 0 && v < ncols(p) && v == (int)v, "XPRSnlpaddformulas: formula %d: column index %g out of range [0,%d)", f, v, ncols(p));
+        t[nt] = (iv){(int)v, 1}; st[sp++] = (lform){nt++, 1, 0, 0}; break;
+      case 22: st[sp++] = (lform){nt, 0, 0, 1}; break;
+      case 24: CHK(v == 1, "XPRSnlpaddformulas: formula %d: delimiter %g not available in the xprs stand-in", f, v); break;
+      case 11: NL(0);
+      case 12: { NL(v == 36); int64_t k = sp;  /* SUM: merge the arguments back to the start marker */
+        while (k > 0 && !st[k - 1].mark) k--;
+        CHK(k > 0, "XPRSnlpaddformulas: formula %d: malformed (SUM without argument start)", f);
+        st[k - 1].mark = 0; for (int64_t j = k; j < sp; j++) { st[k - 1].n += st[j].n; st[k - 1].c += st[j].c; }
+        sp = k; break; }
+      case 31: {
+        int o = v >= 1 && v <= 6 && v == (int)v ? (int)v : 0;
+        CHK(o && y && !y->mark && (o == 1 || (x && !x->mark)), "XPRSnlpaddformulas: formula %d: malformed (operator %g at token %lld)", f, v, (long long)(q - b));
+        if (o == 1 || o == 6) lscale(t, y, -1);
+        if (o == 1) break;
+        if (o == 5 || o == 6) { x->n += y->n; x->c += y->c; }
+        else if (o == 3 && lconst(t, y)) lscale(t, x, y->c);
+        else if (o == 3) { NL(lconst(t, x)); double c = x->c; memmove(t + x->b, t + y->b, y->n * sizeof(iv)); x->n = y->n; x->c = y->c; lscale(t, x, c); }
+        else if (o == 4) { NL(lconst(t, y)); CHK(y->c != 0, "XPRSnlpaddformulas: formula %d: division by zero", f); lscale(t, x, 1 / y->c); }
+        else { NL(lconst(t, y)); if (lconst(t, x)) { x->c = pow(x->c, y->c); x->n = 0; } else if (y->c == 0) { x->c = 1; x->n = 0; } else NL(y->c == 1); }
+        sp--; nt = x->b + x->n; break; }
+      default: return seterr(p, RC_ERR, "XPRSnlpaddformulas: formula %d: token type %d not available in a parsed formula", f, ty[q]);
+    }
+  }
+  CHK(sp == 1 && !st[0].mark, "XPRSnlpaddformulas: formula %d: malformed (%lld values left)", f, (long long)sp);
+  return 0;
+}
+EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                                          const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) CHK(n >= 0, "XPRSnlpaddformulas: negative count");
+  if (!n) return 0;
+  CHK(parsed == 1, "XPRSnlpaddformulas: unparsed formulas are not available in the xprs stand-in");
+  NEED(ri, ris, n, "XPRSnlpaddformulas"); NEED(fs, fss, n + 1, "XPRSnlpaddformulas");
+  if (chkidx(p, "XPRSnlpaddformulas", "row", ri, n, nrows(p), 0)) return RC_ERR;
+  int64_t len = 0;
+  for (int i = 0; i < n; i++) {
+    CHK(fs[i] >= 0 && fs[i] <= fs[i + 1], "XPRSnlpaddformulas: formulastart[%d] = %d out of range", i, fs[i]);
+    if (fs[i + 1] - fs[i] > len) len = fs[i + 1] - fs[i];
+  }
+  NEED(ty, tys, fs[n], "XPRSnlpaddformulas"); NEED(va, vas, fs[n], "XPRSnlpaddformulas");
+  int nc = ncols(p), rc = 0, *pos = calloc(nc + 2, sizeof(int)), *ind = malloc((nc + 2) * sizeof(int));
+  double *val = malloc((nc + 2) * sizeof(double)); lform *st = malloc((len + 1) * sizeof *st); iv *t = malloc((len + 1) * sizeof *t);
+  for (int pass = 0; pass < 2 && !rc; pass++)  /* pass 0 checks every formula, pass 1 applies them */
+    for (int i = 0; i < n && !rc; i++) {
+      if ((rc = linform(p, i, ty, va, fs[i], fs[i + 1], st, t)) || !pass) continue;
+      int r = ri[i] + 1, m = glp_get_mat_row(p->lp, r, ind, val), k = 0, rt = glp_get_row_type(p->lp, r);
+      for (int j = 1; j <= m; j++) pos[ind[j]] = j;
+      for (int64_t j = 0; j < st->n; j++) {
+        int c = t[j].i + 1;
+        if (pos[c]) val[pos[c]] += t[j].v; else if (t[j].v != 0) { pos[c] = ++m; ind[m] = c; val[m] = t[j].v; }
+      }
+      for (int j = 1; j <= m; j++) { pos[ind[j]] = 0; if (val[j] != 0) { k++; ind[k] = ind[j]; val[k] = val[j]; } }
+      glp_set_mat_row(p->lp, r, k, ind, val);  /* the constant moves to the right-hand side */
+      if (rt != GLP_FR) glp_set_row_bnds(p->lp, r, rt, glp_get_row_lb(p->lp, r) - st->c, glp_get_row_ub(p->lp, r) - st->c);
+    }
+  free(pos); free(ind); free(val); free(st); free(t);
+  if (!rc) resetsol(p);
+  return rc;
 }
 
 /* ---- names: type 1 rows, 2 columns ---- */

@@ -123,7 +123,7 @@ NA(XPRSrepairweightedinfeasboundscb_witharraysizes)
 NA(XPRSmsaddcustompreset_witharraysizes) NA(XPRSmsaddjob_witharraysizes) NA(XPRSmsaddpreset) NA(XPRSmsclear)
 
 /* nonlinear: NLP/SLP formulas and solver */
-NA(XPRSnlp_record_UF_return_witharraysizes) NA(XPRSnlpaddformulas_witharraysizes) NA(XPRSnlpadduserfunctionmap)
+NA(XPRSnlp_record_UF_return_witharraysizes) NA(XPRSnlpadduserfunctionmap)
 NA(XPRSnlpadduserfunctionmapdelta) NA(XPRSnlpadduserfunctionmultimap) NA(XPRSnlpadduserfunctionmultimapdelta)
 NA(XPRSnlpadduserfunctionvecmap) NA(XPRSnlpadduserfunctionvecmapdelta) NA(XPRSnlpcalcslacks_witharraysizes)
 NA(XPRSnlpchgformula_witharraysizes) NA(XPRSnlpchgformulastr) NA(XPRSnlpchgformulastring)
