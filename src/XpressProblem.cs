@@ -315,11 +315,6 @@ namespace Optimizer.Objects
         public void ChgCoefs(Inequality[] rows, Variable[] cols, double[] coefs)
         {
             CheckOperation("change coefficients", "Inequality");
-            if (rows.Length != cols.Length || rows.Length != coefs.Length)
-            {
-                throw new ArgumentException("arrays have different length");
-            }
-
             ChgMCoef(rows.Length, ToIndexArray(this, rows), ToIndexArray(this, cols), coefs);
         }
 

@@ -184,6 +184,17 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void ExceptionInACallbackIsRethrownBySolve()
+        {
+            using (XPRSprob prob = MIP1())
+            {
+                prob.AddIntsolCallback((p, data) => throw new InvalidOperationException("from callback"));
+                var e = Assert.Throws<InvalidOperationException>(() => prob.MipOptimize());
+                Assert.Equal("from callback", e.Message);
+            }
+        }
+
+        [Fact]
         public void OutOfRangeIndexThrowsAndTheProblemStaysUsable()
         {
             using (XPRSprob prob = LP1())
