@@ -83,7 +83,7 @@ EXP int XPRSgetcbarraymsghandler_witharraysizes(void *prob, void *f, void *ctx, 
 }
 
 /* ---- messages ---- */
-xprob *g_cur;  /* problem that receives GLPK's terminal output */
+__thread xprob *g_cur;  /* problem that receives GLPK's terminal output on this thread */
 static void msgh_fire(xobj *o, cbl *l, int type, const char *s) {
   int n; cbe *v = snap(l, &n);
   for (int i = 0; i < n; i++) ((msgh_fn)v[i].fn)(o, v[i].ctx, NULL, s, type, 0);

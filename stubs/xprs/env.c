@@ -2,10 +2,12 @@
  * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
  * handed to GLPK. This file: environment, licence, objects, errors, name lists. */
 #include <stdarg.h>
+#include <pthread.h>
 #include "xprs.h"
 
 xobj g_ge = {T_GE};
 static xobj g_head;  /* sentinel of the live object list */
+static pthread_mutex_t g_olock = PTHREAD_MUTEX_INITIALIZER;  /* guards the list: objects die on finalizer threads */
 static int g_init, g_checked = 1, g_debug, g_compute = 1, g_arch;
 static FILE *g_rec;
 static cbl g_added, g_removed, g_destroyed, g_thread;
@@ -24,15 +26,20 @@ int seterr(void *o, int code, const char *fmt, ...) {
 int isobj(void *o, int tag) {
   if (!o) return 0;
   if (o == &g_ge) return tag == T_GE;
+  int r = 0;
+  pthread_mutex_lock(&g_olock);
   for (xobj *x = g_head.next; x && x != &g_head; x = x->next)
-    if (x == o) return !tag || x->tag == tag;
-  return 0;
+    if (x == o) { r = !tag || x->tag == tag; break; }
+  pthread_mutex_unlock(&g_olock);
+  return r;
 }
 void obj_link(xobj *o, int tag) {
+  pthread_mutex_lock(&g_olock);
   if (!g_head.next) g_head.next = g_head.prev = &g_head;
   o->tag = tag; o->next = &g_head; o->prev = g_head.prev; g_head.prev->next = o; g_head.prev = o;
+  pthread_mutex_unlock(&g_olock);
 }
-void obj_unlink(xobj *o) { o->prev->next = o->next; o->next->prev = o->prev; o->tag = 0; }
+void obj_unlink(xobj *o) { pthread_mutex_lock(&g_olock); o->prev->next = o->next; o->next->prev = o->prev; o->tag = 0; pthread_mutex_unlock(&g_olock); }
 
 int putstr(const char *s, char *buf, int64_t bufsz, int maxbytes, int *nbytes) {
   int n = (int)strlen(s) + 1;
@@ -56,7 +63,7 @@ EXP int XPRSfree(void) {
     cb_clear(&g_ge, &g_added, "user_callback_added"); cb_clear(&g_ge, &g_destroyed, "object_destroyed");
     cb_clear(&g_ge, &g_removed, "user_callback_removed");
   }
-  return 0;
+  lp_sweep(); return 0;
 }
 EXP int XPRSgetversion_witharraysizes(char *v, int64_t sz) {
   if (!v || sz < 9) return seterr(NULL, RC_ERR, "XPRSgetversion: buffer too small");
@@ -129,7 +136,14 @@ static int destroyobj(void *o, int tag, const char *fn) {
 }
 /* destroy objects owned by a problem (called by XPRSdestroyprob) */
 void prob_destroy_owned(xprob *p) {
-  for (xobj *x = g_head.next, *nx; x && x != &g_head; x = nx) { nx = x->next; if (x->prob == p) destroy_any(x); }
+  for (;;) {
+    xobj *o = NULL;
+    pthread_mutex_lock(&g_olock);
+    for (xobj *x = g_head.next; x && x != &g_head && !o; x = x->next) if (x->prob == p) o = x;
+    pthread_mutex_unlock(&g_olock);
+    if (!o) return;
+    destroy_any(o);
+  }
 }
 EXP int XPRS_msp_create(void **o) { *o = newobj(sizeof(xobj), T_MSP); return 0; }
 EXP int XPRS_msp_destroy(void *o) { return destroyobj(o, T_MSP, "XPRS_msp_destroy"); }

@@ -4,6 +4,7 @@
  * names, MIP column types, stored quadratic terms, linear formulas. Xpress indices are 0-based. */
 #include <ctype.h>
 #include <math.h>
+#include <pthread.h>
 #include "xprs.h"
 
 void prob_destroy_owned(xprob *p);
@@ -18,10 +19,10 @@ void resetsol(xprob *p) {
   p->x = p->slk = p->dual = p->dj = p->mx = p->mslk = NULL;
 }
 void prob_init(xprob *p) {
-  p->lp = glp_create_prob(); p->opttype = -1; p->oprio[1] = 1;
+  p->lp = glp_create_prob(); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); glp_delete_prob(p->lp); free(p->q);
+  resetsol(p); usol_free(p); lp_release(p->lp, p->owner); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -29,8 +30,34 @@ void prob_free(xprob *p) {
 EXP int XPRScreateprob(void **out) {
   xprob *p = calloc(1, sizeof *p); obj_link(&p->h, T_PROB); prob_init(p); *out = p; return 0;
 }
+/* ---- threads: GLPK keeps its memory per thread, so a problem's glp_prob is only grown or freed on the
+ * thread that owns it. Used on another thread, it is copied there first; the old copy, like the glp_prob
+ * of a problem destroyed on another thread (a finalizer), waits for its owner's next call or XPRSfree. ---- */
+typedef struct grave { glp_prob *lp; int owner; struct grave *next; } grave;
+static grave *g_grave;
+static pthread_mutex_t g_glock = PTHREAD_MUTEX_INITIALIZER;
+int thr_id(void) { static int n; static __thread int id; if (!id) id = __atomic_add_fetch(&n, 1, __ATOMIC_SEQ_CST); return id; }
+void lp_release(glp_prob *lp, int owner) {
+  if (owner == thr_id()) { glp_delete_prob(lp); return; }
+  grave *g = malloc(sizeof *g); g->lp = lp; g->owner = owner;
+  pthread_mutex_lock(&g_glock); g->next = g_grave; g_grave = g; pthread_mutex_unlock(&g_glock);
+}
+void lp_sweep(void) {
+  int me = thr_id(); grave *mine = NULL;
+  pthread_mutex_lock(&g_glock);
+  for (grave **q = &g_grave; *q;) if ((*q)->owner == me) { grave *g = *q; *q = g->next; g->next = mine; mine = g; } else q = &(*q)->next;
+  pthread_mutex_unlock(&g_glock);
+  while (mine) { grave *g = mine; mine = g->next; glp_delete_prob(g->lp); free(g); }
+}
+void prob_own(xprob *p) {
+  if (__atomic_load_n(&g_grave, __ATOMIC_ACQUIRE)) lp_sweep();
+  if (p->owner == thr_id() || p->insolve) return;
+  glp_prob *lp = glp_create_prob(); glp_copy_prob(lp, p->lp, GLP_ON);
+  lp_release(p->lp, p->owner); p->lp = lp; p->owner = thr_id();
+}
+
 EXP int XPRSdestroyprob(void *prob) {
-  P(prob)
+  xprob *p = prob; if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
   if (p->insolve) return seterr(p, RC_ERR, "XPRSdestroyprob: problem is being solved");
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;

@@ -180,7 +180,7 @@ static int term(void *info, const char *s) {
   }
   return 1;
 }
-static void hook(void) { static int done; if (!done) { glp_term_hook(term, NULL); done = 1; } }
+static void hook(void) { static __thread int done; if (!done) { glp_term_hook(term, NULL); done = 1; } }
 
 /* ---- solving ---- */
 static double rhsof(xprob *p, int i) { int t = glp_get_row_type(p->lp, i + 1); return t == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1); }

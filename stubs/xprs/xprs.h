@@ -65,6 +65,7 @@ typedef struct xprob {
   glp_tree *tree;           /* branch-and-bound tree while glp_intopt runs */
   int phase, incb;          /* 1 LP, 2 MIP; inside a GLPK callback */
   double oprio[4];          /* objective 0 controls: priority, weight, abstol, reltol */
+  int owner;                /* thread (thr_id) whose GLPK memory holds lp */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -86,9 +87,9 @@ void prob_clearcbs(xprob *p);
 void msg(xprob *p, int type, const char *fmt, ...);
 void msgline(xprob *p, int type, const char *s);
 void obj_msg(xobj *o, int type, const char *s);
-extern xprob *g_cur;
+extern __thread xprob *g_cur;
 /* model.c */
-#define P(prob) xprob *p = (xprob *)(prob); if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
+#define P(prob) xprob *p = (xprob *)(prob); if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer"); prob_own(p);
 #define CHK(cond, ...) do { if (!(cond)) return seterr(p, RC_ERR, __VA_ARGS__); } while (0)
 #define NEED(arr, sz, cnt, fn) CHK((cnt) <= 0 || ((arr) && (sz) >= (int64_t)(cnt)), "%s: array %s is shorter (%lld) than the %lld entries required", fn, #arr, (long long)(sz), (long long)(cnt))
 int nrows(xprob *p);
@@ -98,6 +99,10 @@ void prob_init(xprob *p);
 void prob_free(xprob *p);
 int prob_copy(xprob *d, xprob *s);
 char rowtypech(xprob *p, int i);
+int thr_id(void);
+void prob_own(xprob *p);
+void lp_release(glp_prob *lp, int owner);
+void lp_sweep(void);
 /* solve.c */
 int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);

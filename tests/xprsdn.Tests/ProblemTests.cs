@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using Optimizer;
 using Xunit;
 
@@ -19,6 +21,32 @@ namespace xprsdn.Tests
                 prob.LpOptimize();
             }
             Assert.NotEmpty(log);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void LeaveUndisposed()
+        {
+            XPRSprob prob = LP1();
+            prob.LpOptimize();
+        }
+
+        [Fact]
+        public void ProblemsAreFinalizedAndSolvedOnOtherThreads()
+        {
+            LeaveUndisposed();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            var log = new List<string>();
+            using (XPRSprob prob = LP1())
+            {
+                prob.LpOptimize();
+                prob.AddMessageCallback((p, data, msg, len, type) => log.Add(msg));
+                var worker = new Thread(() => prob.LpOptimize());
+                worker.Start();
+                worker.Join();
+                Assert.Equal(4, prob.LPObjVal, 6);
+            }
+            Assert.Contains(log, m => m.Contains("obj =") || m.Contains("sum ="));
         }
 
         [Fact]
