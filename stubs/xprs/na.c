@@ -19,25 +19,6 @@ NA(XPRS_branch_calculateattribute_witharraysizes) NA(XPRS_branch_getcandidatelis
 /* LDL factorisation (XPRS_ldl_*) */
 NA(XPRS_ldl_create_witharraysizes)
 
-/* MIP solution enumerator (XPRS_mse_*) */
-NA(XPRS_mse_addcbgetsolutiondiff) NA(XPRS_mse_getcbarraygetsolutiondiff_witharraysizes)
-NA(XPRS_mse_getcullchoice_witharraysizes) NA(XPRS_mse_getdblattrib) NA(XPRS_mse_getdblcontrol)
-NA(XPRS_mse_getintattrib) NA(XPRS_mse_getintcontrol) NA(XPRS_mse_getsolbasename_witharraysizes)
-NA(XPRS_mse_getsollist_witharraysizes) NA(XPRS_mse_getsolmetric) NA(XPRS_mse_maxim) NA(XPRS_mse_minim) NA(XPRS_mse_opt)
-NA(XPRS_mse_removecbgetsolutiondiff) NA(XPRS_mse_setdblcontrol) NA(XPRS_mse_setintcontrol) NA(XPRS_mse_setsolbasename)
-
-/* MIP solution pool (XPRS_msp_*) */
-NA(XPRS_msp_calcprobsolattribs_witharraysizes) NA(XPRS_msp_delsol) NA(XPRS_msp_findduplicate_witharraysizes)
-NA(XPRS_msp_findsolbyname) NA(XPRS_msp_getdblattrib) NA(XPRS_msp_getdblattribprob) NA(XPRS_msp_getdblattribprobextreme)
-NA(XPRS_msp_getdblattribprobsol) NA(XPRS_msp_getdblattribsol) NA(XPRS_msp_getdblcontrol) NA(XPRS_msp_getdblcontrolsol)
-NA(XPRS_msp_getintattrib) NA(XPRS_msp_getintattribprob) NA(XPRS_msp_getintattribprobextreme)
-NA(XPRS_msp_getintattribprobsol) NA(XPRS_msp_getintattribsol) NA(XPRS_msp_getintcontrol) NA(XPRS_msp_getintcontrolsol)
-NA(XPRS_msp_getprobsolattribname_witharraysizes) NA(XPRS_msp_getslack_witharraysizes)
-NA(XPRS_msp_getsol_witharraysizes) NA(XPRS_msp_getsollist2_witharraysizes) NA(XPRS_msp_getsollist_witharraysizes)
-NA(XPRS_msp_getsolname_witharraysizes) NA(XPRS_msp_loadsol_witharraysizes) NA(XPRS_msp_probattach)
-NA(XPRS_msp_probdetach) NA(XPRS_msp_readslxsol) NA(XPRS_msp_setdblcontrol) NA(XPRS_msp_setdblcontrolsol)
-NA(XPRS_msp_setintcontrol) NA(XPRS_msp_setintcontrolsol) NA(XPRS_msp_setsolname) NA(XPRS_msp_writeslxsol)
-
 /* perturber (XPRS_ptb_*) */
 NA(XPRS_ptb_addcbmsghandler) NA(XPRS_ptb_create) NA(XPRS_ptb_destroy) NA(XPRS_ptb_getcbarraymsghandler_witharraysizes)
 NA(XPRS_ptb_getdblattrib) NA(XPRS_ptb_getdblcontrol) NA(XPRS_ptb_getintattrib) NA(XPRS_ptb_getintcontrol)
@@ -96,9 +77,6 @@ NA(XPRSftran_witharraysizes) NA(XPRSgetbarnumstability_witharraysizes) NA(XPRSge
 NA(XPRSgetbasisval) NA(XPRSgetpivotorder_witharraysizes) NA(XPRSgetpivots_witharraysizes)
 NA(XPRSloadbasis_witharraysizes) NA(XPRSloadpresolvebasis_witharraysizes) NA(XPRSreadbasis)
 NA(XPRSsparsebtran_witharraysizes) NA(XPRSsparseftran_witharraysizes) NA(XPRSwritebasis)
-
-/* callbacks: array-size query (XPRScf_getarraysizes) */
-NA(XPRScf_getarraysizes)
 
 /* solution: values, duals, rays, user solutions */
 NA(XPRScheck_witharraysizes) NA(XPRSgetdualray_witharraysizes) NA(XPRSgetinfeas_witharraysizes)

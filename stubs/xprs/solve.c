@@ -225,6 +225,7 @@ static void iocb(glp_tree *t, void *info) {
         double *x = vec(nc + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
         st = glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
+        if (st == 1) msp_newsol(p, 1);
       }
       FIRE(p, usersolnotify, usn_fn, u->name, st);
       free(u->x); free(u->ind);
@@ -233,6 +234,7 @@ static void iocb(glp_tree *t, void *info) {
   }
   if (r == GLP_IBINGO) {
     int rej = 0; double cut = 0; p->mipsols++;
+    msp_newsol(p, 0);
     FIRE(p, preintsol, preint_fn, 0, &rej, &cut);
     FIRE(p, intsol, void_fn);
     int mx = (int)ctl_geti(p, C_MAXMIPSOL);
@@ -326,6 +328,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   p->insolve = 0; p->phase = 0; g_cur = saved;
   return 0;
 }
+int prob_solve(xprob *p, const char *flags, int wantmip, const char *fn) { return solve(p, flags, wantmip, fn); }
 EXP int XPRSlpoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 0, "XPRSlpoptimize"); }
 EXP int XPRSmipoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 1, "XPRSmipoptimize"); }
 EXP int XPRSoptimize(void *prob, const char *f, int *ss, int *sol) {

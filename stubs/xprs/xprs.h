@@ -103,4 +103,9 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+/* pool.c */
+int prob_solve(xprob *p, const char *flags, int wantmip, const char *fn);  /* in solve.c */
+void pool_free(xobj *o);
+void msp_probgone(xprob *p);
+void msp_newsol(xprob *p, int user);
 #endif
