@@ -7,7 +7,7 @@
 xobj g_ge = {T_GE};
 static xobj g_head;  /* sentinel of the live object list */
 static int g_init, g_checked = 1, g_debug, g_compute = 1, g_arch;
-static FILE *g_rec;
+FILE *g_rec;  /* recording file (analyze.c rec_call) */
 static cbl g_added, g_removed, g_destroyed, g_thread;
 static char g_recerr[256];
 static const char *LICMSG = "The xprs stand-in has no licence key: licensing is not available (restricted licence only).";
@@ -83,7 +83,7 @@ EXP int XPRSstartrecord(const char *path, const char *cfg, int flags) {
   if (g_rec) fclose(g_rec);
   g_rec = path ? fopen(path, "w") : NULL;
   if (!g_rec) { snprintf(g_recerr, sizeof g_recerr, "cannot open recording file '%s'", path ? path : "(null)"); return RC_ERR; }
-  fprintf(g_rec, "# xprs stand-in recording (no API calls are recorded)\n");
+  fprintf(g_rec, "# xprs stand-in recording: one line a call, the function and its object\n");
   return 0;
 }
 EXP int XPRSstoprecord(void) { if (g_rec) fclose(g_rec); g_rec = NULL; return 0; }

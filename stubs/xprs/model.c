@@ -21,13 +21,13 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); glp_delete_prob(p->lp); free(p->q);
+  resetsol(p); usol_free(p); iis_free(p); glp_delete_prob(p->lp); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
 
 EXP int XPRScreateprob(void **out) {
-  xprob *p = calloc(1, sizeof *p); obj_link(&p->h, T_PROB); prob_init(p); *out = p; return 0;
+  xprob *p = calloc(1, sizeof *p); obj_link(&p->h, T_PROB); prob_init(p); *out = p; rec_call(__func__, p); return 0;
 }
 EXP int XPRSdestroyprob(void *prob) {
   P(prob)

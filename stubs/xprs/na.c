@@ -81,42 +81,24 @@ NA(XPRSdelsets_witharraysizes) NA(XPRSfixmipentities) NA(XPRSgetdirs_witharraysi
 NA(XPRSloadbranchdirs_witharraysizes) NA(XPRSloaddirs_witharraysizes) NA(XPRSloadpresolvedirs_witharraysizes)
 NA(XPRSreaddirs) NA(XPRSwritedirs)
 
-/* solving */
-NA(XPRSalter) NA(XPRScrossoverlpsol) NA(XPRSpivot) NA(XPRSpostsolve) NA(XPRSpostsolvesol_witharraysizes)
-NA(XPRSrestore) NA(XPRSsave) NA(XPRSsaveas) NA(XPRSstrongbranch_witharraysizes) NA(XPRSstrongbranchcb_witharraysizes)
-NA(XPRStriggerrestart)
-
 /* model: load and modify (rows, cols, coefs, bounds, names) */
 NA(XPRSanalyzerows_witharraysizes) NA(XPRSclearrowflags_witharraysizes) NA(XPRSdelobj)
-NA(XPRSloadsecurevecs_witharraysizes) NA(XPRSpresolverow_witharraysizes) NA(XPRSscale_witharraysizes)
 
-/* basis and factorisation */
-NA(XPRSbasiscondition) NA(XPRSbasisstability) NA(XPRSbtran_witharraysizes) NA(XPRSestimaterowdualranges_witharraysizes)
-NA(XPRSftran_witharraysizes) NA(XPRSgetbarnumstability_witharraysizes) NA(XPRSgetbasis_witharraysizes)
-NA(XPRSgetbasisval) NA(XPRSgetpivotorder_witharraysizes) NA(XPRSgetpivots_witharraysizes)
-NA(XPRSloadbasis_witharraysizes) NA(XPRSloadpresolvebasis_witharraysizes) NA(XPRSreadbasis)
-NA(XPRSsparsebtran_witharraysizes) NA(XPRSsparseftran_witharraysizes) NA(XPRSwritebasis)
+NA(XPRSgetbarnumstability_witharraysizes)
 
 /* callbacks: array-size query (XPRScf_getarraysizes) */
 NA(XPRScf_getarraysizes)
 
 /* solution: values, duals, rays, user solutions */
-NA(XPRScheck_witharraysizes) NA(XPRSgetdualray_witharraysizes) NA(XPRSgetinfeas_witharraysizes)
-NA(XPRSgetlastbarsol_witharraysizes) NA(XPRSgetnlpsol_witharraysizes) NA(XPRSgetpresolvebasis_witharraysizes)
-NA(XPRSgetprimalray_witharraysizes) NA(XPRSgetscaledinfeas_witharraysizes) NA(XPRSgetunbvec)
-NA(XPRSpresolvesol_witharraysizes)
+NA(XPRScheck_witharraysizes)
+NA(XPRSgetnlpsol_witharraysizes)
 
 /* MIP entities: indicators */
 NA(XPRSdelindicators) NA(XPRSgetindicators_witharraysizes) NA(XPRSsetindicators_witharraysizes)
 
 /* model: query (rows, cols, coefs, bounds, names) */
 NA(XPRSgetcolrange_witharraysizes) NA(XPRSgetrowflags_witharraysizes) NA(XPRSgetrowrange_witharraysizes)
-NA(XPRSgetscale_witharraysizes)
 
-/* infeasibility: IIS and repair */
-NA(XPRSgetiisdata_witharraysizes) NA(XPRSiisall) NA(XPRSiisclear) NA(XPRSiisfirst) NA(XPRSiisisolations)
-NA(XPRSiisnext) NA(XPRSiisprint) NA(XPRSiisstatus_witharraysizes) NA(XPRSiiswrite) NA(XPRSrepairinfeas)
-NA(XPRSrepairweightedinfeas_witharraysizes) NA(XPRSrepairweightedinfeasbounds_witharraysizes)
 NA(XPRSrepairweightedinfeasboundscb_witharraysizes)
 
 /* multistart (XPRSms*) */
@@ -147,11 +129,8 @@ NA(XPRSslploadcoefs_witharraysizes) NA(XPRSslploaddfs_witharraysizes) NA(XPRSslp
 NA(XPRSslploadvars_witharraysizes) NA(XPRSslpreinitialize) NA(XPRSslpsetdetrow_witharraysizes)
 NA(XPRSslpsetinitstepbounds_witharraysizes) NA(XPRSslpunconstruct) NA(XPRSslpupdatelinearization)
 
-/* file I/O */
-NA(XPRSreadbinsol) NA(XPRSreadslxsol) NA(XPRSwritebinsol) NA(XPRSwriteslxsol)
-
 /* tuner */
 NA(XPRStune) NA(XPRStuneprobsetfile) NA(XPRStunerreadmethod) NA(XPRStunerwritemethod)
 
 /* INTEROP.md §7 */
-NA(XPRSaddobj_witharraysizes) NA(XPRSobjsa_witharraysizes) NA(XPRSbndsa_witharraysizes) NA(XPRSrhssa_witharraysizes)
+NA(XPRSaddobj_witharraysizes)

@@ -118,6 +118,7 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
     case 1234: case 1239: i = nqrows(p); break;
     case 1032: case 1191: i = nents(p); break;
     case 1053: i = p->solstatus; break;
+    case 1031: i = iis_count(p); break;
     case 1158: i = 255; break;
     case 1179: i = p->stopstatus; break;
     case 1268: i = p->opttype; break;
@@ -267,6 +268,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   FIRE(p, beforesolve, void_fn);
   int msglev = ctl_geti(p, C_OUTPUTLOG) ? GLP_MSG_ON : GLP_MSG_OFF;
   msg(p, 1, "%s: %d rows, %d columns, %d elements%s (GLPK %s)", fn, m, n, glp_get_num_nz(p->lp), isint ? ", MIP" : "", glp_version());
+  FIRE(p, presolve, void_fn);  /* the stand-in's (identity) presolve is done */
   int ipt = !isint && (strchr(flags, 'b') || alg == 4), ret, st;
   if (ipt) {
     glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = msglev;
@@ -279,6 +281,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     c.tol_bnd = ctl_getd(p, C_FEASTOL); c.tol_dj = ctl_getd(p, C_OPTTOL);
     int64_t il = ctl_geti(p, C_LPITERLIMIT); c.it_lim = il > INT_MAX || il < 0 ? INT_MAX : (int)il;
     c.tm_lim = tmlim(p); c.presolve = !isint && ctl_geti(p, C_PRESOLVE) ? GLP_ON : GLP_OFF;
+    if (p->bas_loaded) { c.presolve = GLP_OFF; p->bas_loaded = 0; }  /* analyze.c: start from the loaded basis */
     glp_set_it_cnt(p->lp, 0);
     ret = glp_simplex(p->lp, &c);
     if (ret == GLP_EBADB || ret == GLP_ESING || ret == GLP_ECOND || ((ret == GLP_ENOPFS || ret == GLP_ENODFS) && c.presolve)) {

@@ -65,6 +65,9 @@ typedef struct xprob {
   glp_tree *tree;           /* branch-and-bound tree while glp_intopt runs */
   int phase, incb;          /* 1 LP, 2 MIP; inside a GLPK callback */
   double oprio[4];          /* objective 0 controls: priority, weight, abstol, reltol */
+  /* analyze.c, iis.c */
+  int bas_loaded;           /* XPRSloadbasis: the next simplex starts from it (no GLPK presolve) */
+  struct iisset *iis; int niis, iistried;  /* IISs found (freed by iis_free) */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -88,7 +91,7 @@ void msgline(xprob *p, int type, const char *s);
 void obj_msg(xobj *o, int type, const char *s);
 extern xprob *g_cur;
 /* model.c */
-#define P(prob) xprob *p = (xprob *)(prob); if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
+#define P(prob) rec_call(__func__, prob); xprob *p = (xprob *)(prob); if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
 #define CHK(cond, ...) do { if (!(cond)) return seterr(p, RC_ERR, __VA_ARGS__); } while (0)
 #define NEED(arr, sz, cnt, fn) CHK((cnt) <= 0 || ((arr) && (sz) >= (int64_t)(cnt)), "%s: array %s is shorter (%lld) than the %lld entries required", fn, #arr, (long long)(sz), (long long)(cnt))
 int nrows(xprob *p);
@@ -103,4 +106,10 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+/* analyze.c */
+void rec_call(const char *fn, void *o);
+int an_lpsolve(glp_prob *q, int itlim);
+/* iis.c */
+void iis_free(xprob *p);
+int iis_count(xprob *p);
 #endif
