@@ -257,27 +257,37 @@ EXP int XPRSgetscaledinfeas_witharraysizes(void *prob, int *a, int *b, int *c, i
 }
 
 /* ---- rays ---- */
-static int unbk(xprob *p) {
-  if (p->lpstatus != 5 || glp_get_status(p->lp) != GLP_UNBND) return 0;
+/* the nonbasic variable along which the LP is unbounded; GLPK's dual simplex records none, so a
+ * primal simplex from the current basis finds it on a copy (*q: p->lp or that copy) */
+static int unbk(xprob *p, glp_prob **q) {
+  *q = NULL; if (p->lpstatus != 5 || glp_get_status(p->lp) != GLP_UNBND) return 0;
   int k = glp_get_unbnd_ray(p->lp), m = nrows(p);
-  if (k <= 0 || (k <= m ? glp_get_row_stat(p->lp, k) : glp_get_col_stat(p->lp, k - m)) == GLP_BS) return 0;
-  return k;
+  if (k > 0 && (k <= m ? glp_get_row_stat(p->lp, k) : glp_get_col_stat(p->lp, k - m)) != GLP_BS) { *q = p->lp; return k; }
+  glp_prob *c = glp_create_prob(); glp_copy_prob(c, p->lp, GLP_OFF);
+  glp_smcp sm; glp_init_smcp(&sm); sm.msg_lev = GLP_MSG_OFF; sm.meth = GLP_PRIMAL;
+  if (glp_simplex(c, &sm)) { glp_std_basis(c); glp_simplex(c, &sm); }
+  k = glp_get_unbnd_ray(c);
+  if (glp_get_status(c) != GLP_UNBND || k <= 0 || (k <= m ? glp_get_row_stat(c, k) : glp_get_col_stat(c, k - m)) == GLP_BS) { glp_delete_prob(c); return 0; }
+  *q = c; return k;
 }
 EXP int XPRSgetunbvec(void *prob, int *seq) {
-  P(prob) int k = unbk(p); CHK(k, "XPRSgetunbvec: the LP is not unbounded (no unbounded direction)"); *seq = k - 1; return 0;
+  P(prob) glp_prob *q; int k = unbk(p, &q); CHK(k, "XPRSgetunbvec: the LP is not unbounded (no unbounded direction)");
+  if (q != p->lp) glp_delete_prob(q);
+  *seq = k - 1; return 0;
 }
 /* primal ray: the tableau column of the nonbasic variable that improves without limit */
 EXP int XPRSgetprimalray_witharraysizes(void *prob, double *ray, int64_t rs, int *has) {
-  P(prob) int k = unbk(p), m = nrows(p), n = ncols(p); *has = 0;
-  if (!k) return 0;
+  P(prob) int m = nrows(p), n = ncols(p); glp_prob *q; *has = 0;
   if (ray) NEED(ray, rs, n, "XPRSgetprimalray");
-  if (!glp_bf_exists(p->lp) && glp_factorize(p->lp)) return seterr(p, RC_ERR, "XPRSgetprimalray: the basis cannot be factorised");
+  int k = unbk(p, &q); if (!k) return 0;
+  if (!glp_bf_exists(q) && glp_factorize(q)) { if (q != p->lp) glp_delete_prob(q); return seterr(p, RC_ERR, "XPRSgetprimalray: the basis cannot be factorised"); }
   double *d = calloc(m + n + 2, sizeof(double)), *val = malloc((m + 2) * sizeof(double)); int *ind = malloc((m + 2) * sizeof(int));
-  int len = glp_eval_tab_col(p->lp, k, ind, val);
+  int len = glp_eval_tab_col(q, k, ind, val);
   d[k] = 1; for (int t = 1; t <= len; t++) d[ind[t]] = val[t];
-  double cd = 0; for (int j = 1; j <= n; j++) cd += glp_get_obj_coef(p->lp, j) * d[m + j];
-  if ((glp_get_obj_dir(p->lp) == GLP_MIN) == (cd > 0)) for (int t = 1; t <= m + n; t++) d[t] = -d[t];  /* improving direction */
+  double cd = 0; for (int j = 1; j <= n; j++) cd += glp_get_obj_coef(q, j) * d[m + j];
+  if ((glp_get_obj_dir(q) == GLP_MIN) == (cd > 0)) for (int t = 1; t <= m + n; t++) d[t] = -d[t];  /* improving direction */
   for (int j = 0; ray && j < n; j++) ray[j] = d[m + j + 1];
+  if (q != p->lp) glp_delete_prob(q);
   *has = 1; free(d); free(val); free(ind); return 0;
 }
 /* dual ray (Farkas certificate): the row duals of the phase-1 problem minimising the violations */
