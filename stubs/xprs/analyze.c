@@ -387,9 +387,10 @@ static void wvec(FILE *o, const char *tag, const double *v, int n) {
 }
 EXP int XPRSsaveas(void *prob, const char *f) {
   P(prob) CHK(f && *f, "XPRSsaveas: no file name");
-  char *n = fnm(p, f, ".svf"), t[] = "/tmp/xprssaveXXXXXX"; int fd = mkstemp(t); FILE *o = fopen(n, "w"), *g = NULL;
+  char *n = fnm(p, f, ".svf"), t[] = "/tmp/xprssaveXXXXXX"; int fd = mkstemp(t), to = glp_term_out(GLP_OFF); FILE *o = fopen(n, "w"), *g = NULL;
   if (fd >= 0) close(fd);
-  if (!o || fd < 0 || glp_write_prob(p->lp, 0, t) || !(g = fopen(t, "r"))) {
+  int wr = fd < 0 || glp_write_prob(p->lp, 0, t); glp_term_out(to);
+  if (!o || wr || !(g = fopen(t, "r"))) {
     if (o) fclose(o); if (fd >= 0) unlink(t); seterr(p, RC_ERR, "XPRSsaveas: cannot write '%s'", n); free(n); return RC_ERR;
   }
   int m = nrows(p), nc = ncols(p);
@@ -429,8 +430,8 @@ EXP int XPRSrestore(void *prob, const char *pn, const char *fl) {
   long pos = ftell(in); int inmodel = 0;
   while (getline(&l, &cap, in) >= 0) { if (inmodel) fputs(l, g); else if (!strcmp(l, "MODEL\n")) inmodel = 1; }
   fclose(g);
-  glp_prob *q = glp_create_prob();
-  if (!inmodel || glp_read_prob(q, 0, t)) { glp_delete_prob(q); fclose(in); unlink(t); seterr(p, RC_ERR, "XPRSrestore: the model in '%s' cannot be read", n); free(n); free(l); return RC_ERR; }
+  glp_prob *q = glp_create_prob(); int to = glp_term_out(GLP_OFF), rd = !inmodel || glp_read_prob(q, 0, t); glp_term_out(to);
+  if (rd) { glp_delete_prob(q); fclose(in); unlink(t); seterr(p, RC_ERR, "XPRSrestore: the model in '%s' cannot be read", n); free(n); free(l); return RC_ERR; }
   unlink(t); glp_erase_prob(p->lp); glp_copy_prob(p->lp, q, GLP_ON); glp_delete_prob(q);
   resetsol(p); p->nq = 0; for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s); p->nctl = 0;
   int m = nrows(p), nc = ncols(p);

@@ -185,7 +185,7 @@ static int nml_set(xnml *l, const char *s, int i) {
   if (i >= l->cap) { int c = l->cap ? l->cap : 8; while (c <= i) c *= 2; l->nm = realloc(l->nm, c * sizeof(char *)); memset(l->nm + l->cap, 0, (c - l->cap) * sizeof(char *)); l->cap = c; }
   free(l->nm[i]); l->nm[i] = strdup(s); if (i >= l->n) l->n = i + 1; return 0;
 }
-#define NML(o, fn) xnml *l = (xnml *)(o); if (!isobj(l, T_NML)) return seterr(NULL, RC_ERR, fn ": invalid name list");
+#define NML(o, fn) rec_call(__func__, o); xnml *l = (xnml *)(o); if (!isobj(l, T_NML)) return seterr(NULL, RC_ERR, fn ": invalid name list");
 EXP int XPRS_nml_create(void **o) { *o = newobj(sizeof(xnml), T_NML); return 0; }
 EXP int XPRS_nml_destroy(void *o) { return destroyobj(o, T_NML, "XPRS_nml_destroy"); }
 EXP int XPRS_nml_getnamecount(void *o, int *n) { NML(o, "XPRS_nml_getnamecount") *n = l->n; return 0; }

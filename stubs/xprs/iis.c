@@ -213,7 +213,7 @@ EXP int XPRSiiswrite(void *prob, int num, const char *fn, int ft, const char *fl
       double lo, up; bnd(q, j, &lo, &up); setbnd(q, j, hl ? lo : -INF, hu ? up : INF);
     }
     if (nd) glp_del_rows(q, nd, del);
-    int rc = glp_write_lp(q, NULL, fn); glp_delete_prob(q); free(del);
+    int to = glp_term_out(GLP_OFF), rc = glp_write_lp(q, NULL, fn); glp_term_out(to); glp_delete_prob(q); free(del);
     return rc ? seterr(p, RC_ERR, "XPRSiiswrite: cannot write '%s'", fn) : 0;
   }
   FILE *o = fopen(fn, "w"); CHK(o, "XPRSiiswrite: cannot write '%s'", fn);

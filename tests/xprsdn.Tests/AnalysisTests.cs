@@ -87,7 +87,9 @@ namespace xprsdn.Tests
                 v[0] = 1;
                 prob.FTran(v);
                 Assert.Equal(1, v[0], 9);
+#pragma warning disable CS0618 // J28 names the obsolete BasisCondition
                 prob.BasisCondition(out double cond, out double scaled);
+#pragma warning restore CS0618
                 Assert.True(cond >= 1);
             }
         }
