@@ -5,6 +5,7 @@
  * files, recording. Variables of the basis are numbered as Xpress does: rows 0..m-1, then
  * columns m..m+n-1 (GLPK's k - 1). Xpress's basis matrix has the columns A_j and e_i;
  * GLPK's has -A_j and e_i, so btran/ftran switch the signs of the structural positions. */
+#include <ctype.h>
 #include <math.h>
 #include <float.h>
 #include <limits.h>
@@ -264,7 +265,7 @@ static int sbranch(xprob *p, const char *fn, int nb, const int *ci, int64_t cis,
     glp_set_col_bnds(q, j, lo > -INF && up < INF ? (lo == up ? GLP_FX : GLP_DB) : lo > -INF ? GLP_LO : up < INF ? GLP_UP : GLP_FR, lo, up);
     int s = lo > up ? 2 : an_lpsolve(q, itlim > 0 ? itlim : 0);
     ov[k] = s == 2 ? (glp_get_obj_dir(q) == GLP_MIN ? INF : -INF) : glp_get_obj_val(q);
-    st[k] = s == 4 && itlim > 0 ? 3 : s;  /* LPSTATUS codes; 3 = cut off by the iteration limit */
+    st[k] = s;  /* LPSTATUS codes: 1 optimal, 2 infeasible, 4 unfinished (iteration limit), 5 unbounded */
     glp_delete_prob(q);
     if (cb && ((sbsolve_fn)cb)(p, ctx, k)) break;
   }
@@ -278,16 +279,24 @@ EXP int XPRSstrongbranchcb_witharraysizes(void *prob, int nb, const int *ci, int
                                           int il, double *ov, int64_t ovs, int *st, int64_t sts, void *cb, void *ctx) {
   P(prob) return sbranch(p, "XPRSstrongbranchcb", nb, ci, cis, bt, bts, bv, bvs, il, ov, ovs, st, sts, (sbsolve_fn)cb, ctx);
 }
-/* the simplex is always basic: a crossover is only needed after a barrier solve */
+/* crossover: the simplex (from the current basis, on a copy) gives the basic optimum, which becomes the
+ * problem's basis and LP solution; nothing to do when the basis is already optimal */
 EXP int XPRScrossoverlpsol(void *prob, int *status) {
   P(prob) CHK(p->haslp, "XPRScrossoverlpsol: no LP solution is available");
+  int m = nrows(p), n = ncols(p);
   if (glp_get_status(p->lp) == GLP_OPT) { *status = 0; return 0; }
   glp_prob *q = glp_create_prob(); glp_copy_prob(q, p->lp, GLP_OFF);
   int s = an_lpsolve(q, 0);
-  if (s == 1) {  /* the basic optimum goes back into the problem */
-    for (int i = 1; i <= nrows(p); i++) glp_set_row_stat(p->lp, i, glp_get_row_stat(q, i));
-    for (int j = 1; j <= ncols(p); j++) glp_set_col_stat(p->lp, j, glp_get_col_stat(q, j));
+  if (s == 1) {
+    for (int i = 1; i <= m; i++) glp_set_row_stat(p->lp, i, glp_get_row_stat(q, i));
+    for (int j = 1; j <= n; j++) glp_set_col_stat(p->lp, j, glp_get_col_stat(q, j));
     glp_warm_up(p->lp);
+    for (int j = 0; j < n; j++) { p->x[j] = glp_get_col_prim(p->lp, j + 1); p->dj[j] = glp_get_col_dual(p->lp, j + 1); }
+    for (int i = 0; i < m; i++) {
+      int t = glp_get_row_type(p->lp, i + 1); double r = t == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1);
+      p->slk[i] = r - glp_get_row_prim(p->lp, i + 1); p->dual[i] = glp_get_row_dual(p->lp, i + 1);
+    }
+    p->lpobj = glp_get_obj_val(p->lp); p->lpstatus = 1; p->iters += glp_get_it_cnt(q);
   }
   glp_delete_prob(q); *status = s == 1 ? 0 : 1; return 0;
 }
@@ -458,17 +467,25 @@ EXP int XPRSrestore(void *prob, const char *pn, const char *fl) {
   return 0;
 }
 
-/* ---- alter file: one change a line, by name: "UP|LO|FX|FR|MI|PL [set] column value" or "RHS [set] row value"; NAME/BOUNDS/RHS/ENDATA lines are skipped ---- */
+/* ---- alter file: MPS-like, by name. In a BOUNDS section "UP|LO|FX|FR|MI|PL [set] column value", in a RHS
+ * section "[set] row value"; outside sections one change a line: "UP|LO|FX|FR|MI|PL column value" or
+ * "RHS row value". NAME and ENDATA lines and '*' comments are skipped. ---- */
 EXP int XPRSalter(void *prob, const char *f) {
   P(prob) CHK(f && *f, "XPRSalter: no file name");
   FILE *in = fopen(f, "r"); CHK(in, "XPRSalter: cannot read '%s'", f);
-  char l[1100], a[16], b[512], c[512], d[64]; int ln = 0, rc = 0;
+  char l[1100], a[512], b[512], c[512], d[64]; int ln = 0, rc = 0, sec = 0;  /* 1 BOUNDS, 2 RHS */
   while (!rc && fgets(l, sizeof l, in)) {
-    ln++; int k = sscanf(l, "%15s %511s %511s %63s", a, b, c, d);
-    if (k < 3 || l[0] == '*') continue;
-    const char *name = k == 4 ? c : b, *vs = k == 4 ? d : c; char *e; double v = strtod(vs, &e);
+    ln++; int k = sscanf(l, "%511s %511s %511s %63s", a, b, c, d);
+    if (k < 1 || l[0] == '*') continue;
+    if (!isspace((unsigned char)l[0]) && k == 1) { sec = !strcmp(a, "BOUNDS") ? 1 : !strcmp(a, "RHS") ? 2 : 0; continue; }
+    if (k < 2 || !strcmp(a, "NAME")) continue;
+    int isrhs = sec == 2 || (!sec && !strcmp(a, "RHS"));
+    const char *name, *vs;
+    if (sec == 2) { name = k >= 3 ? b : a; vs = k >= 3 ? c : b; }
+    else { if (k < 3 && strcmp(a, "FR") && strcmp(a, "MI") && strcmp(a, "PL")) continue; name = k == 4 ? c : b; vs = k == 4 ? d : k == 3 ? c : "0"; }
+    char *e; double v = strtod(vs, &e);
     if (*e) { rc = seterr(p, RC_ERR, "XPRSalter: line %d: bad value '%s'", ln, vs); break; }
-    int isrhs = !strcmp(a, "RHS"), idx = byname(p, isrhs, name);
+    int idx = byname(p, isrhs, name);
     if (idx < 0) { rc = seterr(p, RC_ERR, "XPRSalter: line %d: unknown %s '%s'", ln, isrhs ? "row" : "column", name); break; }
     if (isrhs) {
       int i = idx + 1, t = glp_get_row_type(p->lp, i); double lo = glp_get_row_lb(p->lp, i), up = glp_get_row_ub(p->lp, i);

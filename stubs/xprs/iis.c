@@ -162,7 +162,13 @@ EXP int XPRSiisstatus_witharraysizes(void *prob, int *niis, int *nr, int64_t nrs
   }
   return 0;
 }
-#define IISNUM(fn) CHK(num >= 1 && num <= p->niis, fn ": IIS %d does not exist (%d found)", num, p->niis); iisset *s = &p->iis[num - 1];
+static int iisok(xprob *p, iisset *s) {  /* its rows and columns still exist */
+  for (int k = 0; k < s->nr; k++) if (s->r[k] >= nrows(p)) return 0;
+  for (int k = 0; k < s->nc; k++) if (s->c[k] >= ncols(p)) return 0;
+  return 1;
+}
+#define IISNUM(fn) CHK(num >= 1 && num <= p->niis, fn ": IIS %d does not exist (%d found)", num, p->niis); iisset *s = &p->iis[num - 1]; \
+  CHK(iisok(p, s), fn ": the model has lost rows or columns since IIS %d was found", num);
 EXP int XPRSgetiisdata_witharraysizes(void *prob, int num, int *pnr, int *pnc, int *ri, int64_t ris, int *ci, int64_t cis, char *ct, int64_t cts,
                                       char *bt, int64_t bts, double *du, int64_t dus, double *dj, int64_t djs, char *ir, int64_t irs, char *ic, int64_t ics) {
   P(prob) IISNUM("XPRSgetiisdata")
