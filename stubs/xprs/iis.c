@@ -8,6 +8,7 @@
 #include <float.h>
 #include "xprs.h"
 
+typedef int (*sbsolve_fn)(void *, void *, int);
 typedef struct iisset { int nr, nc; int *r, *c; char *bt, *ir, *ic; double *du, *dj, suminf; int numinf; } iisset;
 
 static void bnd(glp_prob *q, int j, double *lo, double *up) {
@@ -309,16 +310,16 @@ EXP int XPRSgetdualray_witharraysizes(void *prob, double *ray, int64_t rs, int *
 
 /* ---- repair: minimise the weighted violations (weight = 1/preference), then optionally the objective ---- */
 static int repair(xprob *p, const char *fn, int *status, const double *lp_, const double *gp, const double *lbp, const double *ubp,
-                  const double *lr, const double *gr, const double *lbr_, const double *ubr_, char phase2, double delta) {
+                  const double *lr, const double *gr, const double *lbr_, const double *ubr_, char phase2, double delta, sbsolve_fn cb, void *ctx) {
   CHK(!p->nq, "%s: the model has quadratic terms, which the xprs stand-in cannot repair", fn);
   CHK(delta >= 0, "%s: negative delta", fn);
   int m = nrows(p), n = ncols(p), *lbr = calloc(n + 1, sizeof(int)), *ubr = calloc(n + 1, sizeof(int));
   double *w[4]; const double *pr[4] = {lp_, gp, lbp, ubp};
-  for (int k = 0; k < 4; k++) { int c = k < 2 ? m : n; w[k] = fill(c, 0); for (int t = 0; t < c; t++) w[k][t] = pr[k][t] > 0 ? 1 / pr[k][t] : 0; }
+  for (int k = 0; k < 4; k++) { int c = k < 2 ? m : n; w[k] = fill(c, 0); for (int t = 0; t < c; t++) w[k][t] = pr[k] && pr[k][t] > 0 ? 1 / pr[k][t] : 0; }
   glp_prob *e = elastic(p->lp, w[0], w[1], w[2], w[3], lr, gr, lbr_, ubr_, lbr, ubr);
   for (int j = 1; j <= n; j++) glp_set_col_kind(e, j, GLP_CV);
-  int s = an_lpsolve(e, 0);
-  if (s == 1 && phase2 != 'n') {  /* phase 2: the original objective with the violations kept within (1 + delta) of their minimum */
+  int s = an_lpsolve(e, 0), stop = cb && cb(p, ctx, 0);  /* the callback follows each relaxed solve: 0 violations, 1 phase 2 */
+  if (s == 1 && phase2 != 'n' && !stop) {  /* phase 2: the original objective with the violations kept within (1 + delta) of their minimum */
     int ne = glp_get_num_cols(e), r = glp_add_rows(e, 1), *ind = malloc((ne + 2) * sizeof(int)), z = 0; double *val = malloc((ne + 2) * sizeof(double));
     for (int c = n + 1; c <= ne; c++) { ind[++z] = c; val[z] = glp_get_obj_coef(e, c); glp_set_obj_coef(e, c, 0); }
     double v = glp_get_obj_val(e); glp_set_mat_row(e, r, z, ind, val);
@@ -326,6 +327,7 @@ static int repair(xprob *p, const char *fn, int *status, const double *lp_, cons
     for (int j = 0; j <= n; j++) glp_set_obj_coef(e, j, glp_get_obj_coef(p->lp, j));
     glp_set_obj_dir(e, glp_get_obj_dir(p->lp));
     s = an_lpsolve(e, 0); free(ind); free(val);
+    if (cb) cb(p, ctx, 1);
   }
   *status = s == 1 ? 0 : s == 2 ? 1 : s == 5 ? 2 : 4;
   if (s == 1) {  /* the relaxed problem's solution becomes the problem's LP solution */
@@ -347,20 +349,35 @@ EXP int XPRSrepairinfeas(void *prob, int *status, char pen, char ph2, char flags
   P(prob) (void)flags; CHK(pen == 'c', "XPRSrepairinfeas: penalty type '%c' is not available in the xprs stand-in (only 'c', the weighted sum)", pen);
   int m = nrows(p), n = ncols(p);
   double *a = fill(m, le), *b = fill(m, ge), *c = fill(n, lb), *d = fill(n, ub);
-  int rc = repair(p, "XPRSrepairinfeas", status, a, b, c, d, NULL, NULL, NULL, NULL, ph2, delta);
+  int rc = repair(p, "XPRSrepairinfeas", status, a, b, c, d, NULL, NULL, NULL, NULL, ph2, delta, NULL, NULL);
   free(a); free(b); free(c); free(d); return rc;
 }
 EXP int XPRSrepairweightedinfeas_witharraysizes(void *prob, int *status, const double *le, int64_t les, const double *ge, int64_t ges, const double *lb, int64_t lbs,
                                                 const double *ub, int64_t ubs, char ph2, double delta, const char *flags) {
   P(prob) (void)flags; int m = nrows(p), n = ncols(p);
-  NEED(le, les, m, "XPRSrepairweightedinfeas"); NEED(ge, ges, m, "XPRSrepairweightedinfeas"); NEED(lb, lbs, n, "XPRSrepairweightedinfeas"); NEED(ub, ubs, n, "XPRSrepairweightedinfeas");
-  return repair(p, "XPRSrepairweightedinfeas", status, le, ge, lb, ub, NULL, NULL, NULL, NULL, ph2, delta);
+  const char *fn = "XPRSrepairweightedinfeas";  /* NULL preferences: not relaxed */
+  if (le) NEED(le, les, m, fn); if (ge) NEED(ge, ges, m, fn); if (lb) NEED(lb, lbs, n, fn); if (ub) NEED(ub, ubs, n, fn);
+  return repair(p, fn, status, le, ge, lb, ub, NULL, NULL, NULL, NULL, ph2, delta, NULL, NULL);
+}
+/* the bounds variants: NULL preferences are not relaxed, NULL relaxation limits unlimited */
+static int bounds(xprob *p, const char *fn, int *status, const double *le, int64_t les, const double *ge, int64_t ges, const double *lb, int64_t lbs,
+                  const double *ub, int64_t ubs, const double *ler, int64_t lers, const double *ger, int64_t gers, const double *lbr, int64_t lbrs,
+                  const double *ubr, int64_t ubrs, char ph2, double delta, sbsolve_fn cb, void *ctx) {
+  int m = nrows(p), n = ncols(p);
+  if (le) NEED(le, les, m, fn); if (ge) NEED(ge, ges, m, fn); if (lb) NEED(lb, lbs, n, fn); if (ub) NEED(ub, ubs, n, fn);
+  if (ler) NEED(ler, lers, m, fn); if (ger) NEED(ger, gers, m, fn); if (lbr) NEED(lbr, lbrs, n, fn); if (ubr) NEED(ubr, ubrs, n, fn);
+  return repair(p, fn, status, le, ge, lb, ub, ler, ger, lbr, ubr, ph2, delta, cb, ctx);
 }
 EXP int XPRSrepairweightedinfeasbounds_witharraysizes(void *prob, int *status, const double *le, int64_t les, const double *ge, int64_t ges, const double *lb, int64_t lbs,
                                                       const double *ub, int64_t ubs, const double *ler, int64_t lers, const double *ger, int64_t gers,
                                                       const double *lbr, int64_t lbrs, const double *ubr, int64_t ubrs, char ph2, double delta, const char *flags) {
-  P(prob) (void)flags; int m = nrows(p), n = ncols(p); const char *fn = "XPRSrepairweightedinfeasbounds";
-  NEED(le, les, m, fn); NEED(ge, ges, m, fn); NEED(lb, lbs, n, fn); NEED(ub, ubs, n, fn);
-  if (ler) NEED(ler, lers, m, fn); if (ger) NEED(ger, gers, m, fn); if (lbr) NEED(lbr, lbrs, n, fn); if (ubr) NEED(ubr, ubrs, n, fn);
-  return repair(p, fn, status, le, ge, lb, ub, ler, ger, lbr, ubr, ph2, delta);
+  P(prob) (void)flags; const char *fn = "XPRSrepairweightedinfeasbounds";
+  return bounds(p, fn, status, le, les, ge, ges, lb, lbs, ub, ubs, ler, lers, ger, gers, lbr, lbrs, ubr, ubrs, ph2, delta, NULL, NULL);
+}
+EXP int XPRSrepairweightedinfeasboundscb_witharraysizes(void *prob, int *status, const double *le, int64_t les, const double *ge, int64_t ges, const double *lb, int64_t lbs,
+                                                        const double *ub, int64_t ubs, const double *ler, int64_t lers, const double *ger, int64_t gers,
+                                                        const double *lbr, int64_t lbrs, const double *ubr, int64_t ubrs, char ph2, double delta, const char *flags,
+                                                        void *cb, void *ctx) {
+  P(prob) (void)flags;
+  return bounds(p, "XPRSrepairweightedinfeasboundscb", status, le, les, ge, ges, lb, lbs, ub, ubs, ler, lers, ger, gers, lbr, lbrs, ubr, ubrs, ph2, delta, (sbsolve_fn)cb, ctx);
 }

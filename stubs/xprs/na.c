@@ -84,22 +84,20 @@ NA(XPRSreaddirs) NA(XPRSwritedirs)
 /* model: load and modify (rows, cols, coefs, bounds, names) */
 NA(XPRSanalyzerows_witharraysizes) NA(XPRSclearrowflags_witharraysizes) NA(XPRSdelobj)
 
+/* basis and factorisation */
 NA(XPRSgetbarnumstability_witharraysizes)
 
 /* callbacks: array-size query (XPRScf_getarraysizes) */
 NA(XPRScf_getarraysizes)
 
 /* solution: values, duals, rays, user solutions */
-NA(XPRScheck_witharraysizes)
-NA(XPRSgetnlpsol_witharraysizes)
+NA(XPRScheck_witharraysizes) NA(XPRSgetnlpsol_witharraysizes)
 
 /* MIP entities: indicators */
 NA(XPRSdelindicators) NA(XPRSgetindicators_witharraysizes) NA(XPRSsetindicators_witharraysizes)
 
 /* model: query (rows, cols, coefs, bounds, names) */
 NA(XPRSgetcolrange_witharraysizes) NA(XPRSgetrowflags_witharraysizes) NA(XPRSgetrowrange_witharraysizes)
-
-NA(XPRSrepairweightedinfeasboundscb_witharraysizes)
 
 /* multistart (XPRSms*) */
 NA(XPRSmsaddcustompreset_witharraysizes) NA(XPRSmsaddjob_witharraysizes) NA(XPRSmsaddpreset) NA(XPRSmsclear)
