@@ -235,7 +235,7 @@ EXP int XPRSbasisstability(void *prob, int type, int norm, int scaled, double *v
 /* scaling: powers of two; GLPK keeps the factors and the simplex uses them */
 EXP int XPRSscale_witharraysizes(void *prob, const int *rsc, int64_t rss, const int *csc, int64_t css) {
   P(prob) int m = nrows(p), n = ncols(p);
-  if (!rsc && !csc) { glp_scale_prob(p->lp, GLP_SF_AUTO); return 0; }
+  if (!rsc && !csc) { if (m && n) glp_scale_prob(p->lp, GLP_SF_AUTO); return 0; }
   if (rsc) NEED(rsc, rss, m, "XPRSscale"); if (csc) NEED(csc, css, n, "XPRSscale");
   for (int i = 0; rsc && i < m; i++) CHK(abs(rsc[i]) < 60, "XPRSscale: row scale exponent %d out of range", rsc[i]);
   for (int j = 0; csc && j < n; j++) CHK(abs(csc[j]) < 60, "XPRSscale: column scale exponent %d out of range", csc[j]);
@@ -262,7 +262,7 @@ static int sbranch(xprob *p, const char *fn, int nb, const int *ci, int64_t cis,
     glp_prob *q = glp_create_prob(); glp_copy_prob(q, p->lp, GLP_OFF);
     int j = ci[k] + 1; double lo, up; vbnd(q, nrows(p) + j, &lo, &up);
     if (bt[k] != 'U') lo = bv[k]; if (bt[k] != 'L') up = bv[k];
-    glp_set_col_bnds(q, j, lo > -INF && up < INF ? (lo == up ? GLP_FX : GLP_DB) : lo > -INF ? GLP_LO : up < INF ? GLP_UP : GLP_FR, lo, up);
+    if (lo <= up) glp_set_col_bnds(q, j, lo > -INF && up < INF ? (lo == up ? GLP_FX : GLP_DB) : lo > -INF ? GLP_LO : up < INF ? GLP_UP : GLP_FR, lo, up);
     int s = lo > up ? 2 : an_lpsolve(q, itlim > 0 ? itlim : 0);
     ov[k] = s == 2 ? (glp_get_obj_dir(q) == GLP_MIN ? INF : -INF) : glp_get_obj_val(q);
     st[k] = s;  /* LPSTATUS codes: 1 optimal, 2 infeasible, 4 unfinished (iteration limit), 5 unbounded */
