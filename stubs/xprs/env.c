@@ -9,7 +9,7 @@ xobj g_ge = {T_GE};
 static xobj g_head;  /* sentinel of the live object list */
 static pthread_mutex_t g_olock = PTHREAD_MUTEX_INITIALIZER;  /* guards the list: objects die on finalizer threads */
 static int g_init, g_checked = 1, g_debug, g_compute = 1, g_arch;
-static FILE *g_rec;
+FILE *g_rec;  /* recording file (analyze.c rec_call) */
 static cbl g_added, g_removed, g_destroyed, g_thread;
 static char g_recerr[256];
 static const char *LICMSG = "The xprs stand-in has no licence key: licensing is not available (restricted licence only).";
@@ -90,7 +90,7 @@ EXP int XPRSstartrecord(const char *path, const char *cfg, int flags) {
   if (g_rec) fclose(g_rec);
   g_rec = path ? fopen(path, "w") : NULL;
   if (!g_rec) { snprintf(g_recerr, sizeof g_recerr, "cannot open recording file '%s'", path ? path : "(null)"); return RC_ERR; }
-  fprintf(g_rec, "# xprs stand-in recording (no API calls are recorded)\n");
+  fprintf(g_rec, "# xprs stand-in recording: one line a call, the function and its object\n");
   return 0;
 }
 EXP int XPRSstoprecord(void) { if (g_rec) fclose(g_rec); g_rec = NULL; return 0; }
@@ -199,7 +199,7 @@ static int nml_set(xnml *l, const char *s, int i) {
   if (i >= l->cap) { int c = l->cap ? l->cap : 8; while (c <= i) c *= 2; l->nm = realloc(l->nm, c * sizeof(char *)); memset(l->nm + l->cap, 0, (c - l->cap) * sizeof(char *)); l->cap = c; }
   free(l->nm[i]); l->nm[i] = strdup(s); if (i >= l->n) l->n = i + 1; return 0;
 }
-#define NML(o, fn) xnml *l = (xnml *)(o); if (!isobj(l, T_NML)) return seterr(NULL, RC_ERR, fn ": invalid name list");
+#define NML(o, fn) rec_call(__func__, o); xnml *l = (xnml *)(o); if (!isobj(l, T_NML)) return seterr(NULL, RC_ERR, fn ": invalid name list");
 EXP int XPRS_nml_create(void **o) { *o = newobj(sizeof(xnml), T_NML); return 0; }
 EXP int XPRS_nml_destroy(void *o) { return destroyobj(o, T_NML, "XPRS_nml_destroy"); }
 EXP int XPRS_nml_getnamecount(void *o, int *n) { NML(o, "XPRS_nml_getnamecount") *n = l->n; return 0; }

@@ -22,13 +22,13 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); lp_release(p->lp, p->owner); free(p->q);
+  resetsol(p); usol_free(p); iis_free(p); lp_release(p->lp, p->owner); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
 
 EXP int XPRScreateprob(void **out) {
-  xprob *p = calloc(1, sizeof *p); obj_link(&p->h, T_PROB); prob_init(p); *out = p; return 0;
+  xprob *p = calloc(1, sizeof *p); obj_link(&p->h, T_PROB); prob_init(p); *out = p; rec_call(__func__, p); return 0;
 }
 /* ---- threads: GLPK keeps its memory per thread, so a problem's glp_prob is only grown or freed on the
  * thread that owns it. Used on another thread, it is copied there first; the old copy, like the glp_prob
@@ -57,7 +57,7 @@ void prob_own(xprob *p) {
 }
 
 EXP int XPRSdestroyprob(void *prob) {
-  xprob *p = prob; if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
+  rec_call(__func__, prob); xprob *p = prob; if (!isobj(p, T_PROB)) return seterr(NULL, RC_ERR, "invalid problem pointer");
   if (p->insolve) return seterr(p, RC_ERR, "XPRSdestroyprob: problem is being solved");
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
