@@ -16,12 +16,13 @@ void resetsol(xprob *p) {
   p->opttype = -1; p->iters = p->nodes = p->mipsols = 0; p->lpobj = p->mipobj = 0; p->bound = 0;
   free(p->x); free(p->slk); free(p->dual); free(p->dj); free(p->mx); free(p->mslk);
   p->x = p->slk = p->dual = p->dj = p->mx = p->mslk = NULL;
+  if (!p->inmobj) p->nmsnap = p->msolved = 0;
 }
 void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); glp_delete_prob(p->lp); free(p->q);
+  resetsol(p); usol_free(p); mobj_free(p); glp_delete_prob(p->lp); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -47,7 +48,7 @@ EXP int XPRSgetprobname_witharraysizes(void *prob, char *b, int64_t sz) { P(prob
 int prob_copy(xprob *d, xprob *s) {
   glp_erase_prob(d->lp); glp_copy_prob(d->lp, s->lp, GLP_ON);
   free(d->q); d->nq = d->cq = s->nq; d->q = malloc((s->nq + 1) * sizeof(qt)); memcpy(d->q, s->q, s->nq * sizeof(qt));
-  resetsol(d); return 0;
+  resetsol(d); mobj_copy(d, s); return 0;
 }
 EXP int XPRScopyprob(void *dest, void *src, const char *name) {
   P(dest) xprob *s = src;
@@ -319,7 +320,7 @@ static int load(xprob *p, mdl *m) {
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
   }
-  glp_erase_prob(p->lp); p->nq = 0; resetsol(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; resetsol(p); mobj_free(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);
@@ -391,7 +392,7 @@ EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis
     p->q[k].c1 = newidx(v, m, p->q[k].c1); p->q[k].c2 = newidx(v, m, p->q[k].c2);
     if (p->q[k].c1 < 0 || p->q[k].c2 < 0) p->q[k] = p->q[--p->nq]; else k++;
   }
-  glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
+  mobj_delcols(p, v, m); glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
 }
 
 /* ---- changing ---- */
@@ -426,10 +427,6 @@ EXP int XPRSchgobj_witharraysizes(void *prob, int n, const int *ci, int64_t cis,
   if (chkidx(p, "XPRSchgobj", "column", ci, n, ncols(p), 1)) return RC_ERR;
   for (int k = 0; k < n; k++) glp_set_obj_coef(p->lp, ci[k] + 1, ci[k] < 0 ? -v[k] : v[k]);
   resetsol(p); return 0;
-}
-EXP int XPRSchgobjn_witharraysizes(void *prob, int idx, int n, const int *ci, int64_t cis, const double *v, int64_t vs) {
-  P(prob) CHK(idx == 0, "XPRSchgobjn: objective %d not available in the xprs stand-in (only objective 0)", idx);
-  return XPRSchgobj_witharraysizes(prob, n, ci, cis, v, vs);
 }
 EXP int XPRSchgobjsense(void *prob, int s) {
   P(prob) CHK(s == 1 || s == -1, "XPRSchgobjsense: invalid sense %d", s);
@@ -489,10 +486,6 @@ GETV(XPRSgetub_witharraysizes, "XPRSgetub", ncols(p), colub(p, i))
 GETV(XPRSgetrhs_witharraysizes, "XPRSgetrhs", nrows(p), rowrhs(p, i))
 GETV(XPRSgetrhsrange_witharraysizes, "XPRSgetrhsrange", nrows(p), rowrng(p, i))
 GETV(XPRSgetobj_witharraysizes, "XPRSgetobj", ncols(p), glp_get_obj_coef(p->lp, i + 1))
-EXP int XPRSgetobjn_witharraysizes(void *prob, int idx, double *out, int64_t sz, int first, int last) {
-  P(prob) CHK(idx == 0, "XPRSgetobjn: objective %d not available in the xprs stand-in (only objective 0)", idx);
-  return XPRSgetobj_witharraysizes(prob, out, sz, first, last);
-}
 EXP int XPRSgetrowtype_witharraysizes(void *prob, char *out, int64_t sz, int first, int last) {
   P(prob) RANGE("XPRSgetrowtype", first, last, nrows(p)); NEED(out, sz, last - first + 1, "XPRSgetrowtype");
   for (int i = first; i <= last; i++) out[i - first] = rowtypech(p, i); return 0;

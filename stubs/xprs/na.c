@@ -87,7 +87,7 @@ NA(XPRSrestore) NA(XPRSsave) NA(XPRSsaveas) NA(XPRSstrongbranch_witharraysizes) 
 NA(XPRStriggerrestart)
 
 /* model: load and modify (rows, cols, coefs, bounds, names) */
-NA(XPRSanalyzerows_witharraysizes) NA(XPRSclearrowflags_witharraysizes) NA(XPRSdelobj)
+NA(XPRSanalyzerows_witharraysizes) NA(XPRSclearrowflags_witharraysizes)
 NA(XPRSloadsecurevecs_witharraysizes) NA(XPRSpresolverow_witharraysizes) NA(XPRSscale_witharraysizes)
 
 /* basis and factorisation */
@@ -154,4 +154,4 @@ NA(XPRSreadbinsol) NA(XPRSreadslxsol) NA(XPRSwritebinsol) NA(XPRSwriteslxsol)
 NA(XPRStune) NA(XPRStuneprobsetfile) NA(XPRStunerreadmethod) NA(XPRStunerwritemethod)
 
 /* INTEROP.md §7 */
-NA(XPRSaddobj_witharraysizes) NA(XPRSobjsa_witharraysizes) NA(XPRSbndsa_witharraysizes) NA(XPRSrhssa_witharraysizes)
+NA(XPRSobjsa_witharraysizes) NA(XPRSbndsa_witharraysizes) NA(XPRSrhssa_witharraysizes)

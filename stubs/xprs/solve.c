@@ -78,16 +78,6 @@ EXP int XPRSsetlogfile(void *prob, const char *f) {
   return 0;
 }
 EXP int XPRSisprobinuse(void *prob, int *u) { P(prob) *u = p->insolve; return 0; }
-/* objective 0 controls: 20001 priority, 20002 weight, 20003 abstol, 20004 reltol */
-#define OBJCHK(fn) CHK(idx == 0, fn ": objective %d not available in the xprs stand-in (only objective 0)", idx); \
-  CHK(id >= 20001 && id <= 20004, fn ": unknown objective control %d", id);
-EXP int XPRSsetobjintcontrol(void *prob, int idx, int id, int v) { P(prob) OBJCHK("XPRSsetobjintcontrol") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSsetobjintcontrol64(void *prob, int idx, int id, int64_t v) { P(prob) OBJCHK("XPRSsetobjintcontrol64") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSsetobjdblcontrol(void *prob, int idx, int id, double v) { P(prob) OBJCHK("XPRSsetobjdblcontrol") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSgetobjintcontrol(void *prob, int idx, int id, int *v) { P(prob) OBJCHK("XPRSgetobjintcontrol") *v = (int)p->oprio[id - 20001]; return 0; }
-EXP int XPRSgetobjintcontrol64(void *prob, int idx, int id, int64_t *v) { P(prob) OBJCHK("XPRSgetobjintcontrol64") *v = (int64_t)p->oprio[id - 20001]; return 0; }
-EXP int XPRSgetobjdblcontrol(void *prob, int idx, int id, double *v) { P(prob) OBJCHK("XPRSgetobjdblcontrol") *v = p->oprio[id - 20001]; return 0; }
-
 /* ---- attributes ---- */
 static int nq_of(xprob *p, int rows) { int k = 0; for (int i = 0; i < p->nq; i++) k += rows ? p->q[i].r >= 0 : p->q[i].r < 0; return k; }
 static int nqrows(xprob *p) {
@@ -122,8 +112,8 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
     case 1179: i = p->stopstatus; break;
     case 1268: i = p->opttype; break;
     case 1394: i = p->solvestatus; break;
-    case 1397: case 1400: i = 1; break;
-    case 1399: i = p->solvestatus == 3; break;
+    case 1397: case 1400: i = mobj_count(p); break;
+    case 1399: i = p->nmo ? p->msolved : p->solvestatus == 3; break;
     case 1258: case 1259: case 1260: case 1261: case 1262: i = 1; break;
     case 2001: d = p->lpobj; break;
     case 2003: case 2006: d = p->mipobj; break;
@@ -146,9 +136,6 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
 GETATTR(XPRSgetintattrib, int, 1)
 GETATTR(XPRSgetintattrib64, int64_t, 1)
 GETATTR(XPRSgetdblattrib, double, 2)
-EXP int XPRSgetobjintattrib(void *prob, int idx, int id, int *v) { P(prob) CHK(idx == 0, "XPRSgetobjintattrib: objective %d not available", idx); return XPRSgetintattrib(prob, id, v); }
-EXP int XPRSgetobjintattrib64(void *prob, int idx, int id, int64_t *v) { P(prob) CHK(idx == 0, "XPRSgetobjintattrib64: objective %d not available", idx); return XPRSgetintattrib64(prob, id, v); }
-EXP int XPRSgetobjdblattrib(void *prob, int idx, int id, double *v) { P(prob) CHK(idx == 0, "XPRSgetobjdblattrib: objective %d not available", idx); return XPRSgetdblattrib(prob, id, v); }
 EXP int XPRSgetstringattrib_witharraysizes(void *prob, int id, char *b, int64_t sz, int maxbytes, int *nb) {
   P(prob) const char *s;
   switch (id) {
@@ -254,6 +241,7 @@ static int tmlim(xprob *p) {
   return left >= INT_MAX ? INT_MAX : left < 1 ? 1 : (int)left;
 }
 static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
+  if (p->nmo && !p->inmobj && !p->insolve) return mobj_solve(p, flags, wantmip, fn);
   if (p->insolve) return seterr(p, RC_ERR, "%s: the problem is already being solved", fn);
   if (p->nq) return seterr(p, RC_ERR, "%s: the model has quadratic terms (%d in the objective, %d in rows); the xprs stand-in cannot solve quadratic models",
                            fn, nq_of(p, 0), nq_of(p, 1));
@@ -326,6 +314,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   p->insolve = 0; p->phase = 0; g_cur = saved;
   return 0;
 }
+int solve_one(xprob *p, const char *flags, int wantmip, const char *fn) { return solve(p, flags, wantmip, fn); }
 EXP int XPRSlpoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 0, "XPRSlpoptimize"); }
 EXP int XPRSmipoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 1, "XPRSmipoptimize"); }
 EXP int XPRSoptimize(void *prob, const char *f, int *ss, int *sol) {
@@ -447,10 +436,6 @@ static double objof(xprob *p, const double *x) {
 }
 EXP int XPRScalcobjective_witharraysizes(void *prob, const double *x, int64_t xs, double *obj) {
   P(prob) NEED(x, xs, ncols(p), "XPRScalcobjective"); *obj = objof(p, x); return 0;
-}
-EXP int XPRScalcobjn_witharraysizes(void *prob, int idx, const double *x, int64_t xs, double *obj) {
-  P(prob) CHK(idx == 0, "XPRScalcobjn: objective %d not available in the xprs stand-in (only objective 0)", idx);
-  return XPRScalcobjective_witharraysizes(prob, x, xs, obj);
 }
 EXP int XPRScalcslacks_witharraysizes(void *prob, const double *x, int64_t xs, double *s, int64_t ss) {
   P(prob) NEED(x, xs, ncols(p), "XPRScalcslacks"); NEED(s, ss, nrows(p), "XPRScalcslacks");

@@ -65,6 +65,9 @@ typedef struct xprob {
   glp_tree *tree;           /* branch-and-bound tree while glp_intopt runs */
   int phase, incb;          /* 1 LP, 2 MIP; inside a GLPK callback */
   double oprio[4];          /* objective 0 controls: priority, weight, abstol, reltol */
+  /* mobj.c */
+  struct mobj *mo; int nmo; /* objectives 1..nmo */
+  struct msnap *msnap; int nmsnap, msolved, inmobj;  /* attributes of each solve; objectives solved */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -103,4 +106,11 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+int solve_one(xprob *p, const char *flags, int wantmip, const char *fn);
+/* mobj.c */
+int mobj_count(xprob *p);
+void mobj_free(xprob *p);
+void mobj_copy(xprob *d, xprob *s);
+void mobj_delcols(xprob *p, const int *del, int nd);
+int mobj_solve(xprob *p, const char *flags, int wantmip, const char *fn);
 #endif
