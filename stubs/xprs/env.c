@@ -120,6 +120,7 @@ static xobj *newobj(size_t sz, int tag) { xobj *o = calloc(1, sz); obj_link(o, t
 static void destroy_any(xobj *o) {
   if (o->tag == T_PROB) { extern int XPRSdestroyprob(void *); XPRSdestroyprob(o); return; }
   cb_clear(o, &o->msgh, "msghandler");
+  if (o->tag == T_BO) bo_free(o);
   if (o->tag == T_NML) { xnml *l = (xnml *)o; for (int i = 0; i < l->n; i++) free(l->nm[i]); free(l->nm); }
   obj_unlink(o); obj_destroyed(o); free(o);
 }
@@ -136,7 +137,7 @@ EXP int XPRS_msp_destroy(void *o) { return destroyobj(o, T_MSP, "XPRS_msp_destro
 EXP int XPRS_mse_create(void **o) { *o = newobj(sizeof(xobj), T_MSE); return 0; }
 EXP int XPRS_mse_destroy(void *o) { return destroyobj(o, T_MSE, "XPRS_mse_destroy"); }
 EXP int XPRS_bo_create(void **o, void *prob, int isorig) {
-  (void)isorig; P(prob) xobj *b = newobj(sizeof(xobj), T_BO); b->prob = p; *o = b; return 0;
+  (void)isorig; P(prob) xobj *b = newobj(bo_size(), T_BO); b->prob = p; *o = b; return 0;
 }
 EXP int XPRS_bo_destroy(void *o) { return destroyobj(o, T_BO, "XPRS_bo_destroy"); }
 EXP int XPRS_bo_getprob(void *o, void **prob) {

@@ -7,12 +7,6 @@
 static int na(void *o, const char *n) { return seterr(isobj(o, 0) ? o : NULL, RC_NA, "%s is not available in the xprs stand-in", n); }
 #define NA(n) EXP int n(void *o) { return na(o, #n); }
 
-/* branch objects (XPRS_bo_*) */
-NA(XPRS_bo_addbounds_witharraysizes) NA(XPRS_bo_addbranches) NA(XPRS_bo_addcuts_witharraysizes)
-NA(XPRS_bo_addrows_witharraysizes) NA(XPRS_bo_createfromglobal) NA(XPRS_bo_getbounds_witharraysizes)
-NA(XPRS_bo_getbranches) NA(XPRS_bo_getrows_witharraysizes) NA(XPRS_bo_setpreferredbranch) NA(XPRS_bo_setpriority)
-NA(XPRS_bo_store) NA(XPRS_bo_validate)
-
 /* branching candidates (XPRS_branch_*) */
 NA(XPRS_branch_calculateattribute_witharraysizes) NA(XPRS_branch_getcandidatelist_witharraysizes)
 

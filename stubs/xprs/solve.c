@@ -225,6 +225,7 @@ static void iocb(glp_tree *t, void *info) {
     int mx = (int)ctl_geti(p, C_MAXMIPSOL);
     if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
   }
+  if (r == GLP_IBRANCH) bo_branch(p, t);
   if (tc > ctl_geti(p, C_MAXNODE) && !p->interrupt) p->interrupt = -3;
   double abs = ctl_getd(p, C_MIPABSSTOP);
   if (abs > 0 && bn && p->mipsols && fabs(glp_mip_obj_val(p->lp) - p->bound) <= abs && !p->interrupt) p->interrupt = -5;

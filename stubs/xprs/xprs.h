@@ -68,6 +68,8 @@ typedef struct xprob {
   /* mobj.c */
   struct mobj *mo; int nmo; /* objectives 1..nmo */
   struct msnap *msnap; int nmsnap, msolved, inmobj;  /* attributes of each solve; objectives solved */
+  /* bo.c */
+  void *bostore[8]; int nbostore, bo_branched;  /* branch objects stored at the node; branched upon at it */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -113,4 +115,8 @@ void mobj_free(xprob *p);
 void mobj_copy(xprob *d, xprob *s);
 void mobj_delcols(xprob *p, const int *del, int nd);
 int mobj_solve(xprob *p, const char *flags, int wantmip, const char *fn);
+/* bo.c */
+size_t bo_size(void);
+void bo_free(xobj *o);
+void bo_branch(xprob *p, glp_tree *t);
 #endif

@@ -30,5 +30,39 @@ namespace xprsdn.Tests
                 Assert.Equal(0, prob.CalcObjN(1, prob.GetSolution()), 6);
             }
         }
+
+        [Fact]
+        public void BranchObjectIsBuiltValidatedAndSteersTheSearch()
+        {
+            using (XPRSprob prob = MIP1())
+            {
+                XPRSbranchobject bo = prob.CreateBranchObject(true);
+                bo.AddBranches(2);
+                bo.AddBounds(0, 1, new[] { 'U' }, new[] { 0 }, new double[] { 0 });
+                bo.AddBounds(1, 1, new[] { 'L' }, new[] { 0 }, new double[] { 1 });
+                bo.Validate(out int st);
+                Assert.Equal(0, st);
+                Assert.Equal(2, bo.GetBranches());
+                bo.Dispose();
+
+                // the stand-in's own branching reaches the callback; the one returned is applied
+                int seen = 0;
+                prob.AddChangeBranchObjectCallback((XPRSprob p, object d, XPRSbranchobject b, out XPRSbranchobject nb) =>
+                {
+                    seen++;
+                    var bt = new char[1]; var col = new int[1]; var val = new double[1];
+                    Assert.Equal(1, b.GetBounds(1, 1, bt, col, val));
+                    nb = p.CreateBranchObject(true);
+                    nb.AddBranches(2);
+                    nb.AddBounds(0, 1, new[] { 'U' }, col, new[] { val[0] - 1 });
+                    nb.AddBounds(1, 1, new[] { 'L' }, col, val);
+                    nb.SetPreferredBranch(1);
+                });
+                prob.MipOptimize();
+                Assert.True(seen >= 1);
+                Assert.DoesNotContain("refused", prob.GetLastError());
+                Assert.Equal(2, prob.MIPObjVal, 6);
+            }
+        }
     }
 }
