@@ -158,3 +158,121 @@ void bo_branch(xprob *p, glp_tree *t) {
   }
   if (done && j) { glp_ios_branch_upon(t, j, sel); p->bo_branched = 1; }
 }
+
+/* ---- branch-and-bound events of GLPK's glp_intopt callback (reasons: 1 rowgen, 2 bingo, 3 heur, 4 cutgen,
+ * 5 branch, 6 select, 7 prepro). A node whose LP GLPK solved is reported at GLP_IROWGEN (nodelpsolved); one
+ * fathomed before it is reported at the next event: infnode without an incumbent, nodecutoff with one; nodes
+ * that leave the active list at a fathoming (cleanup after a better incumbent) are cut off ---- */
+typedef void (*void_fn)(void *, void *);
+typedef int (*int_fn)(void *, void *);
+typedef void (*node_fn)(void *, void *, int);
+typedef void (*cutround_fn)(void *, void *, int, int *);
+typedef void (*gap_fn)(void *, void *, double *, double *, double *, double *);
+typedef void (*tree_fn)(void *, void *, int);
+typedef void (*preint_fn)(void *, void *, int, int *, double *);
+typedef void (*bariter_fn)(void *, void *, int *);
+#define SNAP(k) cbl *l_ = &p->cb[K_##k]; int n_ = l_->n; cbe *s_ = malloc((n_ + 1) * sizeof(cbe)); memcpy(s_, l_->v, n_ * sizeof(cbe));
+#define EACH for (int i_ = 0; i_ < n_; i_++)
+#define CALL(T, ...) ((T)s_[i_].fn)(p, s_[i_].ctx, ##__VA_ARGS__)
+static void fire_void(xprob *p, int k) { cbl *l = &p->cb[k]; int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe)); for (int i = 0; i < n; i++) ((void_fn)s[i].fn)(p, s[i].ctx); free(s); }
+static void fire_node(xprob *p, int k, int node) { cbl *l = &p->cb[k]; int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe)); for (int i = 0; i < n; i++) ((node_fn)s[i].fn)(p, s[i].ctx, node); free(s); }
+static void gapnotify(xprob *p) { SNAP(gapnotify) EACH CALL(gap_fn, &p->gapt[0], &p->gapt[1], &p->gapt[2], &p->gapt[3]); free(s_); }
+/* a new incumbent that was not an LP-integral node: preintsol (its reject cannot be honoured once GLPK holds it), intsol, gapnotify */
+static void newinc(xprob *p, int soltype) {
+  int n = ncols(p), rej = 0; double cut = 0, *x = malloc((n + 1) * sizeof(double));
+  for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(p->lp, j + 1);
+  p->cbx = x; p->mipsols++; p->cx_inc = glp_mip_obj_val(p->lp); p->cx_hasinc = 1;
+  if (soltype >= 0) { SNAP(preintsol) EACH CALL(preint_fn, soltype, &rej, &cut); free(s_); }
+  fire_void(p, K_intsol); gapnotify(p); p->cbx = NULL; free(x);
+  int64_t mx = ctl_geti(p, 8021); if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
+}
+static void settle(xprob *p, glp_tree *t) {  /* outcome of the node processed before this event */
+  int cur = t ? glp_ios_curr_node(t) : 0;
+  if (p->cx_node && p->cx_state == 1 && cur != p->cx_node) { if (p->cx_hasinc) fire_node(p, K_nodecutoff, p->cx_node); else fire_void(p, K_infnode); }
+  for (int k = 0; k < p->cx_nact; k++) {  /* left the active list without being the node processed */
+    int q = p->cx_act[k], still = 0;
+    if (q == p->cx_node) continue;
+    if (t) for (int a = glp_ios_next_node(t, 0); a && !still; a = glp_ios_next_node(t, a)) still = a == q;
+    if (!still) fire_node(p, K_nodecutoff, q);
+  }
+  if (cur != p->cx_node) p->cx_state = 0;
+  p->cx_node = cur;
+}
+/* called at the start (end = 0) and the end (end = 1) of each glp_intopt callback */
+void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
+  if (!end) {
+    if (!p->cx_tree) {  /* first event of the search */
+      p->cx_tree = 1; p->cx_node = p->cx_state = p->cx_nact = p->cx_hasinc = 0; p->cx_act = NULL;
+      p->gapt[0] = ctl_getd(p, 7065); p->gapt[1] = ctl_getd(p, 7064); p->gapt[2] = ctl_getd(p, 7108); p->gapt[3] = ctl_getd(p, 7109);
+      SNAP(treestart) EACH CALL(tree_fn, 1); free(s_);
+    }
+    settle(p, t);
+    if (r != GLP_IBINGO && glp_mip_status(p->lp) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(p->lp) != p->cx_inc)) newinc(p, 1);
+    if (r == GLP_IPREPRO && p->cx_state == 4) { int stop = 0; SNAP(cutlog) EACH if (CALL(int_fn)) stop = 1; free(s_); if (stop && !p->interrupt) p->interrupt = 9; }
+    if (r == GLP_IPREPRO) p->cx_state = 1;
+    if (r == GLP_IROWGEN) { p->cx_state = 2; fire_void(p, K_nodelpsolved); }
+    return;
+  }
+  if (r == GLP_ICUTGEN) { int act = 0; SNAP(cutround) EACH CALL(cutround_fn, p->cx_cuts, &act); free(s_); p->cx_state = 4; }
+  if (r == GLP_IBRANCH) p->cx_state = 3;
+  if (r == GLP_IBINGO) { p->cx_inc = glp_mip_obj_val(p->lp); p->cx_hasinc = 1; gapnotify(p); }
+  int n = 0; for (int a = glp_ios_next_node(t, 0); a; a = glp_ios_next_node(t, a)) n++;
+  p->cx_act = realloc(p->cx_act, (n + 1) * sizeof(int)); p->cx_nact = 0;
+  for (int a = glp_ios_next_node(t, 0); a; a = glp_ios_next_node(t, a)) p->cx_act[p->cx_nact++] = a;
+}
+/* after glp_intopt: the last node's outcome; the tracking arrays are freed in the call that made them */
+void cbx_done(xprob *p, int ret) {
+  if (p->cx_tree && !ret && !p->interrupt) settle(p, NULL);
+  free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0;
+}
+/* a user solution (XPRSaddmipsol) offered at GLP_IHEUR: x is 0-based, complete. Returns its usersolnotify status */
+int cbx_usersol(xprob *p, glp_tree *t, double *x) {
+  int n = ncols(p), m = nrows(p), rej = 0, *ind = malloc((n + 2) * sizeof(int)), st = 1;
+  double tol = ctl_getd(p, 7003), itol = ctl_getd(p, 7009), *val = malloc((n + 2) * sizeof(double)), o = glp_get_obj_coef(p->lp, 0), cut = 0;
+  for (int j = 0; j < n && st == 1; j++) {
+    int ty = glp_get_col_type(p->lp, j + 1); double lb = glp_get_col_lb(p->lp, j + 1), ub = glp_get_col_ub(p->lp, j + 1);
+    if (glp_get_col_kind(p->lp, j + 1) != GLP_CV) { if (fabs(x[j] - floor(x[j] + 0.5)) > itol) st = 5; else x[j] = floor(x[j] + 0.5); }
+    if (((ty == GLP_LO || ty == GLP_DB || ty == GLP_FX) && x[j] < lb - tol) || ((ty == GLP_UP || ty == GLP_DB || ty == GLP_FX) && x[j] > ub + tol)) st = 5;
+    o += glp_get_obj_coef(p->lp, j + 1) * x[j];
+  }
+  for (int i = 1; i <= m && st == 1; i++) {
+    int len = glp_get_mat_row(p->lp, i, ind, val), ty = glp_get_row_type(p->lp, i); double a = 0;
+    for (int k = 1; k <= len; k++) a += val[k] * x[ind[k] - 1];
+    if (((ty == GLP_LO || ty == GLP_DB || ty == GLP_FX) && a < glp_get_row_lb(p->lp, i) - tol) || ((ty == GLP_UP || ty == GLP_DB || ty == GLP_FX) && a > glp_get_row_ub(p->lp, i) + tol)) st = 5;
+  }
+  free(ind); free(val);
+  if (st != 1) return st;
+  if (glp_mip_status(p->lp) == GLP_FEAS && (glp_get_obj_dir(p->lp) == GLP_MAX ? o <= glp_mip_obj_val(p->lp) : o >= glp_mip_obj_val(p->lp))) return 9;
+  p->cbx = x; { SNAP(preintsol) EACH CALL(preint_fn, 2, &rej, &cut); free(s_); } p->cbx = NULL;
+  if (rej) return 8;
+  double *y = malloc((n + 2) * sizeof(double)); memcpy(y + 1, x, n * sizeof(double));
+  int rc = glp_ios_heur_sol(t, y); free(y);
+  if (rc) return 9;
+  newinc(p, -1); return 1;
+}
+/* candidate solution (heuristic or user) that the callback getters return: columns (what 0) or slacks (1) */
+int cbx_get(xprob *p, double *out, int first, int last, int what) {
+  int n = ncols(p), *ind = malloc((n + 2) * sizeof(int)); double *val = malloc((n + 2) * sizeof(double));
+  for (int i = first; out && i <= last; i++) {
+    if (!what) { out[i - first] = p->cbx[i]; continue; }
+    int len = glp_get_mat_row(p->lp, i + 1, ind, val), ty = glp_get_row_type(p->lp, i + 1); double a = 0;
+    for (int k = 1; k <= len; k++) a += val[k] * p->cbx[ind[k] - 1];
+    out[i - first] = (ty == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : ty == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1)) - a;
+  }
+  free(ind); free(val); return 0;
+}
+/* GLPK terminal line of glp_interior's iterations: barlog (non-zero stops nothing: GLPK's interior point has no
+ * interruption) and bariteration */
+void cbx_barline(xprob *p) {
+  { SNAP(barlog) EACH CALL(int_fn); free(s_); }
+  int act = 0; SNAP(bariteration) EACH CALL(bariter_fn, &act); free(s_);
+}
+/* the controls the stand-in honours in glp_intopt: CUTSTRATEGY > 0 turns GLPK's cut generators on, HEUREMPHASIS > 0
+ * its feasibility pump and proximity search, NODESELECTION 2 best bound, 4 best projection, 5 depth first */
+void cbx_iocp(xprob *p, glp_iocp *c) {
+  int64_t cs = ctl_geti(p, 8138), he = ctl_geti(p, 8427), ns = ctl_geti(p, 8026);
+  p->cx_cuts = cs > 0;
+  if (cs > 0) c->gmi_cuts = c->mir_cuts = c->cov_cuts = c->clq_cuts = GLP_ON;
+  if (he > 0) { c->fp_heur = GLP_ON; c->ps_heur = GLP_ON; c->ps_tm_lim = 1000; }
+  if (ns == 2) c->bt_tech = GLP_BT_BLB; else if (ns == 4) c->bt_tech = GLP_BT_BPH; else if (ns == 5) c->bt_tech = GLP_BT_DFS;
+}

@@ -154,7 +154,8 @@ static void flushline(xprob *p) {
   p->line[p->linelen] = 0; p->linelen = 0;
   msgline(p, 1, p->line);
   int stop = 0;
-  if (p->phase == 1 && strstr(p->line, ": obj =")) FIRE_INT(p, lplog, stop);
+  if (p->phase == 1 && strstr(p->line, ": obj =") && !strstr(p->line, "; rpi =")) FIRE_INT(p, lplog, stop);
+  if (p->phase == 1 && strstr(p->line, "; rpi =")) cbx_barline(p);
   if (p->phase == 2 && strstr(p->line, ": mip =")) FIRE_INT(p, miplog, stop);
   if (stop) { p->interrupt = 9; if (p->tree) glp_ios_terminate(p->tree); }
 }
@@ -197,6 +198,7 @@ static void iocb(glp_tree *t, void *info) {
   int r = glp_ios_reason(t), a, n, tc, stop = 0;
   glp_ios_tree_size(t, &a, &n, &tc); p->nodes = tc;
   int bn = glp_ios_best_node(t); if (bn) p->bound = glp_ios_node_bound(t, bn);
+  cbx_iocb(p, t, r, 0);
   FIRE_INT(p, checktime, stop);
   if (stop) p->interrupt = 9;
   if (r == GLP_IPREPRO || r == GLP_IROWGEN) {
@@ -211,7 +213,7 @@ static void iocb(glp_tree *t, void *info) {
       if (u->n == nc) {
         double *x = vec(nc + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
-        st = glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
+        st = cbx_usersol(p, t, x + 1); free(x);
       }
       FIRE(p, usersolnotify, usn_fn, u->name, st);
       free(u->x); free(u->ind);
@@ -226,6 +228,7 @@ static void iocb(glp_tree *t, void *info) {
     if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
   }
   if (r == GLP_IBRANCH) bo_branch(p, t);
+  cbx_iocb(p, t, r, 1);
   if (tc > ctl_geti(p, C_MAXNODE) && !p->interrupt) p->interrupt = -3;
   double abs = ctl_getd(p, C_MIPABSSTOP);
   if (abs > 0 && bn && p->mipsols && fabs(glp_mip_obj_val(p->lp) - p->bound) <= abs && !p->interrupt) p->interrupt = -5;
@@ -254,11 +257,12 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   xprob *saved = g_cur; g_cur = p;
   p->insolve = 1; p->interrupt = 0; p->t0 = glp_time() / 1000.0; p->opttype = isint ? 1 : 0; p->phase = 1;
   FIRE(p, beforesolve, void_fn);
+  if (ctl_geti(p, C_PRESOLVE)) FIRE(p, presolve, void_fn);
   int msglev = ctl_geti(p, C_OUTPUTLOG) ? GLP_MSG_ON : GLP_MSG_OFF;
   msg(p, 1, "%s: %d rows, %d columns, %d elements%s (GLPK %s)", fn, m, n, glp_get_num_nz(p->lp), isint ? ", MIP" : "", glp_version());
   int ipt = !isint && (strchr(flags, 'b') || alg == 4), ret, st;
   if (ipt) {
-    glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = msglev;
+    glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = p->cb[K_barlog].n || p->cb[K_bariteration].n ? GLP_MSG_ON : msglev;
     ret = glp_interior(p->lp, &c); st = glp_ipt_status(p->lp);
     p->lpstatus = st == GLP_OPT ? 1 : st == GLP_NOFEAS || st == GLP_INFEAS ? 2 : 4;
     if (ret == GLP_EFAIL && !n) p->lpstatus = 1;
@@ -295,7 +299,9 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     p->phase = 2; p->bound = p->lpobj;
     glp_iocp c; glp_init_iocp(&c); c.msg_lev = msglev; c.presolve = GLP_OFF; c.cb_func = iocb; c.cb_info = p;
     c.tol_int = ctl_getd(p, C_MIPTOL); c.mip_gap = ctl_getd(p, C_MIPRELSTOP); c.tm_lim = tmlim(p); c.out_frq = 1000;
+    cbx_iocp(p, &c);
     ret = glp_intopt(p->lp, &c); p->tree = NULL;
+    cbx_done(p, ret);
     st = glp_mip_status(p->lp);
     if (st == GLP_OPT || st == GLP_FEAS) keepmip(p);
     int done = st == GLP_OPT || st == GLP_NOFEAS || (ret == 0 && !p->interrupt);
@@ -410,6 +416,7 @@ static int cbget(xprob *p, const char *fn, int *av, double *out, int64_t sz, int
     return getpart(p, fn, av, out, sz, first, last, isrow, s);
   }
   if (av) *av = 1;
+  if (p->cbx && what < 2) return cbx_get(p, out, first, last, what);
   for (int i = first; out && i <= last; i++)
     out[i - first] = what == 0 ? glp_get_col_prim(p->lp, i + 1) : what == 1 ? rhsof(p, i) - glp_get_row_prim(p->lp, i + 1)
                    : what == 2 ? glp_get_row_dual(p->lp, i + 1) : glp_get_col_dual(p->lp, i + 1);

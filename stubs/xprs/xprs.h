@@ -70,6 +70,8 @@ typedef struct xprob {
   struct msnap *msnap; int nmsnap, msolved, inmobj;  /* attributes of each solve; objectives solved */
   /* bo.c */
   void *bostore[8]; int nbostore, bo_branched;  /* branch objects stored at the node; branched upon at it */
+  int cx_tree, cx_node, cx_state, cx_hasinc, cx_cuts, *cx_act, cx_nact;  /* search events (freed by cbx_done) */
+  double cx_inc, gapt[4], *cbx;  /* incumbent seen; gapnotify targets; candidate solution for the callback getters */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -119,4 +121,10 @@ int mobj_solve(xprob *p, const char *flags, int wantmip, const char *fn);
 size_t bo_size(void);
 void bo_free(xobj *o);
 void bo_branch(xprob *p, glp_tree *t);
+void cbx_iocb(xprob *p, glp_tree *t, int r, int end);
+void cbx_done(xprob *p, int ret);
+void cbx_iocp(xprob *p, glp_iocp *c);
+int cbx_usersol(xprob *p, glp_tree *t, double *x);
+int cbx_get(xprob *p, double *out, int first, int last, int what);
+void cbx_barline(xprob *p);
 #endif

@@ -64,5 +64,45 @@ namespace xprsdn.Tests
                 Assert.Equal(2, prob.MIPObjVal, 6);
             }
         }
+
+        [Fact]
+        public void SearchEventsFireTheirCallbacks()
+        {
+            var n = new Dictionary<string, int>();
+            void Count(string k) => n[k] = n.TryGetValue(k, out int v) ? v + 1 : 1;
+            using (XPRSprob prob = MIP1())
+            {
+                prob.AddPresolveCallback((p, d) => Count("presolve"));
+                prob.AddNodeLPSolvedCallback((p, d) => Count("nodelpsolved"));
+                prob.AddCutRoundCallback((XPRSprob p, object d, int x, ref int a) => Count("cutround"));
+                prob.AddGapNotifyCallback((XPRSprob p, object d, ref double r, ref double a, ref double o, ref double b) => Count("gapnotify"));
+                prob.AddInfnodeCallback((p, d) => Count("infnode"));
+                prob.AddNodecutoffCallback((p, d, node) => Count("nodecutoff"));
+                prob.AddPreIntsolCallback((XPRSprob p, object d, int type, ref int rej, ref double cut) => Count("preintsol" + type));
+                prob.AddIntsolCallback((p, d) => Count("intsol"));
+                prob.MipOptimize();
+                Assert.Equal(2, prob.MIPObjVal, 6);
+                Assert.Equal(1, n["preintsol0"]);
+                // a user solution the search accepts is an incumbent like GLPK's own
+                prob.AddMipSol(2, new double[] { 1, 1 }, null, "mine");
+                prob.MipOptimize();
+                Assert.Equal(1, prob.MIPSols);
+                Assert.Equal(1, n["preintsol2"]);
+                Assert.Equal(2, n["intsol"]);
+                // 2x + 2y = 5 has no integer solution
+                prob.ChgRowType(1, new[] { 0 }, new[] { 'E' });
+                prob.MipOptimize();
+                Assert.Equal(MIPStatus.Infeasible, prob.MIPStatus);
+            }
+            using (XPRSprob prob = LP1())
+            {
+                prob.AddBarlogCallback((p, d) => { Count("barlog"); return 0; });
+                prob.AddBarIterationCallback((XPRSprob p, object d, ref int a) => Count("bariteration"));
+                prob.LpOptimize("b");
+                Assert.Equal(4, prob.LPObjVal, 5);
+            }
+            foreach (string k in new[] { "presolve", "nodelpsolved", "cutround", "gapnotify", "infnode", "nodecutoff", "barlog", "bariteration" })
+                Assert.True(n.ContainsKey(k), k);
+        }
     }
 }
