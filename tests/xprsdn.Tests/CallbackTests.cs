@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Optimizer;
+using Optimizer.Objects;
 using Xunit;
 
 namespace xprsdn.Tests
@@ -103,6 +104,33 @@ namespace xprsdn.Tests
             }
             foreach (string k in new[] { "presolve", "nodelpsolved", "cutround", "gapnotify", "infnode", "nodecutoff", "barlog", "bariteration" })
                 Assert.True(n.ContainsKey(k), k);
+        }
+
+        [Fact]
+        public void ObjectApiCallbacksReceiveTheProblem()
+        {
+            using (XpressProblem prob = new XpressProblem("cb"))
+            {
+                Variable x = prob.AddVariable(0, 1e20, ColumnType.Integer, "x");
+                Variable y = prob.AddVariable(0, 1e20, ColumnType.Continuous, "y");
+                prob.AddConstraints(1, 1, (i, j) => LinExpression.Create().AddTerm(x, 2).AddTerm(y, 4).Leq(5));
+                prob.SetObjective(LinExpression.Create().AddTerm(x, 1).AddTerm(y, 1), ObjSense.Maximize);
+                int n = 0, nodes = 0;
+                double seen = -1;
+                XpressProblem.CallbackAPI.IntsolCallback intsol = cb => { n++; seen = cb.GetCallbackSolution(x); };
+                prob.callbacks.AddIntsolCallback(intsol);
+                prob.callbacks.AddNodeLPSolvedCallback(cb => nodes++);
+                prob.Optimize();
+                Assert.True(n >= 1);
+                Assert.True(nodes >= 1);
+                Assert.Equal(2, seen);
+                Assert.Equal(2.25, prob.ObjVal, 6);
+                prob.callbacks.RemoveIntsolCallback(intsol);
+                prob.callbacks.RemoveNodeLPSolvedCallbacks();
+                int before = n;
+                prob.Optimize();
+                Assert.Equal(before, n);
+            }
         }
     }
 }
