@@ -144,8 +144,5 @@ NA(XPRSslpsetinitstepbounds_witharraysizes) NA(XPRSslpunconstruct) NA(XPRSslpupd
 /* file I/O */
 NA(XPRSreadbinsol) NA(XPRSreadslxsol) NA(XPRSwritebinsol) NA(XPRSwriteslxsol)
 
-/* tuner */
-NA(XPRStune) NA(XPRStuneprobsetfile) NA(XPRStunerreadmethod) NA(XPRStunerwritemethod)
-
 /* INTEROP.md §7 */
 NA(XPRSobjsa_witharraysizes) NA(XPRSbndsa_witharraysizes) NA(XPRSrhssa_witharraysizes)

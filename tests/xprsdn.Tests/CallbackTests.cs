@@ -132,5 +132,30 @@ namespace xprsdn.Tests
                 Assert.Equal(before, n);
             }
         }
+
+        [Fact]
+        public void TunerRunsItsMethodAndKeepsTheBest()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "xprsdn_tuner_m.xtm");
+            using (XPRSprob prob = LP1())
+            {
+                prob.TunerWriteMethod(file);
+                prob.TunerReadMethod(file);
+                var log = new List<string>();
+                prob.AddMessageCallback((p, d, msg, len, type) => log.Add(msg));
+                prob.Tune("");
+                Assert.Equal(4, prob.LPObjVal, 6);
+                Assert.Contains(log, l => l.Contains("best setting"));
+                string mps = Path.Combine(Path.GetTempPath(), "xprsdn_tuner_lp1.mps"), set = file + ".set";
+                prob.WriteProb(mps, "");
+                File.WriteAllText(set, mps + "\n");
+                prob.TuneProbSetFile(set, 0, -1);
+                Assert.Contains(log, l => l.StartsWith("XPRStuneprobsetfile: run 5:"));
+                File.Delete(mps); File.Delete(set);
+                File.WriteAllText(file, "DEFAULTALG=9\n");
+                Assert.Throws<XPRSException>(() => prob.TunerReadMethod(file));
+            }
+            File.Delete(file);
+        }
     }
 }
