@@ -195,7 +195,7 @@ static void settle(xprob *p, glp_tree *t) {  /* outcome of the node processed be
     if (t) for (int a = glp_ios_next_node(t, 0); a && !still; a = glp_ios_next_node(t, a)) still = a == q;
     if (!still) fire_node(p, K_nodecutoff, q);
   }
-  if (cur != p->cx_node) p->cx_state = 0;
+  if (cur != p->cx_node) { p->cx_state = 0; dropstored(p); }  /* stored branch objects hold for their node only */
   p->cx_node = cur;
 }
 /* called at the start (end = 0) and the end (end = 1) of each glp_intopt callback */
@@ -223,7 +223,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
 /* after glp_intopt: the last node's outcome; the tracking arrays are freed in the call that made them */
 void cbx_done(xprob *p, int ret) {
   if (p->cx_tree && !ret && !p->interrupt) settle(p, NULL);
-  free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0;
+  free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0; dropstored(p);
 }
 /* a user solution (XPRSaddmipsol) offered at GLP_IHEUR: x is 0-based, complete. Returns its usersolnotify status */
 int cbx_usersol(xprob *p, glp_tree *t, double *x) {
