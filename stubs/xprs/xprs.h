@@ -110,8 +110,8 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+/* mobj.c (solve_one: solve.c's solve, without the multi-objective loop) */
 int solve_one(xprob *p, const char *flags, int wantmip, const char *fn);
-/* mobj.c */
 int mobj_count(xprob *p);
 void mobj_free(xprob *p);
 void mobj_copy(xprob *d, xprob *s);
