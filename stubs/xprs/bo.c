@@ -184,7 +184,7 @@ static void newinc(xprob *p, int soltype) {
   p->cbx = x; p->mipsols++; p->cx_inc = glp_mip_obj_val(p->lp); p->cx_hasinc = 1;
   if (soltype >= 0) { SNAP(preintsol) EACH CALL(preint_fn, soltype, &rej, &cut); free(s_); }
   fire_void(p, K_intsol); gapnotify(p); p->cbx = NULL; free(x);
-  int64_t mx = ctl_geti(p, 8021); if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
+  int64_t mx = ctl_geti(p, 8021); if (mx > 0 && p->mipsols >= mx && !p->interrupt && p->tree) p->interrupt = -6;
 }
 static void settle(xprob *p, glp_tree *t) {  /* outcome of the node processed before this event */
   int cur = t ? glp_ios_curr_node(t) : 0;
@@ -223,6 +223,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
 /* after glp_intopt: the last node's outcome; the tracking arrays are freed in the call that made them */
 void cbx_done(xprob *p, int ret) {
   if (p->cx_tree && !ret && !p->interrupt) settle(p, NULL);
+  if (p->cx_tree && glp_mip_status(p->lp) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(p->lp) != p->cx_inc)) { p->incb = 1; newinc(p, 1); p->incb = 0; }
   free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0; dropstored(p);
 }
 /* a user solution (XPRSaddmipsol) offered at GLP_IHEUR: x is 0-based, complete. Returns its usersolnotify status */
