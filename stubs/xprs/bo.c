@@ -1,7 +1,8 @@
 /* xprs stand-in: a replacement for the native FICO Xpress library (libxprs.so),
  * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
  * handed to GLPK. This file: branch objects (XPRS_bo_*) and the chgbranchobject callback, applied
- * through glp_ios_branch_upon where GLPK can take them. Xpress indices are 0-based. */
+ * through glp_ios_branch_upon where GLPK can take them; the callbacks of the other search events (nodes,
+ * cuts, incumbents, barrier iterations) and the MIP controls GLPK honours. Xpress indices are 0-based. */
 #include <math.h>
 #include "xprs.h"
 
