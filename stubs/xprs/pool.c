@@ -534,7 +534,7 @@ static int enumerate(void *mse, void *prob, void *msp, void *h, void *ctx, int *
   if (dir) glp_set_obj_dir(c->lp, dir);
   eclear(e); e->n = n; e->runs++; e->sense = glp_get_obj_dir(c->lp) == GLP_MIN ? 1 : -1; p->interrupt = 0;
   for (int tries = 0; !stop && e->ns < want && tries < 100 * want + 1000; tries++) {
-    if ((rc = prob_solve(c, "", 1, fn))) { rc = seterr(e, rc, "%s", c->h.err); break; }
+    if ((rc = solve_one(c, "", 1, fn))) { rc = seterr(e, rc, "%s", c->h.err); break; }
     const double *x = c->hasmip ? c->mx : !ni && c->haslp ? c->x : NULL;
     if (!x) break;
     double obj = c->hasmip ? c->mipobj : c->lpobj, mod = obj; int rej = 0, upd = 0, nmax = want;

@@ -78,16 +78,6 @@ EXP int XPRSsetlogfile(void *prob, const char *f) {
   return 0;
 }
 EXP int XPRSisprobinuse(void *prob, int *u) { P(prob) *u = p->insolve; return 0; }
-/* objective 0 controls: 20001 priority, 20002 weight, 20003 abstol, 20004 reltol */
-#define OBJCHK(fn) CHK(idx == 0, fn ": objective %d not available in the xprs stand-in (only objective 0)", idx); \
-  CHK(id >= 20001 && id <= 20004, fn ": unknown objective control %d", id);
-EXP int XPRSsetobjintcontrol(void *prob, int idx, int id, int v) { P(prob) OBJCHK("XPRSsetobjintcontrol") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSsetobjintcontrol64(void *prob, int idx, int id, int64_t v) { P(prob) OBJCHK("XPRSsetobjintcontrol64") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSsetobjdblcontrol(void *prob, int idx, int id, double v) { P(prob) OBJCHK("XPRSsetobjdblcontrol") p->oprio[id - 20001] = v; return 0; }
-EXP int XPRSgetobjintcontrol(void *prob, int idx, int id, int *v) { P(prob) OBJCHK("XPRSgetobjintcontrol") *v = (int)p->oprio[id - 20001]; return 0; }
-EXP int XPRSgetobjintcontrol64(void *prob, int idx, int id, int64_t *v) { P(prob) OBJCHK("XPRSgetobjintcontrol64") *v = (int64_t)p->oprio[id - 20001]; return 0; }
-EXP int XPRSgetobjdblcontrol(void *prob, int idx, int id, double *v) { P(prob) OBJCHK("XPRSgetobjdblcontrol") *v = p->oprio[id - 20001]; return 0; }
-
 /* ---- attributes ---- */
 static int nq_of(xprob *p, int rows) { int k = 0; for (int i = 0; i < p->nq; i++) k += rows ? p->q[i].r >= 0 : p->q[i].r < 0; return k; }
 static int nqrows(xprob *p) {
@@ -123,8 +113,8 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
     case 1179: i = p->stopstatus; break;
     case 1268: i = p->opttype; break;
     case 1394: i = p->solvestatus; break;
-    case 1397: case 1400: i = 1; break;
-    case 1399: i = p->solvestatus == 3; break;
+    case 1397: case 1400: i = mobj_count(p); break;
+    case 1399: i = p->nmo ? p->msolved : p->solvestatus == 3; break;
     case 1258: case 1259: case 1260: case 1261: case 1262: i = 1; break;
     case 2001: d = p->lpobj; break;
     case 2003: case 2006: d = p->mipobj; break;
@@ -147,9 +137,6 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
 GETATTR(XPRSgetintattrib, int, 1)
 GETATTR(XPRSgetintattrib64, int64_t, 1)
 GETATTR(XPRSgetdblattrib, double, 2)
-EXP int XPRSgetobjintattrib(void *prob, int idx, int id, int *v) { P(prob) CHK(idx == 0, "XPRSgetobjintattrib: objective %d not available", idx); return XPRSgetintattrib(prob, id, v); }
-EXP int XPRSgetobjintattrib64(void *prob, int idx, int id, int64_t *v) { P(prob) CHK(idx == 0, "XPRSgetobjintattrib64: objective %d not available", idx); return XPRSgetintattrib64(prob, id, v); }
-EXP int XPRSgetobjdblattrib(void *prob, int idx, int id, double *v) { P(prob) CHK(idx == 0, "XPRSgetobjdblattrib: objective %d not available", idx); return XPRSgetdblattrib(prob, id, v); }
 EXP int XPRSgetstringattrib_witharraysizes(void *prob, int id, char *b, int64_t sz, int maxbytes, int *nb) {
   P(prob) const char *s;
   switch (id) {
@@ -168,7 +155,8 @@ static void flushline(xprob *p) {
   p->line[p->linelen] = 0; p->linelen = 0;
   msgline(p, 1, p->line);
   int stop = 0;
-  if (p->phase == 1 && strstr(p->line, ": obj =")) FIRE_INT(p, lplog, stop);
+  if (p->phase == 1 && strstr(p->line, ": obj =") && !strstr(p->line, "; rpi =")) FIRE_INT(p, lplog, stop);
+  if (p->phase == 1 && strstr(p->line, "; rpi =")) cbx_barline(p);
   if (p->phase == 2 && strstr(p->line, ": mip =")) FIRE_INT(p, miplog, stop);
   if (stop) { p->interrupt = 9; if (p->tree) glp_ios_terminate(p->tree); }
 }
@@ -211,6 +199,7 @@ static void iocb(glp_tree *t, void *info) {
   int r = glp_ios_reason(t), a, n, tc, stop = 0;
   glp_ios_tree_size(t, &a, &n, &tc); p->nodes = tc;
   int bn = glp_ios_best_node(t); if (bn) p->bound = glp_ios_node_bound(t, bn);
+  cbx_iocb(p, t, r, 0);
   FIRE_INT(p, checktime, stop);
   if (stop) p->interrupt = 9;
   if (r == GLP_IPREPRO || r == GLP_IROWGEN) {
@@ -225,7 +214,7 @@ static void iocb(glp_tree *t, void *info) {
       if (u->n == nc) {
         double *x = vec(nc + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
-        st = glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
+        st = cbx_usersol(p, t, x + 1); free(x);
         if (st == 1) msp_newsol(p, 1);
       }
       FIRE(p, usersolnotify, usn_fn, u->name, st);
@@ -241,6 +230,8 @@ static void iocb(glp_tree *t, void *info) {
     int mx = (int)ctl_geti(p, C_MAXMIPSOL);
     if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
   }
+  if (r == GLP_IBRANCH) bo_branch(p, t);
+  cbx_iocb(p, t, r, 1);
   if (tc > ctl_geti(p, C_MAXNODE) && !p->interrupt) p->interrupt = -3;
   double abs = ctl_getd(p, C_MIPABSSTOP);
   if (abs > 0 && bn && p->mipsols && fabs(glp_mip_obj_val(p->lp) - p->bound) <= abs && !p->interrupt) p->interrupt = -5;
@@ -257,6 +248,7 @@ static int tmlim(xprob *p) {
   return left >= INT_MAX ? INT_MAX : left < 1 ? 1 : (int)left;
 }
 static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
+  if (p->nmo && !p->inmobj && !p->insolve) return mobj_solve(p, flags, wantmip, fn);
   if (p->insolve) return seterr(p, RC_ERR, "%s: the problem is already being solved", fn);
   if (p->nq) return seterr(p, RC_ERR, "%s: the model has quadratic terms (%d in the objective, %d in rows); the xprs stand-in cannot solve quadratic models",
                            fn, nq_of(p, 0), nq_of(p, 1));
@@ -270,10 +262,10 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   FIRE(p, beforesolve, void_fn);
   int msglev = ctl_geti(p, C_OUTPUTLOG) ? GLP_MSG_ON : GLP_MSG_OFF;
   msg(p, 1, "%s: %d rows, %d columns, %d elements%s (GLPK %s)", fn, m, n, glp_get_num_nz(p->lp), isint ? ", MIP" : "", glp_version());
-  FIRE(p, presolve, void_fn);  /* the stand-in's (identity) presolve is done */
+  if (ctl_geti(p, C_PRESOLVE)) FIRE(p, presolve, void_fn);  /* the stand-in's (identity) presolve is done */
   int ipt = !isint && (strchr(flags, 'b') || alg == 4), ret, st;
   if (ipt) {
-    glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = msglev;
+    glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = p->cb[K_barlog].n || p->cb[K_bariteration].n ? GLP_MSG_ON : msglev;
     ret = glp_interior(p->lp, &c); st = glp_ipt_status(p->lp);
     p->lpstatus = st == GLP_OPT ? 1 : st == GLP_NOFEAS || st == GLP_INFEAS ? 2 : 4;
     if (ret == GLP_EFAIL && !n) p->lpstatus = 1;
@@ -311,7 +303,9 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     p->phase = 2; p->bound = p->lpobj;
     glp_iocp c; glp_init_iocp(&c); c.msg_lev = msglev; c.presolve = GLP_OFF; c.cb_func = iocb; c.cb_info = p;
     c.tol_int = ctl_getd(p, C_MIPTOL); c.mip_gap = ctl_getd(p, C_MIPRELSTOP); c.tm_lim = tmlim(p); c.out_frq = 1000;
+    cbx_iocp(p, &c);
     ret = glp_intopt(p->lp, &c); p->tree = NULL;
+    cbx_done(p, ret);
     st = glp_mip_status(p->lp);
     if (st == GLP_OPT || st == GLP_FEAS) keepmip(p);
     int done = st == GLP_OPT || st == GLP_NOFEAS || (ret == 0 && !p->interrupt);
@@ -331,7 +325,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   p->insolve = 0; p->phase = 0; g_cur = saved;
   return 0;
 }
-int prob_solve(xprob *p, const char *flags, int wantmip, const char *fn) { return solve(p, flags, wantmip, fn); }
+int solve_one(xprob *p, const char *flags, int wantmip, const char *fn) { return solve(p, flags, wantmip, fn); }
 EXP int XPRSlpoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 0, "XPRSlpoptimize"); }
 EXP int XPRSmipoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 1, "XPRSmipoptimize"); }
 EXP int XPRSoptimize(void *prob, const char *f, int *ss, int *sol) {
@@ -426,6 +420,7 @@ static int cbget(xprob *p, const char *fn, int *av, double *out, int64_t sz, int
     return getpart(p, fn, av, out, sz, first, last, isrow, s);
   }
   if (av) *av = 1;
+  if (p->cbx && what < 2) return cbx_get(p, out, first, last, what);
   for (int i = first; out && i <= last; i++)
     out[i - first] = what == 0 ? glp_get_col_prim(p->lp, i + 1) : what == 1 ? rhsof(p, i) - glp_get_row_prim(p->lp, i + 1)
                    : what == 2 ? glp_get_row_dual(p->lp, i + 1) : glp_get_col_dual(p->lp, i + 1);
@@ -453,10 +448,6 @@ static double objof(xprob *p, const double *x) {
 }
 EXP int XPRScalcobjective_witharraysizes(void *prob, const double *x, int64_t xs, double *obj) {
   P(prob) NEED(x, xs, ncols(p), "XPRScalcobjective"); *obj = objof(p, x); return 0;
-}
-EXP int XPRScalcobjn_witharraysizes(void *prob, int idx, const double *x, int64_t xs, double *obj) {
-  P(prob) CHK(idx == 0, "XPRScalcobjn: objective %d not available in the xprs stand-in (only objective 0)", idx);
-  return XPRScalcobjective_witharraysizes(prob, x, xs, obj);
 }
 EXP int XPRScalcslacks_witharraysizes(void *prob, const double *x, int64_t xs, double *s, int64_t ss) {
   P(prob) NEED(x, xs, ncols(p), "XPRScalcslacks"); NEED(s, ss, nrows(p), "XPRScalcslacks");

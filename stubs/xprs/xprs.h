@@ -69,6 +69,13 @@ typedef struct xprob {
   /* analyze.c, iis.c */
   int bas_loaded;           /* XPRSloadbasis: the next simplex starts from it (no GLPK presolve) */
   struct iisset *iis; int niis, iistried;  /* IISs found (freed by iis_free) */
+  /* mobj.c */
+  struct mobj *mo; int nmo; /* objectives 1..nmo */
+  struct msnap *msnap; int nmsnap, msolved, inmobj;  /* attributes of each solve; objectives solved */
+  /* bo.c */
+  void *bostore[8]; int nbostore, bo_branched;  /* branch objects stored at the node; branched upon at it */
+  int cx_tree, cx_node, cx_state, cx_hasinc, cx_cuts, *cx_act, cx_nact;  /* search events (freed by cbx_done) */
+  double cx_inc, gapt[4], *cbx;  /* incumbent seen; gapnotify targets; candidate solution for the callback getters */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -112,7 +119,6 @@ double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
 /* pool.c */
-int prob_solve(xprob *p, const char *flags, int wantmip, const char *fn);  /* in solve.c */
 void pool_free(xobj *o);
 void msp_probgone(xprob *p);
 void msp_newsol(xprob *p, int user);
@@ -122,4 +128,21 @@ int an_lpsolve(glp_prob *q, int itlim);
 /* iis.c */
 void iis_free(xprob *p);
 int iis_count(xprob *p);
+/* mobj.c (solve_one: solve.c's solve, without the multi-objective loop) */
+int solve_one(xprob *p, const char *flags, int wantmip, const char *fn);
+int mobj_count(xprob *p);
+void mobj_free(xprob *p);
+void mobj_copy(xprob *d, xprob *s);
+void mobj_delcols(xprob *p, const int *del, int nd);
+int mobj_solve(xprob *p, const char *flags, int wantmip, const char *fn);
+/* bo.c */
+size_t bo_size(void);
+void bo_free(xobj *o);
+void bo_branch(xprob *p, glp_tree *t);
+void cbx_iocb(xprob *p, glp_tree *t, int r, int end);
+void cbx_done(xprob *p, int ret);
+void cbx_iocp(xprob *p, glp_iocp *c);
+int cbx_usersol(xprob *p, glp_tree *t, double *x);
+int cbx_get(xprob *p, double *out, int first, int last, int what);
+void cbx_barline(xprob *p);
 #endif
