@@ -21,7 +21,7 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); glp_delete_prob(p->lp); free(p->q);
+  resetsol(p); usol_free(p); ment_free(p); glp_delete_prob(p->lp); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -35,7 +35,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -47,6 +47,7 @@ EXP int XPRSgetprobname_witharraysizes(void *prob, char *b, int64_t sz) { P(prob
 int prob_copy(xprob *d, xprob *s) {
   glp_erase_prob(d->lp); glp_copy_prob(d->lp, s->lp, GLP_ON);
   free(d->q); d->nq = d->cq = s->nq; d->q = malloc((s->nq + 1) * sizeof(qt)); memcpy(d->q, s->q, s->nq * sizeof(qt));
+  ment_copy(d, s);
   resetsol(d); return 0;
 }
 EXP int XPRScopyprob(void *dest, void *src, const char *name) {
@@ -319,7 +320,7 @@ static int load(xprob *p, mdl *m) {
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
   }
-  glp_erase_prob(p->lp); p->nq = 0; resetsol(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);
@@ -381,7 +382,7 @@ EXP int XPRSdelrows_witharraysizes(void *prob, int n, const int *ri, int64_t ris
   NEED(ri, ris, n, "XPRSdelrows"); if (chkidx(p, "XPRSdelrows", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int m, *v = uniq1(ri, n, &m);
   for (int k = 0; k < p->nq;) { if (p->q[k].r >= 0 && (p->q[k].r = newidx(v, m, p->q[k].r)) < 0) p->q[k] = p->q[--p->nq]; else k++; }
-  glp_del_rows(p->lp, m, v); free(v); resetsol(p); return 0;
+  glp_del_rows(p->lp, m, v); ment_del(p, 1, v, m); free(v); resetsol(p); return 0;
 }
 EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis) {
   P(prob) if (n <= 0) return 0;
@@ -391,7 +392,7 @@ EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis
     p->q[k].c1 = newidx(v, m, p->q[k].c1); p->q[k].c2 = newidx(v, m, p->q[k].c2);
     if (p->q[k].c1 < 0 || p->q[k].c2 < 0) p->q[k] = p->q[--p->nq]; else k++;
   }
-  glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
+  glp_del_cols(p->lp, m, v); ment_del(p, 0, v, m); free(v); resetsol(p); return 0;
 }
 
 /* ---- changing ---- */
@@ -473,8 +474,8 @@ EXP int XPRSchgbounds_witharraysizes(void *prob, int n, const int *ci, int64_t c
 EXP int XPRSchgcoltype_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const char *t, int64_t ts) {
   P(prob) if (n <= 0) return 0;
   NEED(ci, cis, n, "XPRSchgcoltype"); NEED(t, ts, n, "XPRSchgcoltype"); if (chkidx(p, "XPRSchgcoltype", "column", ci, n, ncols(p), 0)) return RC_ERR;
-  for (int k = 0; k < n; k++) CHK(t[k] == 'C' || t[k] == 'I' || t[k] == 'B', "XPRSchgcoltype: column type '%c' is not available in the xprs stand-in", t[k]);
-  for (int k = 0; k < n; k++) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV);
+  for (int k = 0; k < n; k++) CHK(t[k] && strchr("CIBSRP", t[k]), "XPRSchgcoltype: column type '%c' is not available in the xprs stand-in", t[k]);
+  for (int k = 0; k < n; k++) { ment_settype(p, ci[k], t[k]); if (!strchr("SRP", t[k])) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV); }
   resetsol(p); return 0;
 }
 
@@ -497,7 +498,7 @@ EXP int XPRSgetrowtype_witharraysizes(void *prob, char *out, int64_t sz, int fir
   P(prob) RANGE("XPRSgetrowtype", first, last, nrows(p)); NEED(out, sz, last - first + 1, "XPRSgetrowtype");
   for (int i = first; i <= last; i++) out[i - first] = rowtypech(p, i); return 0;
 }
-static char coltypech(xprob *p, int j) { int k = glp_get_col_kind(p->lp, j + 1); return k == GLP_CV ? 'C' : k == GLP_BV ? 'B' : 'I'; }
+static char coltypech(xprob *p, int j) { int k = glp_get_col_kind(p->lp, j + 1); return ment_coltype(p, j) ? ment_coltype(p, j) : k == GLP_CV ? 'C' : k == GLP_BV ? 'B' : 'I'; }
 EXP int XPRSgetcoltype_witharraysizes(void *prob, char *out, int64_t sz, int first, int last) {
   P(prob) RANGE("XPRSgetcoltype", first, last, ncols(p)); NEED(out, sz, last - first + 1, "XPRSgetcoltype");
   for (int j = first; j <= last; j++) out[j - first] = coltypech(p, j); return 0;
@@ -547,30 +548,6 @@ EXP int XPRSgetcols_witharraysizes(void *prob, int *s, int64_t ss, int *ri, int6
 EXP int XPRSgetcols64_witharraysizes(void *prob, int64_t *s, int64_t ss, int *ri, int64_t ris, double *v, int64_t vs, int64_t max, int64_t *n, int first, int last) {
   P(prob) return getvecs(p, "XPRSgetcols64", 0, NULL, s, ss, ri, ris, v, vs, max, n, first, last);
 }
-static int mipents(xprob *p, const char *fn, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims, int *st, int64_t *st64, int64_t sts) {
-  int k = 0;
-  for (int j = 0; j < ncols(p); j++) {
-    if (glp_get_col_kind(p->lp, j + 1) == GLP_CV) continue;
-    if (ct) { CHK(k < cts, "%s: coltype array too short", fn); ct[k] = coltypech(p, j); }
-    if (ci) { CHK(k < cis, "%s: colind array too short", fn); ci[k] = j; }
-    if (lim) { CHK(k < lims, "%s: limit array too short", fn); lim[k] = 0; }
-    k++;
-  }
-  if (ne) *ne = k; if (ns) *ns = 0;
-  if (st && sts > 0) st[0] = 0; if (st64 && sts > 0) st64[0] = 0;
-  return 0;
-}
-EXP int XPRSgetmipentities_witharraysizes(void *prob, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims,
-    char *st, int64_t sts, int *ss_, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
-  (void)st; (void)sts; (void)sc; (void)scs; (void)ref; (void)refs;
-  P(prob) return mipents(p, "XPRSgetmipentities", ne, ns, ct, cts, ci, cis, lim, lims, ss_, NULL, sss);
-}
-EXP int XPRSgetmipentities64_witharraysizes(void *prob, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims,
-    char *st, int64_t sts, int64_t *ss_, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
-  (void)st; (void)sts; (void)sc; (void)scs; (void)ref; (void)refs;
-  P(prob) return mipents(p, "XPRSgetmipentities64", ne, ns, ct, cts, ci, cis, lim, lims, NULL, ss_, sss);
-}
-
 /* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; anything nonlinear is refused ----
  * parsed postfix tokens: 0 end, 1 constant, 10 column, 11 user function, 12 internal function (36 SUM),
  * 22 start of function arguments, 24 delimiter (1 comma), 31 operator (1 -x, 2 ^, 3 *, 4 /, 5 +, 6 -) */

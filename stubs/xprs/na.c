@@ -59,36 +59,14 @@ NA(XPRS_pwq_removecbpwq_setupworkerinparent) NA(XPRS_pwq_removecbpwq_setupworker
 NA(XPRS_pwq_removecbpwq_workcheck) NA(XPRS_pwq_removecbpwq_workdone) NA(XPRS_pwq_removecbpwq_worker)
 NA(XPRS_pwq_removecbpwq_workrequest) NA(XPRS_pwq_wait)
 
-/* cuts (cut pool, managed/model cuts, delayed rows) */
-NA(XPRSaddcuts64_witharraysizes) NA(XPRSaddcuts_witharraysizes) NA(XPRSaddmanagedcuts64_witharraysizes)
-NA(XPRSaddmanagedcuts_witharraysizes) NA(XPRSdelcpcuts_witharraysizes) NA(XPRSdelcuts_witharraysizes)
-NA(XPRSgetcpcutlist_witharraysizes) NA(XPRSgetcpcuts64_witharraysizes) NA(XPRSgetcpcuts_witharraysizes)
-NA(XPRSgetcutlist_witharraysizes) NA(XPRSgetcutmap_witharraysizes) NA(XPRSgetcutslack) NA(XPRSloadcuts_witharraysizes)
-NA(XPRSloaddelayedrows_witharraysizes) NA(XPRSloadmodelcuts_witharraysizes) NA(XPRSpresolvecut_witharraysizes)
-NA(XPRSstorecuts64_witharraysizes) NA(XPRSstorecuts_witharraysizes)
-
-/* general constraints */
-NA(XPRSaddgencons64_witharraysizes) NA(XPRSaddgencons_witharraysizes) NA(XPRSdelgencons_witharraysizes)
-NA(XPRSgetgencons64_witharraysizes) NA(XPRSgetgencons_witharraysizes)
-
-/* PWL constraints */
-NA(XPRSaddpwlcons64_witharraysizes) NA(XPRSaddpwlcons_witharraysizes) NA(XPRSdelpwlcons_witharraysizes)
-NA(XPRSgetpwlcons64_witharraysizes) NA(XPRSgetpwlcons_witharraysizes)
-
-/* MIP entities: types, SOS, semicontinuous, branching directions */
-NA(XPRSaddsets64_witharraysizes) NA(XPRSaddsets_witharraysizes) NA(XPRSchgglblimit_witharraysizes)
-NA(XPRSdelsets_witharraysizes) NA(XPRSfixmipentities) NA(XPRSgetdirs_witharraysizes)
-NA(XPRSloadbranchdirs_witharraysizes) NA(XPRSloaddirs_witharraysizes) NA(XPRSloadpresolvedirs_witharraysizes)
-NA(XPRSreaddirs) NA(XPRSwritedirs)
-
 /* solving */
 NA(XPRSalter) NA(XPRScrossoverlpsol) NA(XPRSpivot) NA(XPRSpostsolve) NA(XPRSpostsolvesol_witharraysizes)
 NA(XPRSrestore) NA(XPRSsave) NA(XPRSsaveas) NA(XPRSstrongbranch_witharraysizes) NA(XPRSstrongbranchcb_witharraysizes)
 NA(XPRStriggerrestart)
 
 /* model: load and modify (rows, cols, coefs, bounds, names) */
-NA(XPRSanalyzerows_witharraysizes) NA(XPRSclearrowflags_witharraysizes) NA(XPRSdelobj)
-NA(XPRSloadsecurevecs_witharraysizes) NA(XPRSpresolverow_witharraysizes) NA(XPRSscale_witharraysizes)
+NA(XPRSanalyzerows_witharraysizes) NA(XPRSdelobj)
+NA(XPRSloadsecurevecs_witharraysizes) NA(XPRSscale_witharraysizes)
 
 /* basis and factorisation */
 NA(XPRSbasiscondition) NA(XPRSbasisstability) NA(XPRSbtran_witharraysizes) NA(XPRSestimaterowdualranges_witharraysizes)
@@ -106,11 +84,8 @@ NA(XPRSgetlastbarsol_witharraysizes) NA(XPRSgetnlpsol_witharraysizes) NA(XPRSget
 NA(XPRSgetprimalray_witharraysizes) NA(XPRSgetscaledinfeas_witharraysizes) NA(XPRSgetunbvec)
 NA(XPRSpresolvesol_witharraysizes)
 
-/* MIP entities: indicators */
-NA(XPRSdelindicators) NA(XPRSgetindicators_witharraysizes) NA(XPRSsetindicators_witharraysizes)
-
 /* model: query (rows, cols, coefs, bounds, names) */
-NA(XPRSgetcolrange_witharraysizes) NA(XPRSgetrowflags_witharraysizes) NA(XPRSgetrowrange_witharraysizes)
+NA(XPRSgetcolrange_witharraysizes) NA(XPRSgetrowrange_witharraysizes)
 NA(XPRSgetscale_witharraysizes)
 
 /* infeasibility: IIS and repair */

@@ -94,7 +94,7 @@ static int nqrows(xprob *p) {
   int k = 0; for (int r = 0; r < nrows(p); r++) for (int i = 0; i < p->nq; i++) if (p->q[i].r == r) { k++; break; }
   return k;
 }
-static int nents(xprob *p) { int k = 0; for (int j = 1; j <= ncols(p); j++) k += glp_get_col_kind(p->lp, j) != GLP_CV; return k; }
+static int nents(xprob *p) { int k = ment_ncols(p); for (int j = 1; j <= ncols(p); j++) k += glp_get_col_kind(p->lp, j) != GLP_CV; return k; }
 /* 1: integer value in *iv, 2: double in *dv, 0: unknown */
 static int attr(xprob *p, int id, int64_t *iv, double *dv) {
   int64_t i = 0; double d = 0;
@@ -133,6 +133,7 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
     case 2118: d = p->opttype == 1 ? p->mipobj : p->lpobj; break;
     case 1122: *dv = p->insolve ? glp_time() / 1000.0 - p->t0 : 0; return 2;
     default:
+      if (ment_attr(p, id, &i)) break;
       if ((id > 1000 && id < 2000) || (id > 5000 && id < 6000)) break;
       if ((id > 2000 && id < 3000) || (id > 4000 && id < 5000)) { *dv = 0; return 2; }
       return 0;
@@ -189,21 +190,21 @@ static void keeplp(xprob *p, int ipt) {
   int n = ncols(p), m = nrows(p);
   p->x = vec(n); p->dj = vec(n); p->slk = vec(m); p->dual = vec(m);
   for (int j = 0; j < n; j++) {
-    p->x[j] = ipt ? glp_ipt_col_prim(p->lp, j + 1) : glp_get_col_prim(p->lp, j + 1);
-    p->dj[j] = ipt ? glp_ipt_col_dual(p->lp, j + 1) : glp_get_col_dual(p->lp, j + 1);
+    p->x[j] = ipt ? glp_ipt_col_prim(WLP(p), j + 1) : glp_get_col_prim(WLP(p), j + 1);
+    p->dj[j] = ipt ? glp_ipt_col_dual(WLP(p), j + 1) : glp_get_col_dual(WLP(p), j + 1);
   }
   for (int i = 0; i < m; i++) {
-    p->slk[i] = rhsof(p, i) - (ipt ? glp_ipt_row_prim(p->lp, i + 1) : glp_get_row_prim(p->lp, i + 1));
-    p->dual[i] = ipt ? glp_ipt_row_dual(p->lp, i + 1) : glp_get_row_dual(p->lp, i + 1);
+    p->slk[i] = rhsof(p, i) - (ipt ? glp_ipt_row_prim(WLP(p), i + 1) : glp_get_row_prim(WLP(p), i + 1));
+    p->dual[i] = ipt ? glp_ipt_row_dual(WLP(p), i + 1) : glp_get_row_dual(WLP(p), i + 1);
   }
-  p->lpobj = ipt ? glp_ipt_obj_val(p->lp) : glp_get_obj_val(p->lp); p->haslp = 1;
+  p->lpobj = ipt ? glp_ipt_obj_val(WLP(p)) : glp_get_obj_val(WLP(p)); p->haslp = 1;
 }
 static void keepmip(xprob *p) {
   int n = ncols(p), m = nrows(p);
   free(p->mx); free(p->mslk); p->mx = vec(n); p->mslk = vec(m);
-  for (int j = 0; j < n; j++) p->mx[j] = glp_mip_col_val(p->lp, j + 1);
-  for (int i = 0; i < m; i++) p->mslk[i] = rhsof(p, i) - glp_mip_row_val(p->lp, i + 1);
-  p->mipobj = glp_mip_obj_val(p->lp); p->hasmip = 1;
+  for (int j = 0; j < n; j++) p->mx[j] = glp_mip_col_val(WLP(p), j + 1);
+  for (int i = 0; i < m; i++) p->mslk[i] = rhsof(p, i) - glp_mip_row_val(WLP(p), i + 1);
+  p->mipobj = glp_mip_obj_val(WLP(p)); p->hasmip = 1;
 }
 static void iocb(glp_tree *t, void *info) {
   xprob *p = info; p->tree = t; p->incb = 1;
@@ -215,14 +216,15 @@ static void iocb(glp_tree *t, void *info) {
   if (r == GLP_IPREPRO || r == GLP_IROWGEN) {
     int cur = glp_ios_curr_node(t), up = glp_ios_up_node(t, cur), inf = 0;
     if (r == GLP_IPREPRO) { if (up) FIRE(p, newnode, newnode_fn, up, cur, 0); FIRE(p, prenode, node_fn, &inf); }
-    else FIRE(p, optnode, node_fn, &inf);
+    else { FIRE(p, optnode, node_fn, &inf); ment_node(p, t); }
   }
+  if (r == GLP_IBRANCH) dirs_branch(p, t);
   if (r == GLP_IHEUR && p->nus) {
     int nc = ncols(p);
     for (int k = 0; k < p->nus; k++) {
       struct usol *u = &p->us[k]; int st = 6;
       if (u->n == nc) {
-        double *x = vec(nc + 1);
+        double *x = vec(glp_get_num_cols(WLP(p)) + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
         st = glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
       }
@@ -240,7 +242,7 @@ static void iocb(glp_tree *t, void *info) {
   }
   if (tc > ctl_geti(p, C_MAXNODE) && !p->interrupt) p->interrupt = -3;
   double abs = ctl_getd(p, C_MIPABSSTOP);
-  if (abs > 0 && bn && p->mipsols && fabs(glp_mip_obj_val(p->lp) - p->bound) <= abs && !p->interrupt) p->interrupt = -5;
+  if (abs > 0 && bn && p->mipsols && fabs(glp_mip_obj_val(WLP(p)) - p->bound) <= abs && !p->interrupt) p->interrupt = -5;
   if (p->interrupt) glp_ios_terminate(t);
   p->incb = 0;
 }
@@ -259,7 +261,9 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
                            fn, nq_of(p, 0), nq_of(p, 1));
   hook(); resetsol(p);
   if (!flags) flags = "";
-  int isint = wantmip && nents(p) > 0, m = nrows(p), n = ncols(p), alg = (int)ctl_geti(p, C_DEFAULTALG);
+  int isint = wantmip && (nents(p) > 0 || ment_need(p)), m = nrows(p), n = ncols(p), alg = (int)ctl_geti(p, C_DEFAULTALG);
+  if (isint && ment_build(p, fn)) return RC_ERR;
+  glp_prob *lp = WLP(p);
   if (!m) glp_add_rows(p->lp, 1);  /* GLPK refuses empty problems: free dummy row / column fixed at 0 */
   if (!n) glp_add_cols(p->lp, 1);
   xprob *saved = g_cur; g_cur = p;
@@ -270,7 +274,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   int ipt = !isint && (strchr(flags, 'b') || alg == 4), ret, st;
   if (ipt) {
     glp_iptcp c; glp_init_iptcp(&c); c.msg_lev = msglev;
-    ret = glp_interior(p->lp, &c); st = glp_ipt_status(p->lp);
+    ret = glp_interior(lp, &c); st = glp_ipt_status(lp);
     p->lpstatus = st == GLP_OPT ? 1 : st == GLP_NOFEAS || st == GLP_INFEAS ? 2 : 4;
     if (ret == GLP_EFAIL && !n) p->lpstatus = 1;
   } else {
@@ -279,18 +283,18 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     c.tol_bnd = ctl_getd(p, C_FEASTOL); c.tol_dj = ctl_getd(p, C_OPTTOL);
     int64_t il = ctl_geti(p, C_LPITERLIMIT); c.it_lim = il > INT_MAX || il < 0 ? INT_MAX : (int)il;
     c.tm_lim = tmlim(p); c.presolve = !isint && ctl_geti(p, C_PRESOLVE) ? GLP_ON : GLP_OFF;
-    glp_set_it_cnt(p->lp, 0);
-    ret = glp_simplex(p->lp, &c);
+    glp_set_it_cnt(lp, 0);
+    ret = glp_simplex(lp, &c);
     if (ret == GLP_EBADB || ret == GLP_ESING || ret == GLP_ECOND || ((ret == GLP_ENOPFS || ret == GLP_ENODFS) && c.presolve)) {
-      glp_adv_basis(p->lp, 0); c.presolve = GLP_OFF; ret = glp_simplex(p->lp, &c);
+      glp_adv_basis(lp, 0); c.presolve = GLP_OFF; ret = glp_simplex(lp, &c);
     }
-    st = glp_get_status(p->lp);
-    if (!ret && st != GLP_OPT && st != GLP_NOFEAS && st != GLP_UNBND && glp_get_dual_stat(p->lp) == GLP_NOFEAS) {
-      c.meth = GLP_PRIMAL; ret = glp_simplex(p->lp, &c); st = glp_get_status(p->lp);
+    st = glp_get_status(lp);
+    if (!ret && st != GLP_OPT && st != GLP_NOFEAS && st != GLP_UNBND && glp_get_dual_stat(lp) == GLP_NOFEAS) {
+      c.meth = GLP_PRIMAL; ret = glp_simplex(lp, &c); st = glp_get_status(lp);
     }
     p->lpstatus = ret == GLP_EBOUND ? 2 : st == GLP_OPT ? 1 : st == GLP_NOFEAS ? 2 : st == GLP_UNBND ? 5 : 4;
     if (ret == GLP_EITLIM) p->stopstatus = 4; else if (ret == GLP_ETMLIM) p->stopstatus = 1; else if (ret && ret != GLP_EBOUND) p->stopstatus = 7;
-    p->iters = glp_get_it_cnt(p->lp);
+    p->iters = glp_get_it_cnt(lp);
   }
   if (p->lpstatus == 1) keeplp(p, ipt);
   flushline(p);
@@ -306,8 +310,8 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     p->phase = 2; p->bound = p->lpobj;
     glp_iocp c; glp_init_iocp(&c); c.msg_lev = msglev; c.presolve = GLP_OFF; c.cb_func = iocb; c.cb_info = p;
     c.tol_int = ctl_getd(p, C_MIPTOL); c.mip_gap = ctl_getd(p, C_MIPRELSTOP); c.tm_lim = tmlim(p); c.out_frq = 1000;
-    ret = glp_intopt(p->lp, &c); p->tree = NULL;
-    st = glp_mip_status(p->lp);
+    ret = glp_intopt(lp, &c); p->tree = NULL;
+    st = glp_mip_status(lp);
     if (st == GLP_OPT || st == GLP_FEAS) keepmip(p);
     int done = st == GLP_OPT || st == GLP_NOFEAS || (ret == 0 && !p->interrupt);
     if (st == GLP_OPT && !p->interrupt) p->bound = p->mipobj;
@@ -323,7 +327,7 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   if (p->interrupt) { p->solvestatus = 1; p->stopstatus = p->interrupt < 0 ? -p->interrupt : p->interrupt; }
   flushline(p);
   msg(p, 1, "%s finished: LP status %d, MIP status %d, objective %.10g", fn, p->lpstatus, p->mipstatus, isint ? p->mipobj : p->lpobj);
-  p->insolve = 0; p->phase = 0; g_cur = saved;
+  ment_done(p); p->insolve = 0; p->phase = 0; g_cur = saved;
   return 0;
 }
 EXP int XPRSlpoptimize(void *prob, const char *f) { P(prob) return solve(p, f, 0, "XPRSlpoptimize"); }
@@ -421,8 +425,8 @@ static int cbget(xprob *p, const char *fn, int *av, double *out, int64_t sz, int
   }
   if (av) *av = 1;
   for (int i = first; out && i <= last; i++)
-    out[i - first] = what == 0 ? glp_get_col_prim(p->lp, i + 1) : what == 1 ? rhsof(p, i) - glp_get_row_prim(p->lp, i + 1)
-                   : what == 2 ? glp_get_row_dual(p->lp, i + 1) : glp_get_col_dual(p->lp, i + 1);
+    out[i - first] = what == 0 ? glp_get_col_prim(WLP(p), i + 1) : what == 1 ? rhsof(p, i) - glp_get_row_prim(WLP(p), i + 1)
+                   : what == 2 ? glp_get_row_dual(WLP(p), i + 1) : glp_get_col_dual(WLP(p), i + 1);
   return 0;
 }
 #define CBGET(name, what) \
@@ -561,7 +565,7 @@ EXP int XPRSreadprob(void *prob, const char *f, const char *flags) {
     glp_prob *q = glp_create_prob();
     rc = lp ? glp_read_lp(q, NULL, n) : glp_read_mps(q, GLP_MPS_FILE, NULL, n);
     if (rc && !lp) rc = glp_read_mps(q, GLP_MPS_DECK, NULL, n);
-    if (!rc) { glp_erase_prob(p->lp); glp_copy_prob(p->lp, q, GLP_ON); p->nq = 0; resetsol(p);
+    if (!rc) { glp_erase_prob(p->lp); glp_copy_prob(p->lp, q, GLP_ON); p->nq = 0; ment_clear(p); resetsol(p);
       const char *pn = glp_get_prob_name(q); snprintf(p->name, sizeof p->name, "%s", pn ? pn : f); }
     glp_delete_prob(q);
   }

@@ -65,6 +65,9 @@ typedef struct xprob {
   glp_tree *tree;           /* branch-and-bound tree while glp_intopt runs */
   int phase, incb;          /* 1 LP, 2 MIP; inside a GLPK callback */
   double oprio[4];          /* objective 0 controls: priority, weight, abstol, reltol */
+  /* mipent.c */
+  glp_prob *wlp;            /* during a MIP solve: the equivalent MIP GLPK solves (user rows/cols first), or NULL */
+  struct ment *me;          /* MIP entities, directives, row flags, cut pool as given */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -103,4 +106,22 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+/* mipent.c */
+#define WLP(p) ((p)->wlp ? (p)->wlp : (p)->lp)
+char ment_coltype(xprob *p, int j);
+void ment_settype(xprob *p, int j, char t);
+int ment_ncols(xprob *p);
+int ment_need(xprob *p);
+int ment_build(xprob *p, const char *fn);
+void ment_done(xprob *p);
+void ment_node(xprob *p, glp_tree *t);
+void dirs_branch(xprob *p, glp_tree *t);
+int ment_attr(xprob *p, int id, int64_t *v);
+void ment_clear(xprob *p);
+void ment_free(xprob *p);
+void ment_copy(xprob *d, xprob *s);
+void ment_del(xprob *p, int isrow, const int *v, int nv);
+int ment_nsets(xprob *p);
+const char *ment_setname(xprob *p, int k, char *b);
+void ment_setsetname(xprob *p, int k, const char *s);
 #endif
