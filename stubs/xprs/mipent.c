@@ -109,11 +109,11 @@ void ment_del(xprob *p, int isrow, const int *v, int nv) {
 static xsc *scfind(xprob *p, int j) { struct ment *m = p->me; for (int k = 0; m && k < m->nsc; k++) if (m->sc[k].col == j) return &m->sc[k]; return NULL; }
 char ment_coltype(xprob *p, int j) { xsc *s = scfind(p, j); return s ? s->t : 0; }
 int ment_ncols(xprob *p) { return p->me ? p->me->nsc : 0; }
-void ment_settype(xprob *p, int j, char t) {
+void ment_settype(xprob *p, int j, char t, double lim) {  /* lim < 0: keep */
   xsc *s = scfind(p, j);
   if (t != 'S' && t != 'R' && t != 'P') { if (s) *s = p->me->sc[--p->me->nsc]; return; }
   if (!s) { struct ment *m = ME(p); s = PUSH(m->sc, m->nsc); s->col = j; s->lim = 0; }
-  s->t = t; glp_set_col_kind(p->lp, j + 1, GLP_CV);
+  s->t = t; glp_set_col_kind(p->lp, j + 1, GLP_CV); if (lim >= 0) s->lim = lim;
 }
 EXP int XPRSchgglblimit_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const double *lim, int64_t lims) {
   P(prob) if (n <= 0) return 0;

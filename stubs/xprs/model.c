@@ -318,7 +318,8 @@ static int load(xprob *p, mdl *m) {
   if (m->ne > 0) {
     NEED(m->ct, m->cts, m->ne, fn); NEED(m->ei, m->eis, m->ne, fn);
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
-    for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
+    for (int k = 0; k < m->ne; k++) CHK(m->ct[k] && strchr("IBSRP", m->ct[k]), "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
+    if (m->lim) NEED(m->lim, m->lims, m->ne, fn);
   }
   glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
@@ -336,6 +337,7 @@ static int load(xprob *p, mdl *m) {
   for (int k = 0; k < m->ne; k++) {
     int j = m->ei[k] + 1;
     if (m->ct[k] == 'B') glp_set_col_kind(p->lp, j, GLP_BV); else glp_set_col_kind(p->lp, j, GLP_IV);
+    if (strchr("SRP", m->ct[k])) ment_settype(p, j - 1, m->ct[k], m->lim ? m->lim[k] : 0);
   }
   return 0;
 }
@@ -347,7 +349,7 @@ static int load(xprob *p, mdl *m) {
 #define QSET m.nq = nq; m.q1 = q1; m.q2 = q2; m.qv = qv; m.q1s = q1s; m.q2s = q2s; m.qvs = qvs;
 #define EARGS(T) int ne, int ns, const char *ct, int64_t cts, const int *ei, int64_t eis, const double *lim, int64_t lims, const char *st, int64_t sts, \
   const T *ss_, int64_t sss, const int *si, int64_t sis, const double *ref, int64_t refs
-#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; (void)lim; (void)lims; (void)st; (void)sts; (void)ss_; (void)sss; (void)si; (void)sis; (void)ref; (void)refs;
+#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; m.lim = lim; m.lims = lims; (void)st; (void)sts; (void)ss_; (void)sss; (void)si; (void)sis; (void)ref; (void)refs;
 #define RQARGS(T) int nqr, const int *qri, int64_t qris, const T *nrq, int64_t nrqs, const int *rq1, int64_t rq1s, const int *rq2, int64_t rq2s, const double *rqv, int64_t rqvs
 #define RQSET(f) m.nqr = nqr; m.qri = qri; m.qris = qris; m.f = nrq; m.nrqs = nrqs; m.rq1 = rq1; m.rq1s = rq1s; m.rq2 = rq2; m.rq2s = rq2s; m.rqv = rqv; m.rqvs = rqvs;
 EXP int XPRSloadlp_witharraysizes(void *prob, LPARGS, const int *s, int64_t ss, LPREST) { P(prob) LPINIT("XPRSloadlp") m.s = s; return load(p, &m); }
@@ -475,7 +477,7 @@ EXP int XPRSchgcoltype_witharraysizes(void *prob, int n, const int *ci, int64_t 
   P(prob) if (n <= 0) return 0;
   NEED(ci, cis, n, "XPRSchgcoltype"); NEED(t, ts, n, "XPRSchgcoltype"); if (chkidx(p, "XPRSchgcoltype", "column", ci, n, ncols(p), 0)) return RC_ERR;
   for (int k = 0; k < n; k++) CHK(t[k] && strchr("CIBSRP", t[k]), "XPRSchgcoltype: column type '%c' is not available in the xprs stand-in", t[k]);
-  for (int k = 0; k < n; k++) { ment_settype(p, ci[k], t[k]); if (!strchr("SRP", t[k])) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV); }
+  for (int k = 0; k < n; k++) { ment_settype(p, ci[k], t[k], -1); if (!strchr("SRP", t[k])) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV); }
   resetsol(p); return 0;
 }
 
@@ -624,12 +626,13 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
 
 /* ---- names: type 1 rows, 2 columns ---- */
 static const char *getname(xprob *p, int type, int i, char *b) {
+  if (type == 3) return ment_setname(p, i, b);
   const char *s = type == 1 ? glp_get_row_name(p->lp, i + 1) : glp_get_col_name(p->lp, i + 1);
   if (!s) { sprintf(b, "%c%d", type == 1 ? 'R' : 'C', i + 1); s = b; }
   return s;
 }
-#define NAMETYPE(fn) CHK(type == 1 || type == 2, fn ": names of type %d are not available in the xprs stand-in", type); \
-  int lim = type == 1 ? nrows(p) : ncols(p);
+#define NAMETYPE(fn) CHK(type >= 1 && type <= 3, fn ": names of type %d are not available in the xprs stand-in", type); \
+  int lim = type == 1 ? nrows(p) : type == 2 ? ncols(p) : ment_nsets(p);
 EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int64_t len, int64_t cnt, int first, int last) {
   P(prob) NAMETYPE("XPRSaddnames") (void)cnt;
   CHK(first >= 0 && last < lim && first <= last + 1, "XPRSaddnames: index range %d..%d out of range [0,%d)", first, last, lim);
@@ -642,7 +645,7 @@ EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int
       const char *s = names + pos;
       if (!pass) { CHK(e - pos <= 255, "XPRSaddnames: name of index %d longer than 255 characters", i);
         for (const char *c = s; *c; c++) CHK(!iscntrl((unsigned char)*c), "XPRSaddnames: name of index %d contains control characters", i); }
-      else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
+      else if (type == 3) ment_setsetname(p, i, s); else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
       pos = e + 1;
     }
   return 0;

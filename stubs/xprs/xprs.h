@@ -109,7 +109,7 @@ void usol_free(xprob *p);
 /* mipent.c */
 #define WLP(p) ((p)->wlp ? (p)->wlp : (p)->lp)
 char ment_coltype(xprob *p, int j);
-void ment_settype(xprob *p, int j, char t);
+void ment_settype(xprob *p, int j, char t, double lim);
 int ment_ncols(xprob *p);
 int ment_need(xprob *p);
 int ment_build(xprob *p, const char *fn);

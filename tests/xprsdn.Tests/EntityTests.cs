@@ -23,7 +23,7 @@ namespace xprsdn.Tests
             using (XPRSprob prob = Model(new double[] { 1, 2 }, 3, 'L', 4, new double[] { 1, 1 }))
             {
                 prob.ChgObjSense(ObjSense.Maximize);
-                prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, null);
+                prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, "sos");
                 prob.MipOptimize();
                 Assert.Equal(6, prob.MIPObjVal, 6);
                 Assert.Equal(0, prob.GetSolution()[0], 6);
