@@ -10,15 +10,16 @@
 typedef struct { int col; char t; double lim; } xsc;                      /* 'S', 'R', 'P' columns */
 typedef struct { char t; int n; int *col; double *ref; char *name; } xset;
 typedef struct { int row, col, comp; } xind;
-typedef struct { int type, res, nc, nv; int *col; double *val; } xgc;
-typedef struct { int col, res, n; double *x, *y; } xpw;
+typedef struct { int type, res, nc, nv; int *col; double *val; char *name; } xgc;
+typedef struct { int col, res, n; double *x, *y; char *name; } xpw;
 typedef struct { int col, prio; char dir; double up, dn; } xdir;
 typedef struct { int row, flags; } xrf;
-typedef struct { int id, type, n, managed, active, cb; char rt; double rhs; int *col; double *val; } xcut;
+typedef struct { int id, type, n, managed, active, cb, stamp; char rt; double rhs; int *col; double *val; } xcut;
 struct ment {
   xsc *sc; int nsc; xset *set; int nset; xind *ind; int nind; xgc *gc; int ngc; xpw *pw; int npw;
   xdir *dir; int ndir; xrf *rf; int nrf; xcut *cut; int ncut, nextid;
   int wm, wn;  /* rows and columns of the working problem before node cuts */
+  int rgen;    /* count of GLPK row generation rounds in the solve */
 };
 #define PUSH(a, n) ((a) = realloc((a), ((n) + 1) * sizeof *(a)), memset(&(a)[(n)], 0, sizeof *(a)), &(a)[(n)++])
 static struct ment *ME(xprob *p) { if (!p->me) p->me = calloc(1, sizeof(struct ment)); return p->me; }
@@ -48,8 +49,8 @@ static void cut_free(xcut *c) { free(c->col); free(c->val); }
 void ment_clear(xprob *p) {
   struct ment *m = p->me; if (!m) return;
   for (int k = 0; k < m->nset; k++) set_free(&m->set[k]);
-  for (int k = 0; k < m->ngc; k++) { free(m->gc[k].col); free(m->gc[k].val); }
-  for (int k = 0; k < m->npw; k++) { free(m->pw[k].x); free(m->pw[k].y); }
+  for (int k = 0; k < m->ngc; k++) { free(m->gc[k].col); free(m->gc[k].val); free(m->gc[k].name); }
+  for (int k = 0; k < m->npw; k++) { free(m->pw[k].x); free(m->pw[k].y); free(m->pw[k].name); }
   for (int k = 0; k < m->ncut; k++) cut_free(&m->cut[k]);
   free(m->sc); free(m->set); free(m->ind); free(m->gc); free(m->pw); free(m->dir); free(m->rf); free(m->cut);
   free(m); p->me = NULL;
@@ -66,9 +67,9 @@ void ment_copy(xprob *d, xprob *s) {
   m->set = dup(a->set, a->nset * sizeof(xset)); m->nset = a->nset;
   for (int k = 0; k < a->nset; k++) { xset *t = &m->set[k]; t->col = dup(t->col, t->n * sizeof(int)); t->ref = dup(t->ref, t->n * sizeof(double)); if (t->name) t->name = strdup(t->name); }
   m->gc = dup(a->gc, a->ngc * sizeof(xgc)); m->ngc = a->ngc;
-  for (int k = 0; k < a->ngc; k++) { xgc *g = &m->gc[k]; g->col = dup(g->col, g->nc * sizeof(int)); g->val = dup(g->val, g->nv * sizeof(double)); }
+  for (int k = 0; k < a->ngc; k++) { xgc *g = &m->gc[k]; g->col = dup(g->col, g->nc * sizeof(int)); g->val = dup(g->val, g->nv * sizeof(double)); if (g->name) g->name = strdup(g->name); }
   m->pw = dup(a->pw, a->npw * sizeof(xpw)); m->npw = a->npw;
-  for (int k = 0; k < a->npw; k++) { xpw *w = &m->pw[k]; w->x = dup(w->x, w->n * sizeof(double)); w->y = dup(w->y, w->n * sizeof(double)); }
+  for (int k = 0; k < a->npw; k++) { xpw *w = &m->pw[k]; w->x = dup(w->x, w->n * sizeof(double)); w->y = dup(w->y, w->n * sizeof(double)); if (w->name) w->name = strdup(w->name); }
   m->cut = dup(a->cut, a->ncut * sizeof(xcut)); m->ncut = a->ncut;
   for (int k = 0; k < a->ncut; k++) { xcut *c = &m->cut[k]; c->col = dup(c->col, c->n * sizeof(int)); c->val = dup(c->val, c->n * sizeof(double)); }
 }
@@ -92,11 +93,11 @@ void ment_del(xprob *p, int isrow, const int *v, int nv) {
   for (int k = 0; k < m->ngc;) {
     xgc *g = &m->gc[k]; int bad = (g->res = nidx(v, nv, g->res)) < 0;
     for (int e = 0; e < g->nc; e++) bad |= (g->col[e] = nidx(v, nv, g->col[e])) < 0;
-    if (bad) { free(g->col); free(g->val); *g = m->gc[--m->ngc]; } else k++;
+    if (bad) { free(g->col); free(g->val); free(g->name); *g = m->gc[--m->ngc]; } else k++;
   }
   for (int k = 0; k < m->npw;) {
     xpw *w = &m->pw[k];
-    if ((w->col = nidx(v, nv, w->col)) < 0 || (w->res = nidx(v, nv, w->res)) < 0) { free(w->x); free(w->y); *w = m->pw[--m->npw]; } else k++;
+    if ((w->col = nidx(v, nv, w->col)) < 0 || (w->res = nidx(v, nv, w->res)) < 0) { free(w->x); free(w->y); free(w->name); *w = m->pw[--m->npw]; } else k++;
   }
   for (int k = 0; k < m->ncut; k++) {
     xcut *c = &m->cut[k]; int q = 0;
@@ -157,10 +158,11 @@ EXP int XPRSdelsets_witharraysizes(void *prob, int n, const int *si, int64_t sis
   for (int k = 0; k < m->nset; k++) if (del[k]) set_free(&m->set[k]); else m->set[q++] = m->set[k];
   m->nset = q; free(del); resetsol(p); return 0;
 }
-/* set names (name type 3) */
-int ment_nsets(xprob *p) { return nsets(p); }
-const char *ment_setname(xprob *p, int k, char *b) { const char *s = p->me->set[k].name; if (!s) { sprintf(b, "S%d", k + 1); s = b; } return s; }
-void ment_setsetname(xprob *p, int k, const char *s) { xset *x = &p->me->set[k]; free(x->name); x->name = s && *s ? strdup(s) : NULL; }
+/* names of sets (name type 3), PWL (4) and general constraints (5) */
+int ment_count(xprob *p, int type) { struct ment *m = p->me; return !m ? 0 : type == 3 ? m->nset : type == 4 ? m->npw : m->ngc; }
+static char **nameof(xprob *p, int type, int k) { struct ment *m = p->me; return type == 3 ? &m->set[k].name : type == 4 ? &m->pw[k].name : &m->gc[k].name; }
+const char *ment_name(xprob *p, int type, int k, char *b) { const char *s = *nameof(p, type, k); if (!s) { sprintf(b, "%c%d", type == 3 ? 'S' : type == 4 ? 'P' : 'G', k + 1); s = b; } return s; }
+void ment_setname(xprob *p, int type, int k, const char *s) { char **n = nameof(p, type, k); free(*n); *n = s && *s ? strdup(s) : NULL; }
 
 static int mipents(xprob *p, const char *fn, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims,
                    char *st, int64_t sts, int *ss, int64_t *ss64, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
@@ -294,7 +296,7 @@ EXP int XPRSdelgencons_witharraysizes(void *prob, int n, const int *gi, int64_t 
   for (int k = 0; k < n; k++) CHK(gi[k] >= 0 && gi[k] < ngc(p), "XPRSdelgencons: index %d out of range [0,%d)", gi[k], ngc(p));
   struct ment *m = p->me; char *del = calloc(m->ngc + 1, 1); int q = 0;
   for (int k = 0; k < n; k++) del[gi[k]] = 1;
-  for (int k = 0; k < m->ngc; k++) if (del[k]) { free(m->gc[k].col); free(m->gc[k].val); } else m->gc[q++] = m->gc[k];
+  for (int k = 0; k < m->ngc; k++) if (del[k]) { free(m->gc[k].col); free(m->gc[k].val); free(m->gc[k].name); } else m->gc[q++] = m->gc[k];
   m->ngc = q; free(del); resetsol(p); return 0;
 }
 
@@ -360,7 +362,7 @@ EXP int XPRSdelpwlcons_witharraysizes(void *prob, int n, const int *pi, int64_t 
   for (int k = 0; k < n; k++) CHK(pi[k] >= 0 && pi[k] < npw(p), "XPRSdelpwlcons: index %d out of range [0,%d)", pi[k], npw(p));
   struct ment *m = p->me; char *del = calloc(m->npw + 1, 1); int q = 0;
   for (int k = 0; k < n; k++) del[pi[k]] = 1;
-  for (int k = 0; k < m->npw; k++) if (del[k]) { free(m->pw[k].x); free(m->pw[k].y); } else m->pw[q++] = m->pw[k];
+  for (int k = 0; k < m->npw; k++) if (del[k]) { free(m->pw[k].x); free(m->pw[k].y); free(m->pw[k].name); } else m->pw[q++] = m->pw[k];
   m->npw = q; free(del); resetsol(p); return 0;
 }
 
@@ -552,7 +554,7 @@ out:
 }
 int ment_build(xprob *p, const char *fn) {
   struct ment *m = p->me;
-  for (int k = 0; m && k < m->ncut; k++) m->cut[k].cb = 0;
+  for (int k = 0; m && k < m->ncut; k++) { m->cut[k].cb = 0; m->cut[k].stamp = -1; }
   if (!ment_need(p) && !p->cb[K_optnode].n) return 0;
   glp_prob *w = glp_create_prob(); glp_copy_prob(w, p->lp, GLP_OFF);
   if (m && build(p, fn, w)) { glp_delete_prob(w); return RC_ERR; }
@@ -701,7 +703,7 @@ static int addnoderow(xprob *p, xcut *c) {  /* into the node LP, at GLPK's row g
   glp_prob *w = glp_ios_get_prob(p->tree); rowb r = {0}; char nm[32];
   for (int e = 0; e < c->n; e++) rb_add(&r, c->col[e] + 1, c->val[e]);
   int i = rb_emit(w, &r, c->rt == 'L' ? -INF : c->rhs, c->rt == 'G' ? INF : c->rhs);
-  sprintf(nm, "xcut%d", c->id); glp_set_row_name(w, i, nm); free(r.i); free(r.v); return 1;
+  sprintf(nm, "xcut%d", c->id); glp_set_row_name(w, i, nm); free(r.i); free(r.v); c->stamp = p->me->rgen; return 1;
 }
 static double *cursol(xprob *p);
 int XPRSgetcallbacksolution_witharraysizes(void *prob, int *av, double *x, int64_t sz, int f, int l);
@@ -713,11 +715,25 @@ void ment_node(xprob *p, glp_tree *t) {
   struct ment *m = p->me; if (!m || !p->wlp) return;
   double *x = NULL, tol = ctl_getd(p, 7003);
   for (int k = 0; k < m->ncut; k++) {
-    if (!m->cut[k].cb) continue;
+    if (!m->cut[k].cb || m->cut[k].stamp == m->rgen) continue;
     if (!x) x = cursol(p);
     if (cutviol(p, &m->cut[k], x) > tol) addnoderow(p, &m->cut[k]);
   }
-  free(x); (void)t;
+  free(x); m->rgen++; (void)t;
+}
+/* a start solution x[1..n] of the working problem: within bounds, integral, rows satisfied */
+int ment_feas(xprob *p, const double *x) {
+  glp_prob *w = WLP(p); int n = glp_get_num_cols(w), m = glp_get_num_rows(w), ok = 1;
+  double tol = ctl_getd(p, 7003), it = ctl_getd(p, 7009), *val = malloc((n + 1) * sizeof(double)); int *ind = malloc((n + 1) * sizeof(int));
+  for (int j = 1; j <= n && ok; j++)
+    ok = x[j] >= wlb(w, j) - tol && x[j] <= wub(w, j) + tol && (glp_get_col_kind(w, j) == GLP_CV || fabs(x[j] - floor(x[j] + 0.5)) <= it);
+  for (int i = 1; i <= m && ok; i++) {
+    int len = glp_get_mat_row(w, i, ind, val), t = glp_get_row_type(w, i); double a = 0;
+    for (int q = 1; q <= len; q++) a += val[q] * x[ind[q]];
+    if ((t == GLP_LO || t == GLP_DB || t == GLP_FX) && a < glp_get_row_lb(w, i) - tol) ok = 0;
+    if ((t == GLP_UP || t == GLP_DB || t == GLP_FX) && a > glp_get_row_ub(w, i) + tol) ok = 0;
+  }
+  free(val); free(ind); return ok;
 }
 /* the current solution of the user's columns: the node LP in a callback, otherwise the last solution */
 static double *cursol(xprob *p) {
@@ -731,7 +747,8 @@ static int addcuts(xprob *p, const char *fn, int n, const int *ty, int64_t tys, 
   CHK(n >= 0, "%s: negative count", fn);
   if (!n) return 0;
   if (ty) NEED(ty, tys, n, fn); NEED(rt, rts, n, fn); NEED(rhs, rhss, n, fn); if (out) NEED(out, outs, n, fn);
-  int64_t nz = ss > n ? sbeg(s, s64, n) : cis < vs ? cis : vs;
+  int one[1] = {0}; if (!s && !s64 && n == 1) { s = one; ss = 1; }
+  int64_t nz = ss > n && (s || s64) ? sbeg(s, s64, n) : cis < vs ? cis : vs;
   if (nz) { NEED(ci, cis, nz, fn); NEED(v, vs, nz, fn); }
   if (chkstarts(p, fn, s, s64, ss, n, nz) || chkcols(p, fn, ci, nz)) return RC_ERR;
   for (int k = 0; k < n; k++) CHK(rt[k] == 'L' || rt[k] == 'G' || rt[k] == 'E', "%s: row type '%c' of cut %d is not L, G or E", fn, rt[k], k);
@@ -740,7 +757,7 @@ static int addcuts(xprob *p, const char *fn, int n, const int *ty, int64_t tys, 
     int64_t b = sbeg(s, s64, k), e = send(s, s64, k, n, nz); int type = ty ? ty[k] : 0; xcut *c = NULL;
     for (int q = 0; nodups && q < m->ncut && !c; q++) if (samecut(&m->cut[q], type, rt[k], rhs[k], (int)(e - b), ci + b, v + b)) c = &m->cut[q];
     int isnew = !c;
-    if (!c) { c = PUSH(m->cut, m->ncut); c->id = ++m->nextid; c->type = type; c->rt = rt[k]; c->rhs = rhs[k]; c->n = (int)(e - b);
+    if (!c) { c = PUSH(m->cut, m->ncut); c->id = ++m->nextid; c->stamp = -1; c->type = type; c->rt = rt[k]; c->rhs = rhs[k]; c->n = (int)(e - b);
       c->col = dup(ci + b, c->n * sizeof(int)); c->val = dup(v + b, c->n * sizeof(double)); }
     if (kind == 1) c->managed = 1;
     if (kind == 2) { if (p->insolve) { if (!c->cb) { c->cb = 1; addnoderow(p, c); } } else c->active = 1; }
@@ -777,7 +794,7 @@ EXP int XPRSstorecuts64_witharraysizes(void *prob, int n, int nodups, const int 
 /* the cuts a call names: ncuts == -1 (or no handles) all cuts matching cuttype/interp */
 static int cutsel(xprob *p, const char *fn, int type, int interp, int n, void *const *h, int64_t hs, char **sel) {
   struct ment *m = p->me; *sel = calloc((m ? m->ncut : 0) + 1, 1);
-  if (n < 0 || (!h && n == 0)) { for (int k = 0; m && k < m->ncut; k++) (*sel)[k] = cutmatch(&m->cut[k], type, interp); return 0; }
+  if (n < 0) { for (int k = 0; m && k < m->ncut; k++) (*sel)[k] = cutmatch(&m->cut[k], type, interp); return 0; }
   if (n) { if (!h || hs < n) { free(*sel); return seterr(p, RC_ERR, "%s: cut handle array shorter than %d", fn, n); } }
   for (int k = 0; k < n; k++) {
     xcut *c = cutfind(p, h[k]);

@@ -626,13 +626,13 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
 
 /* ---- names: type 1 rows, 2 columns ---- */
 static const char *getname(xprob *p, int type, int i, char *b) {
-  if (type == 3) return ment_setname(p, i, b);
+  if (type >= 3) return ment_name(p, type, i, b);
   const char *s = type == 1 ? glp_get_row_name(p->lp, i + 1) : glp_get_col_name(p->lp, i + 1);
   if (!s) { sprintf(b, "%c%d", type == 1 ? 'R' : 'C', i + 1); s = b; }
   return s;
 }
-#define NAMETYPE(fn) CHK(type >= 1 && type <= 3, fn ": names of type %d are not available in the xprs stand-in", type); \
-  int lim = type == 1 ? nrows(p) : type == 2 ? ncols(p) : ment_nsets(p);
+#define NAMETYPE(fn) CHK(type >= 1 && type <= 5, fn ": names of type %d are not available in the xprs stand-in", type); \
+  int lim = type == 1 ? nrows(p) : type == 2 ? ncols(p) : ment_count(p, type);
 EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int64_t len, int64_t cnt, int first, int last) {
   P(prob) NAMETYPE("XPRSaddnames") (void)cnt;
   CHK(first >= 0 && last < lim && first <= last + 1, "XPRSaddnames: index range %d..%d out of range [0,%d)", first, last, lim);
@@ -645,7 +645,7 @@ EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int
       const char *s = names + pos;
       if (!pass) { CHK(e - pos <= 255, "XPRSaddnames: name of index %d longer than 255 characters", i);
         for (const char *c = s; *c; c++) CHK(!iscntrl((unsigned char)*c), "XPRSaddnames: name of index %d contains control characters", i); }
-      else if (type == 3) ment_setsetname(p, i, s); else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
+      else if (type >= 3) ment_setname(p, type, i, s); else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
       pos = e + 1;
     }
   return 0;

@@ -226,7 +226,7 @@ static void iocb(glp_tree *t, void *info) {
       if (u->n == nc) {
         double *x = vec(glp_get_num_cols(WLP(p)) + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
-        st = glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
+        st = ment_feas(p, x) && glp_ios_heur_sol(t, x) == 0 ? 1 : 9; free(x);
       }
       FIRE(p, usersolnotify, usn_fn, u->name, st);
       free(u->x); free(u->ind);

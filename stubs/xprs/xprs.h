@@ -115,13 +115,14 @@ int ment_need(xprob *p);
 int ment_build(xprob *p, const char *fn);
 void ment_done(xprob *p);
 void ment_node(xprob *p, glp_tree *t);
+int ment_feas(xprob *p, const double *x);
 void dirs_branch(xprob *p, glp_tree *t);
 int ment_attr(xprob *p, int id, int64_t *v);
 void ment_clear(xprob *p);
 void ment_free(xprob *p);
 void ment_copy(xprob *d, xprob *s);
 void ment_del(xprob *p, int isrow, const int *v, int nv);
-int ment_nsets(xprob *p);
-const char *ment_setname(xprob *p, int k, char *b);
-void ment_setsetname(xprob *p, int k, const char *s);
+int ment_count(xprob *p, int type);
+const char *ment_name(xprob *p, int type, int k, char *b);
+void ment_setname(xprob *p, int type, int k, const char *s);
 #endif
