@@ -537,9 +537,21 @@ static int build(xprob *p, const char *fn, glp_prob *w) {
     for (int e = 0; e < K - 1; e++) rb_add(&r, s[e], 1);
     rb_emit(w, &r, 1, 1);
     for (int e = 0; e < K; e++) { rb_add(&r, l[e], 1); if (e > 0) rb_add(&r, s[e - 1], -1); if (e < K - 1) rb_add(&r, s[e], -1); rb_emit(w, &r, -INF, 0); }
+    /* beyond the end breakpoints along the end segments, as far as finite bounds of x reach */
+    double lo = wlb(w, x), hi = wub(w, x), X0 = pw->x[0], XK = pw->x[K - 1];
+    double sl = pw->x[1] > X0 ? (pw->y[1] - pw->y[0]) / (pw->x[1] - X0) : 0, sh = XK > pw->x[K - 2] ? (pw->y[K - 1] - pw->y[K - 2]) / (XK - pw->x[K - 2]) : 0;
+    int el = 0, eh = 0;
+    for (int side = 0; side < 2; side++) {
+      double D = side ? hi - XK : X0 - lo; if (D <= 0 || D >= INF / 2) continue;
+      int e = newcol(w, GLP_CV, 0, D), t = newcol(w, GLP_IV, 0, 1); if (side) eh = e; else el = e;
+      rb_add(&r, e, 1); rb_add(&r, t, -D); rb_emit(w, &r, -INF, 0);
+      rb_add(&r, l[side ? K - 1 : 0], 1); rb_add(&r, t, -1); rb_emit(w, &r, 0, INF);
+    }
     rb_add(&r, x, 1); for (int e = 0; e < K; e++) rb_add(&r, l[e], -pw->x[e]);
+    if (el) rb_add(&r, el, 1); if (eh) rb_add(&r, eh, -1);
     rb_emit(w, &r, 0, 0);
     rb_add(&r, y, 1); for (int e = 0; e < K; e++) rb_add(&r, l[e], -pw->y[e]);
+    if (el) rb_add(&r, el, sl); if (eh) rb_add(&r, eh, -sh);
     rb_emit(w, &r, 0, 0);
     free(l); free(s);
   }
