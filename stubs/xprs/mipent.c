@@ -131,14 +131,15 @@ static int addsets(xprob *p, const char *fn, int ns, int64_t ne, const char *st,
                    const int *ci, int64_t cis, const double *ref, int64_t refs) {
   CHK(ns >= 0 && ne >= 0, "%s: negative count", fn);
   if (!ns) return 0;
-  NEED(st, sts, ns, fn); if (ne) { NEED(ci, cis, ne, fn); NEED(ref, refs, ne, fn); }
+  NEED(st, sts, ns, fn); if (ne) { NEED(ci, cis, ne, fn); if (ref) NEED(ref, refs, ne, fn); }
   if (chkstarts(p, fn, s, s64, ss, ns, ne) || chkcols(p, fn, ci, ne)) return RC_ERR;
   for (int k = 0; k < ns; k++) CHK(st[k] == '1' || st[k] == '2', "%s: set type '%c' of set %d is not '1' or '2'", fn, st[k], k);
   struct ment *m = ME(p);
   for (int k = 0; k < ns; k++) {
     int64_t b = sbeg(s, s64, k), e = send(s, s64, k, ns, ne);
     xset *x = PUSH(m->set, m->nset); x->t = st[k]; x->n = (int)(e - b);
-    x->col = dup(ci + b, x->n * sizeof(int)); x->ref = dup(ref + b, x->n * sizeof(double));
+    x->col = dup(ci + b, x->n * sizeof(int)); x->ref = malloc((x->n + 1) * sizeof(double));
+    for (int e = 0; e < x->n; e++) x->ref[e] = ref ? ref[b + e] : e + 1;  /* no reference values: the order given */
   }
   resetsol(p); return 0;
 }
