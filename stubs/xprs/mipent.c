@@ -734,8 +734,18 @@ void ment_node(xprob *p, glp_tree *t) {
   }
   free(x); m->rgen++; (void)t;
 }
-/* a start solution x[1..n] of the working problem: within bounds, integral, rows satisfied */
-int ment_feas(xprob *p, const double *x) {
+/* a start solution x[1..n] of the working problem: within bounds, integral, rows satisfied; the
+ * added columns of the working problem are completed by a small MIP over them, the user's fixed */
+static void complete(xprob *p, double *x) {
+  glp_prob *q = glp_create_prob(); glp_copy_prob(q, p->wlp, GLP_OFF);
+  for (int j = 1; j <= ncols(p); j++) glp_set_col_bnds(q, j, GLP_FX, x[j], x[j]);
+  glp_iocp c; glp_init_iocp(&c); c.msg_lev = GLP_MSG_OFF; c.presolve = GLP_ON;
+  if (!glp_intopt(q, &c) && (glp_mip_status(q) == GLP_OPT || glp_mip_status(q) == GLP_FEAS))
+    for (int j = ncols(p) + 1; j <= glp_get_num_cols(q); j++) x[j] = glp_mip_col_val(q, j);
+  glp_delete_prob(q);
+}
+int ment_feas(xprob *p, double *x) {
+  if (p->wlp) complete(p, x);
   glp_prob *w = WLP(p); int n = glp_get_num_cols(w), m = glp_get_num_rows(w), ok = 1;
   double tol = ctl_getd(p, 7003), it = ctl_getd(p, 7009), *val = malloc((n + 1) * sizeof(double)); int *ind = malloc((n + 1) * sizeof(int));
   for (int j = 1; j <= n && ok; j++)
