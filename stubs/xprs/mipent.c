@@ -580,13 +580,14 @@ void ment_done(xprob *p) { if (p->wlp) glp_delete_prob(p->wlp); p->wlp = NULL; }
 
 /* ---- branching directives: at GLPK's branching request the candidate of lowest priority value ---- */
 static int ndirs(xprob *p) { return p->me ? p->me->ndir : 0; }
-void dirs_branch(xprob *p, glp_tree *t) {
+int dirs_branch(xprob *p, glp_tree *t) {  /* 1: it chose the branching column */
   struct ment *m = p->me; xdir *best = NULL;
   for (int k = 0; m && k < m->ndir; k++) {
     xdir *d = &m->dir[k];
     if (d->col >= 0 && d->col < ncols(p) && glp_ios_can_branch(t, d->col + 1) && (!best || d->prio < best->prio)) best = d;
   }
   if (best) glp_ios_branch_upon(t, best->col + 1, best->dir == 'U' ? GLP_UP_BRNCH : best->dir == 'D' ? GLP_DN_BRNCH : GLP_NO_BRNCH);
+  return best != NULL;
 }
 static int loaddirs(xprob *p, const char *fn, int n, const int *ci, int64_t cis, const int *pr, int64_t prs, const char *dir, int64_t dirs, const int *idir,
                     const double *up, int64_t ups, const double *dn, int64_t dns, int replace) {
@@ -814,10 +815,10 @@ EXP int XPRSstorecuts64_witharraysizes(void *prob, int n, int nodups, const int 
                                        const int64_t *s, int64_t ss, void **out, int64_t outs, const int *ci, int64_t cis, const double *v, int64_t vs) {
   P(prob) return addcuts(p, "XPRSstorecuts64", n, ty, tys, rt, rts, rhs, rhss, NULL, s, ss, ci, cis, v, vs, out, outs, 0, nodups);
 }
-/* the cuts a call names: ncuts == -1 (or no handles) all cuts matching cuttype/interp */
+/* the cuts a call names: ncuts == -1 or no handles: all cuts matching cuttype/interp */
 static int cutsel(xprob *p, const char *fn, int type, int interp, int n, void *const *h, int64_t hs, char **sel) {
   struct ment *m = p->me; *sel = calloc((m ? m->ncut : 0) + 1, 1);
-  if (n < 0) { for (int k = 0; m && k < m->ncut; k++) (*sel)[k] = cutmatch(&m->cut[k], type, interp); return 0; }
+  if (n < 0 || !h) { for (int k = 0; m && k < m->ncut; k++) (*sel)[k] = cutmatch(&m->cut[k], type, interp); return 0; }
   if (n) { if (!h || hs < n) { free(*sel); return seterr(p, RC_ERR, "%s: cut handle array shorter than %d", fn, n); } }
   for (int k = 0; k < n; k++) {
     xcut *c = cutfind(p, h[k]);
@@ -837,7 +838,7 @@ EXP int XPRSdelcuts_witharraysizes(void *prob, int basis, int type, int interp, 
   P(prob) (void)basis; char *sel; if (cutsel(p, "XPRSdelcuts", type, interp, n, h, hs, &sel)) return RC_ERR;
   struct ment *m = p->me; double *x = NULL;
   for (int k = 0; m && k < m->ncut; k++) if (sel[k] && (m->cut[k].active || m->cut[k].cb)) {
-    if (delta > -INF && n < 0) { if (!x) x = cursol(p); if (cutslack(p, &m->cut[k], x) < delta && m->cut[k].rt != 'E') continue; }
+    if (delta > -INF && (n < 0 || !h)) { if (!x) x = cursol(p); if (cutslack(p, &m->cut[k], x) < delta && m->cut[k].rt != 'E') continue; }
     m->cut[k].active = m->cut[k].cb = 0;
   }
   free(x); free(sel); return 0;

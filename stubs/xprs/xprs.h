@@ -116,7 +116,7 @@ int ment_build(xprob *p, const char *fn);
 void ment_done(xprob *p);
 void ment_node(xprob *p, glp_tree *t);
 int ment_feas(xprob *p, double *x);
-void dirs_branch(xprob *p, glp_tree *t);
+int dirs_branch(xprob *p, glp_tree *t);
 int ment_attr(xprob *p, int id, int64_t *v);
 void ment_clear(xprob *p);
 void ment_free(xprob *p);
