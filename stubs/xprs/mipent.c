@@ -26,10 +26,11 @@ static struct ment *ME(xprob *p) { if (!p->me) p->me = calloc(1, sizeof(struct m
 static void *dup(const void *s, size_t n) { void *d = malloc(n + 1); if (n) memcpy(d, s, n); return d; }
 static const char *cname(xprob *p, int j, char *b) { const char *s = glp_get_col_name(p->lp, j + 1); if (!s) { sprintf(b, "C%d", j + 1); s = b; } return s; }
 static const char *rname(xprob *p, int i, char *b) { const char *s = glp_get_row_name(p->lp, i + 1); if (!s) { sprintf(b, "R%d", i + 1); s = b; } return s; }
-static int chkcols(xprob *p, const char *fn, const int *c, int64_t n) {
-  for (int64_t k = 0; k < n; k++) CHK(c[k] >= 0 && c[k] < ncols(p), "%s: column index %d (position %lld) out of range [0,%d)", fn, c[k], (long long)k, ncols(p));
+static int chkcolsn(xprob *p, const char *fn, const int *c, int64_t n, int nc) {
+  for (int64_t k = 0; k < n; k++) CHK(c[k] >= 0 && c[k] < nc, "%s: column index %d (position %lld) out of range [0,%d)", fn, c[k], (long long)k, nc);
   return 0;
 }
+static int chkcols(xprob *p, const char *fn, const int *c, int64_t n) { return chkcolsn(p, fn, c, n, ncols(p)); }
 static int64_t sbeg(const int *s, const int64_t *s64, int k) { return s ? s[k] : s64[k]; }
 /* [b,e) of entry k of n entries with tot elements; start arrays of n or n+1 entries */
 static int chkstarts(xprob *p, const char *fn, const int *s, const int64_t *s64, int64_t ss, int n, int64_t tot) {
@@ -128,12 +129,13 @@ EXP int XPRSchgglblimit_witharraysizes(void *prob, int n, const int *ci, int64_t
 
 /* ---- SOS ---- */
 static int addsets(xprob *p, const char *fn, int ns, int64_t ne, const char *st, int64_t sts, const int *s, const int64_t *s64, int64_t ss,
-                   const int *ci, int64_t cis, const double *ref, int64_t refs) {
+                   const int *ci, int64_t cis, const double *ref, int64_t refs, int nc, int check) {
   CHK(ns >= 0 && ne >= 0, "%s: negative count", fn);
   if (!ns) return 0;
   NEED(st, sts, ns, fn); if (ne) { NEED(ci, cis, ne, fn); if (ref) NEED(ref, refs, ne, fn); }
-  if (chkstarts(p, fn, s, s64, ss, ns, ne) || chkcols(p, fn, ci, ne)) return RC_ERR;
+  if (chkstarts(p, fn, s, s64, ss, ns, ne) || chkcolsn(p, fn, ci, ne, nc)) return RC_ERR;
   for (int k = 0; k < ns; k++) CHK(st[k] == '1' || st[k] == '2', "%s: set type '%c' of set %d is not '1' or '2'", fn, st[k], k);
+  if (check) return 0;
   struct ment *m = ME(p);
   for (int k = 0; k < ns; k++) {
     int64_t b = sbeg(s, s64, k), e = send(s, s64, k, ns, ne);
@@ -144,10 +146,16 @@ static int addsets(xprob *p, const char *fn, int ns, int64_t ne, const char *st,
   resetsol(p); return 0;
 }
 EXP int XPRSaddsets_witharraysizes(void *prob, int ns, int ne, const char *st, int64_t sts, const int *s, int64_t ss, const int *ci, int64_t cis, const double *ref, int64_t refs) {
-  P(prob) return addsets(p, "XPRSaddsets", ns, ne, st, sts, s, NULL, ss, ci, cis, ref, refs);
+  P(prob) return addsets(p, "XPRSaddsets", ns, ne, st, sts, s, NULL, ss, ci, cis, ref, refs, ncols(p), 0);
 }
 EXP int XPRSaddsets64_witharraysizes(void *prob, int ns, int64_t ne, const char *st, int64_t sts, const int64_t *s, int64_t ss, const int *ci, int64_t cis, const double *ref, int64_t refs) {
-  P(prob) return addsets(p, "XPRSaddsets64", ns, ne, st, sts, NULL, s, ss, ci, cis, ref, refs);
+  P(prob) return addsets(p, "XPRSaddsets64", ns, ne, st, sts, NULL, s, ss, ci, cis, ref, refs, ncols(p), 0);
+}
+/* the sets of XPRSloadmip*: start has nsets + 1 entries (or the elements end at the colind size) */
+int ment_loadsets(xprob *p, const char *fn, int ns, const char *st, int64_t sts, const int *s, const int64_t *s64, int64_t ss,
+                  const int *ci, int64_t cis, const double *ref, int64_t refs, int nc, int check) {
+  int64_t ne = ss > ns && (s || s64) ? sbeg(s, s64, ns) : cis;
+  return addsets(p, fn, ns, ne, st, sts, s, s64, ss, ci, cis, ref, refs, nc, check);
 }
 static int nsets(xprob *p) { return p->me ? p->me->nset : 0; }
 EXP int XPRSdelsets_witharraysizes(void *prob, int n, const int *si, int64_t sis) {

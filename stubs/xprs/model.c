@@ -284,6 +284,7 @@ typedef struct {
   int64_t nq; const int *q1, *q2; const double *qv; int64_t q1s, q2s, qvs;
   int nqr; const int *qri, *nrq; const int64_t *nrq64; int64_t qris, nrqs; const int *rq1, *rq2; const double *rqv; int64_t rq1s, rq2s, rqvs;
   int ne, ns; const char *ct; int64_t cts; const int *ei; int64_t eis; const double *lim; int64_t lims;
+  const char *sty; const int *sst, *sci; const int64_t *sst64; const double *sref; int64_t stys, ssts, scis, srefs;  /* sets (mipent.c) */
 } mdl;
 static int load(xprob *p, mdl *m) {
   const char *fn = m->fn;
@@ -314,7 +315,8 @@ static int load(xprob *p, mdl *m) {
     NEED(m->rq1, m->rq1s, nrqt, fn); NEED(m->rq2, m->rq2s, nrqt, fn); NEED(m->rqv, m->rqvs, nrqt, fn);
     if (chkidx(p, fn, "column", m->rq1, nrqt, m->nc, 0) || chkidx(p, fn, "column", m->rq2, nrqt, m->nc, 0)) return RC_ERR;
   }
-  CHK(m->ns <= 0, "%s: SOS sets are not available in the xprs stand-in", fn);
+#define LOADSETS(check) ment_loadsets(p, fn, m->ns, m->sty, m->stys, m->sst, m->sst64, m->ssts, m->sci, m->scis, m->sref, m->srefs, m->nc, check)
+  if (m->ns > 0 && LOADSETS(1)) return RC_ERR;
   if (m->ne > 0) {
     NEED(m->ct, m->cts, m->ne, fn); NEED(m->ei, m->eis, m->ne, fn);
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
@@ -339,7 +341,7 @@ static int load(xprob *p, mdl *m) {
     if (m->ct[k] == 'B') glp_set_col_kind(p->lp, j, GLP_BV); else glp_set_col_kind(p->lp, j, GLP_IV);
     if (strchr("SRP", m->ct[k])) ment_settype(p, j - 1, m->ct[k], m->lim ? m->lim[k] : 0);
   }
-  return 0;
+  return m->ns > 0 ? LOADSETS(0) : 0;
 }
 #define LPARGS const char *name, int nc, int nr, const char *rt, int64_t rts, const double *rhs, int64_t rhss, const double *rng, int64_t rngs, \
   const double *obj, int64_t objs
@@ -349,7 +351,9 @@ static int load(xprob *p, mdl *m) {
 #define QSET m.nq = nq; m.q1 = q1; m.q2 = q2; m.qv = qv; m.q1s = q1s; m.q2s = q2s; m.qvs = qvs;
 #define EARGS(T) int ne, int ns, const char *ct, int64_t cts, const int *ei, int64_t eis, const double *lim, int64_t lims, const char *st, int64_t sts, \
   const T *ss_, int64_t sss, const int *si, int64_t sis, const double *ref, int64_t refs
-#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; m.lim = lim; m.lims = lims; (void)st; (void)sts; (void)ss_; (void)sss; (void)si; (void)sis; (void)ref; (void)refs;
+#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; m.lim = lim; m.lims = lims; \
+  m.sty = st; m.stys = sts; m.sst = _Generic((ss_), const int *: (const int *)(ss_), default: NULL); \
+  m.sst64 = _Generic((ss_), const int64_t *: (const int64_t *)(ss_), default: NULL); m.ssts = sss; m.sci = si; m.scis = sis; m.sref = ref; m.srefs = refs;
 #define RQARGS(T) int nqr, const int *qri, int64_t qris, const T *nrq, int64_t nrqs, const int *rq1, int64_t rq1s, const int *rq2, int64_t rq2s, const double *rqv, int64_t rqvs
 #define RQSET(f) m.nqr = nqr; m.qri = qri; m.qris = qris; m.f = nrq; m.nrqs = nrqs; m.rq1 = rq1; m.rq1s = rq1s; m.rq2 = rq2; m.rq2s = rq2s; m.rqv = rqv; m.rqvs = rqvs;
 EXP int XPRSloadlp_witharraysizes(void *prob, LPARGS, const int *s, int64_t ss, LPREST) { P(prob) LPINIT("XPRSloadlp") m.s = s; return load(p, &m); }

@@ -123,6 +123,8 @@ void ment_free(xprob *p);
 void ment_copy(xprob *d, xprob *s);
 void ment_del(xprob *p, int isrow, const int *v, int nv);
 int ment_count(xprob *p, int type);
+int ment_loadsets(xprob *p, const char *fn, int ns, const char *st, int64_t sts, const int *s, const int64_t *s64, int64_t ss,
+                  const int *ci, int64_t cis, const double *ref, int64_t refs, int nc, int check);
 const char *ment_name(xprob *p, int type, int k, char *b);
 void ment_setname(xprob *p, int type, int k, const char *s);
 #endif
