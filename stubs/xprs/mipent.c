@@ -947,7 +947,11 @@ EXP int XPRSfixmipentities(void *prob, int options) {
     int kind = glp_get_col_kind(p->lp, j + 1); xsc *s = scfind(p, j);
     if (options & 1 ? kind != GLP_BV : (!s && kind == GLP_CV)) continue;
     double v = kind != GLP_CV || (s && s->t == 'R') ? floor(x[j] + 0.5) : x[j];
-    if (s && s->t != 'R' && v != 0) continue;  /* S and P columns above their limit stay free */
+    if (s && s->t != 'R' && v != 0) {  /* S and P columns off zero: kept at or above their limit */
+      double lb = glp_get_col_type(p->lp, j + 1) == GLP_FR || glp_get_col_type(p->lp, j + 1) == GLP_UP ? -INF : glp_get_col_lb(p->lp, j + 1);
+      if (s->lim > lb && s->lim <= glp_get_col_ub(p->lp, j + 1)) glp_set_col_bnds(p->lp, j + 1, s->lim == glp_get_col_ub(p->lp, j + 1) ? GLP_FX : GLP_DB, s->lim, glp_get_col_ub(p->lp, j + 1));
+      continue;
+    }
     glp_set_col_bnds(p->lp, j + 1, GLP_FX, v, v);
   }
   free(x); resetsol(p); return 0;

@@ -38,6 +38,9 @@ namespace xprsdn.Tests
                 prob.MipOptimize();
                 Assert.Equal(2, prob.GetSolution()[0], 6);
                 Assert.Equal('S', prob.GetColType(0));
+                prob.FixMIPEntities(0);
+                prob.LpOptimize();
+                Assert.Equal(2, prob.GetSolution()[0], 6);
             }
         }
 
