@@ -98,7 +98,7 @@ EXP int XPRS_bo_validate(void *o, int *st) { BO(o, "XPRS_bo_validate") *st = che
 EXP int XPRS_bo_createfromglobal(void **out, void *prob, int col) {
   P(prob) CHK(col >= 0 && col < ncols(p), "XPRS_bo_createfromglobal: column %d out of range [0,%d)", col, ncols(p));
   CHK(glp_get_col_kind(p->lp, col + 1) != GLP_CV, "XPRS_bo_createfromglobal: column %d is not a MIP entity", col);
-  double v = p->tree ? glp_get_col_prim(p->lp, col + 1) : glp_get_col_lb(p->lp, col + 1), d = floor(v), u = d + 1;
+  double v = p->tree ? glp_get_col_prim(WLP(p), col + 1) : glp_get_col_lb(WLP(p), col + 1), d = floor(v), u = d + 1;
   void *o; XPRS_bo_create(&o, p, 1); XPRS_bo_addbranches(o, 2);
   XPRS_bo_addbounds_witharraysizes(o, 0, 1, "U", 1, &col, 1, &d, 1); XPRS_bo_addbounds_witharraysizes(o, 1, 1, "L", 1, &col, 1, &u, 1);
   *out = o; return 0;
@@ -118,7 +118,7 @@ static int glpk_form(xbo *b, glp_tree *t, int *j, int *sel, const char *fn) {
     if (r->bt[0] == 'U') dn = k; else up = k;
   }
   if (dn < 0 || up < 0 || b->b[0].bc[0] != b->b[1].bc[0]) { seterr(p, RC_ERR, "%s: branch object refused: GLPK needs an upper bound and a lower bound on one column", fn); return 1; }
-  int c = b->b[0].bc[0] + 1; double v = glp_get_col_prim(p->lp, c);
+  int c = b->b[0].bc[0] + 1; double v = glp_get_col_prim(WLP(p), c);
   if (!glp_ios_can_branch(t, c) || b->b[dn].bv[0] != floor(v) || b->b[up].bv[0] != floor(v) + 1) {
     seterr(p, RC_ERR, "%s: branch object refused: GLPK branches on a fractional column at the floor and ceiling of its value (column %d = %g, bounds %g and %g)",
            fn, c - 1, v, b->b[dn].bv[0], b->b[up].bv[0]); return 1; }
@@ -144,7 +144,7 @@ void bo_branch(xprob *p, glp_tree *t) {
     int c = 0; for (int q = 1; q <= ncols(p) && !c; q++) if (glp_ios_can_branch(t, q)) c = q;
     if (!c) return;
     void *own; XPRS_bo_create(&own, p, 1);
-    int col = c - 1; double v = glp_get_col_prim(p->lp, c), d = floor(v), u = d + 1;
+    int col = c - 1; double v = glp_get_col_prim(WLP(p), c), d = floor(v), u = d + 1;
     XPRS_bo_addbranches(own, 2); XPRS_bo_addbounds_witharraysizes(own, 0, 1, "U", 1, &col, 1, &d, 1); XPRS_bo_addbounds_witharraysizes(own, 1, 1, "L", 1, &col, 1, &u, 1);
     void *cur = own; cbl *l = &p->cb[K_chgbranchobject]; int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe));
     for (int i = 0; i < n; i++) {
@@ -181,8 +181,8 @@ static void gapnotify(xprob *p) { SNAP(gapnotify) EACH CALL(gap_fn, &p->gapt[0],
 /* a new incumbent that was not an LP-integral node: preintsol (its reject cannot be honoured once GLPK holds it), intsol, gapnotify */
 static void newinc(xprob *p, int soltype) {
   int n = ncols(p), rej = 0; double cut = 0, *x = malloc((n + 1) * sizeof(double));
-  for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(p->lp, j + 1);
-  p->cbx = x; p->mipsols++; p->cx_inc = glp_mip_obj_val(p->lp); p->cx_hasinc = 1;
+  for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(WLP(p), j + 1);
+  p->cbx = x; p->mipsols++; p->cx_inc = glp_mip_obj_val(WLP(p)); p->cx_hasinc = 1;
   if (soltype >= 0) { SNAP(preintsol) EACH CALL(preint_fn, soltype, &rej, &cut); free(s_); }
   fire_void(p, K_intsol); gapnotify(p); p->cbx = NULL; free(x);
   int64_t mx = ctl_geti(p, 8021); if (mx > 0 && p->mipsols >= mx && !p->interrupt && p->tree) p->interrupt = -6;
@@ -208,7 +208,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
       SNAP(treestart) EACH CALL(tree_fn, 1); free(s_);
     }
     settle(p, t);
-    if (r != GLP_IBINGO && glp_mip_status(p->lp) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(p->lp) != p->cx_inc)) newinc(p, 1);
+    if (r != GLP_IBINGO && glp_mip_status(WLP(p)) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(WLP(p)) != p->cx_inc)) newinc(p, 1);
     if (r == GLP_IPREPRO && p->cx_state == 4) { int stop = 0; SNAP(cutlog) EACH if (CALL(int_fn)) stop = 1; free(s_); if (stop && !p->interrupt) p->interrupt = 9; }
     if (r == GLP_IPREPRO) p->cx_state = 1;
     if (r == GLP_IROWGEN) { p->cx_state = 2; fire_void(p, K_nodelpsolved); }
@@ -216,7 +216,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
   }
   if (r == GLP_ICUTGEN) { int act = 0; SNAP(cutround) EACH CALL(cutround_fn, p->cx_cuts, &act); free(s_); p->cx_state = 4; }
   if (r == GLP_IBRANCH) p->cx_state = 3;
-  if (r == GLP_IBINGO) { p->cx_inc = glp_mip_obj_val(p->lp); p->cx_hasinc = 1; gapnotify(p); }
+  if (r == GLP_IBINGO) { p->cx_inc = glp_mip_obj_val(WLP(p)); p->cx_hasinc = 1; gapnotify(p); }
   int n = 0; for (int a = glp_ios_next_node(t, 0); a; a = glp_ios_next_node(t, a)) n++;
   p->cx_act = realloc(p->cx_act, (n + 1) * sizeof(int)); p->cx_nact = 0;
   for (int a = glp_ios_next_node(t, 0); a; a = glp_ios_next_node(t, a)) p->cx_act[p->cx_nact++] = a;
@@ -224,7 +224,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
 /* after glp_intopt: the last node's outcome; the tracking arrays are freed in the call that made them */
 void cbx_done(xprob *p, int ret) {
   if (p->cx_tree && !ret && !p->interrupt) settle(p, NULL);
-  if (p->cx_tree && glp_mip_status(p->lp) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(p->lp) != p->cx_inc)) { p->incb = 1; newinc(p, 1); p->incb = 0; }
+  if (p->cx_tree && glp_mip_status(WLP(p)) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(WLP(p)) != p->cx_inc)) { p->incb = 1; newinc(p, 1); p->incb = 0; }
   free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0; dropstored(p);
 }
 /* a user solution (XPRSaddmipsol) offered at GLP_IHEUR: x is 0-based, complete. Returns its usersolnotify status */
@@ -244,11 +244,11 @@ int cbx_usersol(xprob *p, glp_tree *t, double *x) {
   }
   free(ind); free(val);
   if (st != 1) return st;
-  if (glp_mip_status(p->lp) == GLP_FEAS && (glp_get_obj_dir(p->lp) == GLP_MAX ? o <= glp_mip_obj_val(p->lp) : o >= glp_mip_obj_val(p->lp))) return 9;
+  if (glp_mip_status(WLP(p)) == GLP_FEAS && (glp_get_obj_dir(WLP(p)) == GLP_MAX ? o <= glp_mip_obj_val(WLP(p)) : o >= glp_mip_obj_val(WLP(p)))) return 9;
   p->cbx = x; { SNAP(preintsol) EACH CALL(preint_fn, 2, &rej, &cut); free(s_); } p->cbx = NULL;
   if (rej) return 8;
-  double *y = malloc((n + 2) * sizeof(double)); memcpy(y + 1, x, n * sizeof(double));
-  int rc = glp_ios_heur_sol(t, y); free(y);
+  double *y = calloc(glp_get_num_cols(WLP(p)) + 2, sizeof(double)); memcpy(y + 1, x, n * sizeof(double));
+  int rc = !ment_feas(p, y) || glp_ios_heur_sol(t, y); free(y);
   if (rc) return 9;
   newinc(p, -1); return 1;
 }

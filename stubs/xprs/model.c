@@ -23,7 +23,7 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); iis_free(p); mobj_free(p); lp_release(p->lp, p->owner); free(p->q);
+  resetsol(p); usol_free(p); iis_free(p); mobj_free(p); ment_free(p); lp_release(p->lp, p->owner); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -63,7 +63,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -75,6 +75,7 @@ EXP int XPRSgetprobname_witharraysizes(void *prob, char *b, int64_t sz) { P(prob
 int prob_copy(xprob *d, xprob *s) {
   glp_erase_prob(d->lp); glp_copy_prob(d->lp, s->lp, GLP_ON);
   free(d->q); d->nq = d->cq = s->nq; d->q = malloc((s->nq + 1) * sizeof(qt)); memcpy(d->q, s->q, s->nq * sizeof(qt));
+  ment_copy(d, s);
   resetsol(d); mobj_copy(d, s); return 0;
 }
 EXP int XPRScopyprob(void *dest, void *src, const char *name) {
@@ -311,6 +312,7 @@ typedef struct {
   int64_t nq; const int *q1, *q2; const double *qv; int64_t q1s, q2s, qvs;
   int nqr; const int *qri, *nrq; const int64_t *nrq64; int64_t qris, nrqs; const int *rq1, *rq2; const double *rqv; int64_t rq1s, rq2s, rqvs;
   int ne, ns; const char *ct; int64_t cts; const int *ei; int64_t eis; const double *lim; int64_t lims;
+  const char *sty; const int *sst, *sci; const int64_t *sst64; const double *sref; int64_t stys, ssts, scis, srefs;  /* sets (mipent.c) */
 } mdl;
 static int load(xprob *p, mdl *m) {
   const char *fn = m->fn;
@@ -341,13 +343,15 @@ static int load(xprob *p, mdl *m) {
     NEED(m->rq1, m->rq1s, nrqt, fn); NEED(m->rq2, m->rq2s, nrqt, fn); NEED(m->rqv, m->rqvs, nrqt, fn);
     if (chkidx(p, fn, "column", m->rq1, nrqt, m->nc, 0) || chkidx(p, fn, "column", m->rq2, nrqt, m->nc, 0)) return RC_ERR;
   }
-  CHK(m->ns <= 0, "%s: SOS sets are not available in the xprs stand-in", fn);
+#define LOADSETS(check) ment_loadsets(p, fn, m->ns, m->sty, m->stys, m->sst, m->sst64, m->ssts, m->sci, m->scis, m->sref, m->srefs, m->nc, check)
+  if (m->ns > 0 && LOADSETS(1)) return RC_ERR;
   if (m->ne > 0) {
     NEED(m->ct, m->cts, m->ne, fn); NEED(m->ei, m->eis, m->ne, fn);
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
-    for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
+    for (int k = 0; k < m->ne; k++) CHK(m->ct[k] && strchr("IBSRP", m->ct[k]), "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
+    if (m->lim) NEED(m->lim, m->lims, m->ne, fn);
   }
-  glp_erase_prob(p->lp); p->nq = 0; resetsol(p); mobj_free(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); mobj_free(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);
@@ -363,8 +367,9 @@ static int load(xprob *p, mdl *m) {
   for (int k = 0; k < m->ne; k++) {
     int j = m->ei[k] + 1;
     if (m->ct[k] == 'B') glp_set_col_kind(p->lp, j, GLP_BV); else glp_set_col_kind(p->lp, j, GLP_IV);
+    if (strchr("SRP", m->ct[k])) ment_settype(p, j - 1, m->ct[k], m->lim ? m->lim[k] : 0);
   }
-  return 0;
+  return m->ns > 0 ? LOADSETS(0) : 0;
 }
 #define LPARGS const char *name, int nc, int nr, const char *rt, int64_t rts, const double *rhs, int64_t rhss, const double *rng, int64_t rngs, \
   const double *obj, int64_t objs
@@ -374,7 +379,9 @@ static int load(xprob *p, mdl *m) {
 #define QSET m.nq = nq; m.q1 = q1; m.q2 = q2; m.qv = qv; m.q1s = q1s; m.q2s = q2s; m.qvs = qvs;
 #define EARGS(T) int ne, int ns, const char *ct, int64_t cts, const int *ei, int64_t eis, const double *lim, int64_t lims, const char *st, int64_t sts, \
   const T *ss_, int64_t sss, const int *si, int64_t sis, const double *ref, int64_t refs
-#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; (void)lim; (void)lims; (void)st; (void)sts; (void)ss_; (void)sss; (void)si; (void)sis; (void)ref; (void)refs;
+#define ESET m.ne = ne; m.ns = ns; m.ct = ct; m.cts = cts; m.ei = ei; m.eis = eis; m.lim = lim; m.lims = lims; \
+  m.sty = st; m.stys = sts; m.sst = _Generic((ss_), const int *: (const int *)(ss_), default: NULL); \
+  m.sst64 = _Generic((ss_), const int64_t *: (const int64_t *)(ss_), default: NULL); m.ssts = sss; m.sci = si; m.scis = sis; m.sref = ref; m.srefs = refs;
 #define RQARGS(T) int nqr, const int *qri, int64_t qris, const T *nrq, int64_t nrqs, const int *rq1, int64_t rq1s, const int *rq2, int64_t rq2s, const double *rqv, int64_t rqvs
 #define RQSET(f) m.nqr = nqr; m.qri = qri; m.qris = qris; m.f = nrq; m.nrqs = nrqs; m.rq1 = rq1; m.rq1s = rq1s; m.rq2 = rq2; m.rq2s = rq2s; m.rqv = rqv; m.rqvs = rqvs;
 EXP int XPRSloadlp_witharraysizes(void *prob, LPARGS, const int *s, int64_t ss, LPREST) { P(prob) LPINIT("XPRSloadlp") m.s = s; return load(p, &m); }
@@ -409,7 +416,7 @@ EXP int XPRSdelrows_witharraysizes(void *prob, int n, const int *ri, int64_t ris
   NEED(ri, ris, n, "XPRSdelrows"); if (chkidx(p, "XPRSdelrows", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int m, *v = uniq1(ri, n, &m);
   for (int k = 0; k < p->nq;) { if (p->q[k].r >= 0 && (p->q[k].r = newidx(v, m, p->q[k].r)) < 0) p->q[k] = p->q[--p->nq]; else k++; }
-  glp_del_rows(p->lp, m, v); free(v); resetsol(p); return 0;
+  glp_del_rows(p->lp, m, v); ment_del(p, 1, v, m); free(v); resetsol(p); return 0;
 }
 EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis) {
   P(prob) if (n <= 0) return 0;
@@ -419,7 +426,7 @@ EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis
     p->q[k].c1 = newidx(v, m, p->q[k].c1); p->q[k].c2 = newidx(v, m, p->q[k].c2);
     if (p->q[k].c1 < 0 || p->q[k].c2 < 0) p->q[k] = p->q[--p->nq]; else k++;
   }
-  mobj_delcols(p, v, m); glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
+  mobj_delcols(p, v, m); glp_del_cols(p->lp, m, v); ment_del(p, 0, v, m); free(v); resetsol(p); return 0;
 }
 
 /* ---- changing ---- */
@@ -497,8 +504,8 @@ EXP int XPRSchgbounds_witharraysizes(void *prob, int n, const int *ci, int64_t c
 EXP int XPRSchgcoltype_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const char *t, int64_t ts) {
   P(prob) if (n <= 0) return 0;
   NEED(ci, cis, n, "XPRSchgcoltype"); NEED(t, ts, n, "XPRSchgcoltype"); if (chkidx(p, "XPRSchgcoltype", "column", ci, n, ncols(p), 0)) return RC_ERR;
-  for (int k = 0; k < n; k++) CHK(t[k] == 'C' || t[k] == 'I' || t[k] == 'B', "XPRSchgcoltype: column type '%c' is not available in the xprs stand-in", t[k]);
-  for (int k = 0; k < n; k++) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV);
+  for (int k = 0; k < n; k++) CHK(t[k] && strchr("CIBSRP", t[k]), "XPRSchgcoltype: column type '%c' is not available in the xprs stand-in", t[k]);
+  for (int k = 0; k < n; k++) { ment_settype(p, ci[k], t[k], -1); if (!strchr("SRP", t[k])) glp_set_col_kind(p->lp, ci[k] + 1, t[k] == 'C' ? GLP_CV : t[k] == 'I' ? GLP_IV : GLP_BV); }
   resetsol(p); return 0;
 }
 
@@ -517,7 +524,7 @@ EXP int XPRSgetrowtype_witharraysizes(void *prob, char *out, int64_t sz, int fir
   P(prob) RANGE("XPRSgetrowtype", first, last, nrows(p)); NEED(out, sz, last - first + 1, "XPRSgetrowtype");
   for (int i = first; i <= last; i++) out[i - first] = rowtypech(p, i); return 0;
 }
-static char coltypech(xprob *p, int j) { int k = glp_get_col_kind(p->lp, j + 1); return k == GLP_CV ? 'C' : k == GLP_BV ? 'B' : 'I'; }
+static char coltypech(xprob *p, int j) { int k = glp_get_col_kind(p->lp, j + 1); return ment_coltype(p, j) ? ment_coltype(p, j) : k == GLP_CV ? 'C' : k == GLP_BV ? 'B' : 'I'; }
 EXP int XPRSgetcoltype_witharraysizes(void *prob, char *out, int64_t sz, int first, int last) {
   P(prob) RANGE("XPRSgetcoltype", first, last, ncols(p)); NEED(out, sz, last - first + 1, "XPRSgetcoltype");
   for (int j = first; j <= last; j++) out[j - first] = coltypech(p, j); return 0;
@@ -567,30 +574,6 @@ EXP int XPRSgetcols_witharraysizes(void *prob, int *s, int64_t ss, int *ri, int6
 EXP int XPRSgetcols64_witharraysizes(void *prob, int64_t *s, int64_t ss, int *ri, int64_t ris, double *v, int64_t vs, int64_t max, int64_t *n, int first, int last) {
   P(prob) return getvecs(p, "XPRSgetcols64", 0, NULL, s, ss, ri, ris, v, vs, max, n, first, last);
 }
-static int mipents(xprob *p, const char *fn, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims, int *st, int64_t *st64, int64_t sts) {
-  int k = 0;
-  for (int j = 0; j < ncols(p); j++) {
-    if (glp_get_col_kind(p->lp, j + 1) == GLP_CV) continue;
-    if (ct) { CHK(k < cts, "%s: coltype array too short", fn); ct[k] = coltypech(p, j); }
-    if (ci) { CHK(k < cis, "%s: colind array too short", fn); ci[k] = j; }
-    if (lim) { CHK(k < lims, "%s: limit array too short", fn); lim[k] = 0; }
-    k++;
-  }
-  if (ne) *ne = k; if (ns) *ns = 0;
-  if (st && sts > 0) st[0] = 0; if (st64 && sts > 0) st64[0] = 0;
-  return 0;
-}
-EXP int XPRSgetmipentities_witharraysizes(void *prob, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims,
-    char *st, int64_t sts, int *ss_, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
-  (void)st; (void)sts; (void)sc; (void)scs; (void)ref; (void)refs;
-  P(prob) return mipents(p, "XPRSgetmipentities", ne, ns, ct, cts, ci, cis, lim, lims, ss_, NULL, sss);
-}
-EXP int XPRSgetmipentities64_witharraysizes(void *prob, int *ne, int *ns, char *ct, int64_t cts, int *ci, int64_t cis, double *lim, int64_t lims,
-    char *st, int64_t sts, int64_t *ss_, int64_t sss, int *sc, int64_t scs, double *ref, int64_t refs) {
-  (void)st; (void)sts; (void)sc; (void)scs; (void)ref; (void)refs;
-  P(prob) return mipents(p, "XPRSgetmipentities64", ne, ns, ct, cts, ci, cis, lim, lims, NULL, ss_, sss);
-}
-
 /* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; anything nonlinear is refused ----
  * parsed postfix tokens: 0 end, 1 constant, 10 column, 11 user function, 12 internal function (36 SUM),
  * 22 start of function arguments, 24 delimiter (1 comma), 31 operator (1 -x, 2 ^, 3 *, 4 /, 5 +, 6 -) */
@@ -667,12 +650,13 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
 
 /* ---- names: type 1 rows, 2 columns ---- */
 static const char *getname(xprob *p, int type, int i, char *b) {
+  if (type >= 3) return ment_name(p, type, i, b);
   const char *s = type == 1 ? glp_get_row_name(p->lp, i + 1) : glp_get_col_name(p->lp, i + 1);
   if (!s) { sprintf(b, "%c%d", type == 1 ? 'R' : 'C', i + 1); s = b; }
   return s;
 }
-#define NAMETYPE(fn) CHK(type == 1 || type == 2, fn ": names of type %d are not available in the xprs stand-in", type); \
-  int lim = type == 1 ? nrows(p) : ncols(p);
+#define NAMETYPE(fn) CHK(type >= 1 && type <= 5, fn ": names of type %d are not available in the xprs stand-in", type); \
+  int lim = type == 1 ? nrows(p) : type == 2 ? ncols(p) : ment_count(p, type);
 EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int64_t len, int64_t cnt, int first, int last) {
   P(prob) NAMETYPE("XPRSaddnames") (void)cnt;
   CHK(first >= 0 && last < lim && first <= last + 1, "XPRSaddnames: index range %d..%d out of range [0,%d)", first, last, lim);
@@ -685,7 +669,7 @@ EXP int XPRSaddnames_witharraysizes(void *prob, int type, const char *names, int
       const char *s = names + pos;
       if (!pass) { CHK(e - pos <= 255, "XPRSaddnames: name of index %d longer than 255 characters", i);
         for (const char *c = s; *c; c++) CHK(!iscntrl((unsigned char)*c), "XPRSaddnames: name of index %d contains control characters", i); }
-      else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
+      else if (type >= 3) ment_setname(p, type, i, s); else if (type == 1) glp_set_row_name(p->lp, i + 1, *s ? s : NULL); else glp_set_col_name(p->lp, i + 1, *s ? s : NULL);
       pos = e + 1;
     }
   return 0;

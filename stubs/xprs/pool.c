@@ -108,7 +108,7 @@ void msp_newsol(xprob *p, int user) {
   for (int k = 0; k < g_np; k++) {
     xmsp *m = g_pools[k];
     for (int i = 0; i < m->np; i++) if (m->pr[i] == p) {
-      if (!x) { x = malloc((n + 1) * sizeof(double)); for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(p->lp, j + 1); }
+      if (!x) { x = malloc((n + 1) * sizeof(double)); for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(WLP(p), j + 1); }
       addsol(m, x, n, NULL, SYS_MIP | (user ? SYS_REPROC : 0), NULL, NULL);
       break;
     }

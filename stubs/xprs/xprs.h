@@ -76,6 +76,9 @@ typedef struct xprob {
   void *bostore[8]; int nbostore, bo_branched;  /* branch objects stored at the node; branched upon at it */
   int cx_tree, cx_node, cx_state, cx_hasinc, cx_cuts, *cx_act, cx_nact;  /* search events (freed by cbx_done) */
   double cx_inc, gapt[4], *cbx;  /* incumbent seen; gapnotify targets; candidate solution for the callback getters */
+  /* mipent.c */
+  glp_prob *wlp;            /* during a MIP solve: the equivalent MIP GLPK solves (user rows/cols first), or NULL */
+  struct ment *me;          /* MIP entities, directives, row flags, cut pool as given */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -145,4 +148,25 @@ void cbx_iocp(xprob *p, glp_iocp *c);
 int cbx_usersol(xprob *p, glp_tree *t, double *x);
 int cbx_get(xprob *p, double *out, int first, int last, int what);
 void cbx_barline(xprob *p);
+/* mipent.c */
+#define WLP(p) ((p)->wlp ? (p)->wlp : (p)->lp)
+char ment_coltype(xprob *p, int j);
+void ment_settype(xprob *p, int j, char t, double lim);
+int ment_ncols(xprob *p);
+int ment_need(xprob *p);
+int ment_build(xprob *p, const char *fn);
+void ment_done(xprob *p);
+void ment_node(xprob *p, glp_tree *t);
+int ment_feas(xprob *p, double *x);
+int dirs_branch(xprob *p, glp_tree *t);
+int ment_attr(xprob *p, int id, int64_t *v);
+void ment_clear(xprob *p);
+void ment_free(xprob *p);
+void ment_copy(xprob *d, xprob *s);
+void ment_del(xprob *p, int isrow, const int *v, int nv);
+int ment_count(xprob *p, int type);
+int ment_loadsets(xprob *p, const char *fn, int ns, const char *st, int64_t sts, const int *s, const int64_t *s64, int64_t ss,
+                  const int *ci, int64_t cis, const double *ref, int64_t refs, int nc, int check);
+const char *ment_name(xprob *p, int type, int k, char *b);
+void ment_setname(xprob *p, int type, int k, const char *s);
 #endif
