@@ -21,7 +21,7 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); glp_delete_prob(p->lp); free(p->q);
+  resetsol(p); usol_free(p); nlp_free(p); glp_delete_prob(p->lp); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -35,7 +35,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; nlp_free(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -47,7 +47,7 @@ EXP int XPRSgetprobname_witharraysizes(void *prob, char *b, int64_t sz) { P(prob
 int prob_copy(xprob *d, xprob *s) {
   glp_erase_prob(d->lp); glp_copy_prob(d->lp, s->lp, GLP_ON);
   free(d->q); d->nq = d->cq = s->nq; d->q = malloc((s->nq + 1) * sizeof(qt)); memcpy(d->q, s->q, s->nq * sizeof(qt));
-  resetsol(d); return 0;
+  nlp_copy(d, s); resetsol(d); return 0;
 }
 EXP int XPRScopyprob(void *dest, void *src, const char *name) {
   P(dest) xprob *s = src;
@@ -319,7 +319,7 @@ static int load(xprob *p, mdl *m) {
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
   }
-  glp_erase_prob(p->lp); p->nq = 0; resetsol(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; nlp_free(p); resetsol(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);
@@ -571,13 +571,13 @@ EXP int XPRSgetmipentities64_witharraysizes(void *prob, int *ne, int *ns, char *
   P(prob) return mipents(p, "XPRSgetmipentities64", ne, ns, ct, cts, ci, cis, lim, lims, NULL, ss_, sss);
 }
 
-/* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; anything nonlinear is refused ----
+/* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; the others are stored by nlp.c ----
  * parsed postfix tokens: 0 end, 1 constant, 10 column, 11 user function, 12 internal function (36 SUM),
  * 22 start of function arguments, 24 delimiter (1 comma), 31 operator (1 -x, 2 ^, 3 *, 4 /, 5 +, 6 -) */
 typedef struct { int64_t b, n; double c; int mark; } lform;  /* c + terms t[b..b+n); mark: argument start */
 static int lconst(iv *t, lform *f) { for (int64_t k = f->b; k < f->b + f->n; k++) if (t[k].v != 0) return 0; return 1; }
 static void lscale(iv *t, lform *f, double s) { for (int64_t k = f->b; k < f->b + f->n; k++) t[k].v *= s; f->c *= s; }
-#define NL(cond) do { if (!(cond)) return seterr(p, RC_NA, "XPRSnlpaddformulas: nonlinear formulas are not available in the xprs stand-in"); } while (0)
+#define NL(cond) do { if (!(cond)) return RC_NA; } while (0)
 /* evaluate tokens [b,e) into st[0] = constant + terms t[0..st[0].n); the terms of the stack entries stay contiguous in t */
 static int linform(xprob *p, int f, const int *ty, const double *va, int64_t b, int64_t e, lform *st, iv *t) {
   int64_t sp = 0, nt = 0;
@@ -629,7 +629,9 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
   double *val = malloc((nc + 2) * sizeof(double)); lform *st = malloc((len + 1) * sizeof *st); iv *t = malloc((len + 1) * sizeof *t);
   for (int pass = 0; pass < 2 && !rc; pass++)  /* pass 0 checks every formula, pass 1 applies them */
     for (int i = 0; i < n && !rc; i++) {
-      if ((rc = linform(p, i, ty, va, fs[i], fs[i + 1], st, t)) || !pass) continue;
+      int nl = (rc = linform(p, i, ty, va, fs[i], fs[i + 1], st, t)) == RC_NA;
+      if (nl) rc = nlp_store(p, ri[i], ty + fs[i], va + fs[i], fs[i + 1] - fs[i], !pass);
+      if (rc || !pass || nl) continue;
       int r = ri[i] + 1, m = glp_get_mat_row(p->lp, r, ind, val), k = 0, rt = glp_get_row_type(p->lp, r);
       for (int j = 1; j <= m; j++) pos[ind[j]] = j;
       for (int64_t j = 0; j < st->n; j++) {

@@ -255,8 +255,7 @@ static int tmlim(xprob *p) {
 }
 static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   if (p->insolve) return seterr(p, RC_ERR, "%s: the problem is already being solved", fn);
-  if (p->nq) return seterr(p, RC_ERR, "%s: the model has quadratic terms (%d in the objective, %d in rows); the xprs stand-in cannot solve quadratic models",
-                           fn, nq_of(p, 0), nq_of(p, 1));
+  if (p->nq || nlp_any(p)) return nlp_solve(p, flags, wantmip, fn);
   hook(); resetsol(p);
   if (!flags) flags = "";
   int isint = wantmip && nents(p) > 0, m = nrows(p), n = ncols(p), alg = (int)ctl_geti(p, C_DEFAULTALG);

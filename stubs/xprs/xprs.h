@@ -65,6 +65,8 @@ typedef struct xprob {
   glp_tree *tree;           /* branch-and-bound tree while glp_intopt runs */
   int phase, incb;          /* 1 LP, 2 MIP; inside a GLPK callback */
   double oprio[4];          /* objective 0 controls: priority, weight, abstol, reltol */
+  /* nlp.c */
+  struct nlpd *nl;          /* formulas, user functions, SLP coefficients, initial values, multistart jobs */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -103,4 +105,22 @@ int64_t ctl_geti(xprob *p, int id);
 double ctl_getd(xprob *p, int id);
 void ctl_copy(xprob *d, xprob *s);
 void usol_free(xprob *p);
+/* nlp.c */
+typedef struct { int row, col, n, nc; int *ty, *li, *cols; double *va, fac; } nform;  /* postfix tokens; col >= 0: SLP coefficient */
+typedef struct { char name[64]; int type, nin, nout, opt; void *fn, *ctx; } nuf;          /* type 0: deleted */
+typedef struct { int kind, idx, i; double d; } nkv;                                       /* stored SLP data */
+typedef struct { char desc[128]; void *data; int preset, niv, nic, ndc; int *ci, *icid, *icv, *dcid; double *iv, *dcv; } msjob;
+struct nlpd {
+  nform *f; int nf; nuf *uf; int nuf; double *iv; int niv; nkv *kv; int nkv; double *tol; int ntol;
+  msjob *ms; int nms; double *ufret; int nufret; int funcerr;
+};
+int nlp_any(xprob *p);
+int nlp_eval(xprob *p, int row, const double *x, double *val, double *g);
+void nlp_mark(xprob *p, int row, char *mark);
+void nlp_free(xprob *p);
+void nlp_copy(xprob *d, xprob *s);
+int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
+/* ipopt.c */
+int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn);
+int nlp_activity(xprob *p, const double *x, double *act, double *obj);
 #endif

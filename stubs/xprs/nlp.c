@@ -1,0 +1,427 @@
+/* xprs stand-in: a replacement for the native FICO Xpress library (libxprs.so),
+ * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
+ * handed to GLPK, quadratic and nonlinear models to Ipopt (ipopt.c). This file: nonlinear
+ * formulas kept as the wrapper's postfix token lists, their string and infix forms, evaluation
+ * with first derivatives (forward mode), user functions, SLP coefficients and data, initial
+ * values, multistart jobs. Xpress indices are 0-based. */
+#include <math.h>
+#include <ctype.h>
+#include <dlfcn.h>
+#include "xprs.h"
+
+enum { TK_EOF = 0, TK_CON = 1, TK_COL = 10, TK_FUN = 11, TK_IFUN = 12, TK_LB = 21, TK_RB = 22, TK_DEL = 24, TK_OP = 31 };
+enum { O_NEG = 1, O_POW, O_MUL, O_DIV, O_ADD, O_SUB };
+static const struct { int code; const char *name; } ifuns[] = {
+  {14, "LOG10"}, {14, "LOG"}, {15, "LN"}, {16, "EXP"}, {17, "ABS"}, {18, "SQRT"}, {27, "SIN"}, {28, "COS"}, {29, "TAN"},
+  {30, "ARCSIN"}, {31, "ARCCOS"}, {32, "ARCTAN"}, {33, "MIN"}, {34, "MAX"}, {36, "SUM"}, {37, "PROD"}, {46, "SIGN"},
+  {49, "ERF"}, {50, "ERFC"}};
+#define NIFUN (int)(sizeof ifuns / sizeof ifuns[0])
+static const char *ifname(int c) { for (int i = 0; i < NIFUN; i++) if (ifuns[i].code == c) return ifuns[i].name; return NULL; }
+static int ifmulti(int c) { return c == 33 || c == 34 || c == 36 || c == 37; }
+
+static struct nlpd *NLD(xprob *p) { if (!p->nl) p->nl = calloc(1, sizeof(struct nlpd)); return p->nl; }
+static void *dupm(const void *s, size_t n) { if (!s || !n) return NULL; void *d = malloc(n); memcpy(d, s, n); return d; }
+static void form_free(nform *f) { free(f->ty); free(f->va); free(f->li); free(f->cols); }
+static void form_dup(nform *d, const nform *s) {
+  *d = *s; d->ty = dupm(s->ty, s->n * sizeof(int)); d->va = dupm(s->va, s->n * sizeof(double));
+  d->li = dupm(s->li, s->n * sizeof(int)); d->cols = dupm(s->cols, s->nc * sizeof(int));
+}
+static void job_free(msjob *j) { free(j->ci); free(j->iv); free(j->icid); free(j->icv); free(j->dcid); free(j->dcv); }
+void nlp_free(xprob *p) {
+  struct nlpd *d = p->nl; if (!d) return;
+  for (int i = 0; i < d->nf; i++) form_free(&d->f[i]);
+  for (int i = 0; i < d->nms; i++) job_free(&d->ms[i]);
+  free(d->f); free(d->uf); free(d->iv); free(d->kv); free(d->tol); free(d->ms); free(d->ufret); free(d); p->nl = NULL;
+}
+void nlp_copy(xprob *dst, xprob *src) {
+  nlp_free(dst); struct nlpd *s = src->nl; if (!s) return;
+  struct nlpd *d = NLD(dst); *d = *s;
+  d->f = malloc((s->nf + 1) * sizeof(nform)); for (int i = 0; i < s->nf; i++) form_dup(&d->f[i], &s->f[i]);
+  d->uf = dupm(s->uf, s->nuf * sizeof(nuf)); d->iv = dupm(s->iv, s->niv * sizeof(double));
+  d->kv = dupm(s->kv, s->nkv * sizeof(nkv)); d->tol = dupm(s->tol, s->ntol * 9 * sizeof(double));
+  d->ufret = dupm(s->ufret, s->nufret * sizeof(double));
+  d->ms = malloc((s->nms + 1) * sizeof(msjob));
+  for (int i = 0; i < s->nms; i++) {
+    msjob *j = &d->ms[i], *o = &s->ms[i]; *j = *o;
+    j->ci = dupm(o->ci, o->niv * sizeof(int)); j->iv = dupm(o->iv, o->niv * sizeof(double));
+    j->icid = dupm(o->icid, o->nic * sizeof(int)); j->icv = dupm(o->icv, o->nic * sizeof(int));
+    j->dcid = dupm(o->dcid, o->ndc * sizeof(int)); j->dcv = dupm(o->dcv, o->ndc * sizeof(double));
+  }
+}
+int nlp_any(xprob *p) { return p->nl && p->nl->nf > 0; }
+
+/* ---- token lists ---- */
+typedef struct { int *ty; double *va; int n, cap; } tbuf;
+static void tput(tbuf *b, int t, double v) {
+  if (b->n == b->cap) { b->cap = b->cap ? 2 * b->cap : 32; b->ty = realloc(b->ty, b->cap * sizeof(int)); b->va = realloc(b->va, b->cap * sizeof(double)); }
+  b->ty[b->n] = t; b->va[b->n++] = v;
+}
+static void tfree(tbuf *b) { free(b->ty); free(b->va); b->ty = NULL; b->va = NULL; b->n = b->cap = 0; }
+static int tlen(const int *ty, int64_t n) { int k = 0; while (k < n && ty[k] != TK_EOF) k++; return k; }
+static nuf *ufget(xprob *p, double v) {
+  int id = (int)v; if (!p->nl || v != id || id < 1 || id > p->nl->nuf || !p->nl->uf[id - 1].type) return NULL;
+  return &p->nl->uf[id - 1];
+}
+static int ufmulti(nuf *u) { return u->type == 3 || u->type == 6; }
+
+/* check postfix tokens and build a formula: local column list, stack depth */
+static int mkform(xprob *p, const char *fn, int row, int col, double fac, const int *ty, const double *va, int n, nform *f) {
+  n = tlen(ty, n);
+  CHK(n > 0, "%s: empty formula", fn);
+  int sp = 0, rc = 0, nc = ncols(p), *mk = malloc((n + 1) * sizeof(int)), *loc = malloc((nc + 1) * sizeof(int));
+  memset(f, 0, sizeof *f); f->row = row; f->col = col; f->fac = fac; f->n = n;
+  f->ty = dupm(ty, n * sizeof(int)); f->va = dupm(va, n * sizeof(double)); f->li = calloc(n, sizeof(int)); f->cols = malloc((n + 1) * sizeof(int));
+  for (int j = 0; j < nc; j++) loc[j] = -1;
+#define FERR(...) do { rc = seterr(p, RC_ERR, __VA_ARGS__); goto out; } while (0)
+  for (int q = 0; q < n; q++) {
+    double v = va[q]; int o = (int)v;
+    switch (ty[q]) {
+      case TK_CON: mk[sp++] = 0; break;
+      case TK_COL:
+        if (v != o || o < 0 || o >= nc) FERR("%s: column index %g out of range [0,%d)", fn, v, nc);
+        if (loc[o] < 0) { loc[o] = f->nc; f->cols[f->nc++] = o; }
+        f->li[q] = loc[o]; mk[sp++] = 0; break;
+      case TK_RB: mk[sp++] = 1; break;
+      case TK_DEL: if (v != 1 && v != 2) FERR("%s: delimiter %g not available", fn, v); break;
+      case TK_OP: {
+        int need = o == O_NEG ? 1 : 2;
+        if (v != o || o < 1 || o > 6) FERR("%s: operator %g not available", fn, v);
+        if (sp < need || mk[sp - 1] || (need == 2 && mk[sp - 2])) FERR("%s: malformed formula (operator at token %d)", fn, q);
+        sp -= need - 1; break; }
+      case TK_IFUN: case TK_FUN: {
+        int k = sp; while (k > 0 && mk[k - 1] != 1) k--;
+        if (!k) FERR("%s: malformed formula (function at token %d without argument start)", fn, q);
+        int na = sp - k;
+        if (ty[q] == TK_IFUN) {
+          if (!ifname(o) || v != o) FERR("%s: internal function %g not available in the xprs stand-in", fn, v);
+          if (ifmulti(o) ? na < 1 : na != 1) FERR("%s: function %s takes %s argument", fn, ifname(o), ifmulti(o) ? "at least one" : "one");
+        } else {
+          nuf *u = ufget(p, v);
+          if (!u) FERR("%s: user function %g is not defined", fn, v);
+          if (na != u->nin + ufmulti(u)) FERR("%s: user function %s takes %d arguments, %d given", fn, u->name, u->nin, na - ufmulti(u));
+        }
+        mk[k - 1] = 0; sp = k; break; }
+      default: FERR("%s: token type %d not available in a parsed formula", fn, ty[q]);
+    }
+  }
+  if (sp != 1 || mk[0]) FERR("%s: malformed formula (%d values left)", fn, sp);
+out:
+  free(mk); free(loc);
+  if (rc) form_free(f);
+  return rc;
+}
+static int ffind(xprob *p, int row, int col) {
+  if (p->nl) for (int i = 0; i < p->nl->nf; i++) if (p->nl->f[i].row == row && p->nl->f[i].col == col) return i;
+  return -1;
+}
+static void fdel(xprob *p, int k) { struct nlpd *d = p->nl; form_free(&d->f[k]); d->f[k] = d->f[--d->nf]; }
+static void fput(xprob *p, nform *f) {  /* replaces the formula of the same row and column */
+  int k = ffind(p, f->row, f->col); struct nlpd *d = NLD(p);
+  if (k >= 0) { form_free(&d->f[k]); d->f[k] = *f; return; }
+  d->f = realloc(d->f, (d->nf + 1) * sizeof(nform)); d->f[d->nf++] = *f;
+}
+/* a row's formula is added (XPRSnlpaddformulas): summed with the one it already has */
+int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry) {
+  nform f; n = tlen(ty, n);
+  if (mkform(p, "XPRSnlpaddformulas", row, -1, 1, ty, va, n, &f)) return RC_ERR;
+  if (dry) { form_free(&f); return 0; }
+  int k = ffind(p, row, -1);
+  if (k >= 0) {
+    nform *o = &p->nl->f[k]; tbuf b = {0};
+    for (int q = 0; q < o->n; q++) tput(&b, o->ty[q], o->va[q]);
+    for (int q = 0; q < n; q++) tput(&b, ty[q], va[q]);
+    tput(&b, TK_OP, O_ADD); form_free(&f);
+    int rc = mkform(p, "XPRSnlpaddformulas", row, -1, 1, b.ty, b.va, b.n, &f); tfree(&b);
+    if (rc) return rc;
+  }
+  fput(p, &f); resetsol(p); return 0;
+}
+
+/* ---- infix tokens and strings ---- */
+static const char *colname(xprob *p, int j, char *b) { const char *s = glp_get_col_name(p->lp, j + 1); if (!s) { sprintf(b, "C%d", j + 1); s = b; } return s; }
+static int lex(xprob *p, const char *fn, const char *s, tbuf *b) {
+  char nm[256];
+  while (s && *s) {
+    unsigned char c = *s;
+    if (isspace(c)) { s++; continue; }
+    const char *o = strchr("^*/+-", c);
+    if (isdigit(c) || (c == '.' && isdigit((unsigned char)s[1]))) { char *e; tput(b, TK_CON, strtod(s, &e)); s = e; continue; }
+    if (o) { static const int oc[] = {O_POW, O_MUL, O_DIV, O_ADD, O_SUB}; tput(b, TK_OP, oc[o - "^*/+-"]); s++; continue; }
+    if (c == '(') { tput(b, TK_LB, 0); s++; continue; }
+    if (c == ')') { tput(b, TK_RB, 0); s++; continue; }
+    if (c == ',' || c == ':') { tput(b, TK_DEL, c == ',' ? 1 : 2); s++; continue; }
+    int k = 0;
+    while (*s && !isspace((unsigned char)*s) && !strchr("^*/+-(),:", *s)) { if (k < 255) nm[k++] = *s; s++; }
+    nm[k] = 0;
+    const char *t = s; while (isspace((unsigned char)*t)) t++;
+    if (*t == '(') {
+      int f = -1;
+      for (int i = 0; i < NIFUN && f < 0; i++) if (!strcasecmp(ifuns[i].name, nm)) f = ifuns[i].code;
+      if (f >= 0) { tput(b, TK_IFUN, f); continue; }
+      for (int i = 0; p->nl && i < p->nl->nuf && f < 0; i++) if (p->nl->uf[i].type && !strcmp(p->nl->uf[i].name, nm)) f = i + 1;
+      CHK(f >= 0, "%s: unknown function '%s'", fn, nm);
+      tput(b, TK_FUN, f); continue;
+    }
+    int j = -1; char cb[32];
+    for (int i = 0; i < ncols(p) && j < 0; i++) if (!strcmp(colname(p, i, cb), nm)) j = i;
+    CHK(j >= 0, "%s: unknown column '%s'", fn, nm);
+    tput(b, TK_COL, j);
+  }
+  return 0;
+}
+/* infix -> postfix, recursive descent; function arguments are written last first, as the wrapper does */
+typedef struct { xprob *p; const char *fn; const int *ty; const double *va; int n, pos, err; tbuf o; } ps;
+static int pk(ps *s) { return s->pos < s->n ? s->ty[s->pos] : TK_EOF; }
+static int isop(ps *s, int op) { return pk(s) == TK_OP && s->va[s->pos] == op; }
+static void perr(ps *s, const char *what) { if (!s->err) s->err = seterr(s->p, RC_ERR, "%s: malformed formula (%s at token %d)", s->fn, what, s->pos); }
+static void pexpr(ps *s);
+static void punary(ps *s);
+static void pprim(ps *s) {
+  if (s->err) return;
+  int t = pk(s); double v = t ? s->va[s->pos] : 0;
+  if (t == TK_CON || t == TK_COL) { tput(&s->o, t, v); s->pos++; return; }
+  if (t == TK_LB) { s->pos++; pexpr(s); if (pk(s) != TK_RB) return perr(s, "')' expected"); s->pos++; return; }
+  if (t != TK_FUN && t != TK_IFUN) return perr(s, "operand expected");
+  s->pos++;
+  if (pk(s) != TK_LB) return perr(s, "'(' expected");
+  s->pos++; tput(&s->o, TK_RB, 0);
+  int base = s->o.n, nseg = 0, sel = 0, *seg = malloc((s->n + 2) * sizeof(int));
+  for (;;) {
+    seg[nseg++] = s->o.n; pexpr(s);
+    if (s->err) break;
+    if (pk(s) == TK_DEL) { if (s->va[s->pos] == 2) { if (nseg == 1) sel = 1; else { perr(s, "':'"); break; } } s->pos++; continue; }
+    if (pk(s) == TK_RB) { s->pos++; break; }
+    perr(s, "',' or ')' expected"); break;
+  }
+  if (!s->err) {
+    seg[nseg] = s->o.n; tbuf r = {0};
+    if (sel) { for (int q = seg[0]; q < seg[1]; q++) tput(&r, s->o.ty[q], s->o.va[q]); tput(&r, TK_DEL, 2); }
+    for (int a = nseg - 1; a >= sel; a--) {
+      for (int q = seg[a]; q < seg[a + 1]; q++) tput(&r, s->o.ty[q], s->o.va[q]);
+      if (a > sel) tput(&r, TK_DEL, 1);
+    }
+    s->o.n = base; for (int q = 0; q < r.n; q++) tput(&s->o, r.ty[q], r.va[q]);
+    tfree(&r); tput(&s->o, t, v);
+  }
+  free(seg);
+}
+static void ppow(ps *s) { pprim(s); if (!s->err && isop(s, O_POW)) { s->pos++; punary(s); tput(&s->o, TK_OP, O_POW); } }
+static void punary(ps *s) {
+  if (s->err) return;
+  if (isop(s, O_SUB) || isop(s, O_NEG)) { s->pos++; punary(s); tput(&s->o, TK_OP, O_NEG); }
+  else if (isop(s, O_ADD)) { s->pos++; punary(s); }
+  else ppow(s);
+}
+static void pterm(ps *s) {
+  punary(s);
+  while (!s->err && (isop(s, O_MUL) || isop(s, O_DIV))) { int o = (int)s->va[s->pos++]; punary(s); tput(&s->o, TK_OP, o); }
+}
+static void pexpr(ps *s) {
+  pterm(s);
+  while (!s->err && (isop(s, O_ADD) || isop(s, O_SUB))) { int o = (int)s->va[s->pos++]; pterm(s); tput(&s->o, TK_OP, o); }
+}
+static int topostfix(xprob *p, const char *fn, const int *ty, const double *va, int n, tbuf *out) {
+  ps s = {p, fn, ty, va, tlen(ty, n), 0, 0, {0}};
+  pexpr(&s);
+  if (!s.err && s.pos < s.n) perr(&s, "unexpected token");
+  if (s.err) { tfree(&s.o); return RC_ERR; }
+  *out = s.o; return 0;
+}
+/* the postfix tokens of a formula given parsed (1) or unparsed (0), or as a string */
+static int getpost(xprob *p, const char *fn, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas, const char *str, tbuf *out) {
+  memset(out, 0, sizeof *out);
+  if (str) { tbuf in = {0}; int rc = lex(p, fn, str, &in) || topostfix(p, fn, in.ty, in.va, in.n, out); tfree(&in); return rc ? RC_ERR : 0; }
+  CHK(ty && va, "%s: no formula tokens", fn);
+  int n = tlen(ty, tys); CHK(vas >= n, "%s: value array shorter than the %d tokens", fn, n);
+  if (!parsed) return topostfix(p, fn, ty, va, n, out);
+  for (int q = 0; q < n; q++) tput(out, ty[q], va[q]);
+  return 0;
+}
+/* postfix -> infix tokens, with the brackets the precedences need */
+static int prec(const nform *f, int q) {
+  if (f->ty[q] == TK_OP) { int o = (int)f->va[q]; return o == O_ADD || o == O_SUB ? 1 : o == O_MUL || o == O_DIV ? 2 : o == O_NEG ? 3 : 4; }
+  return f->ty[q] == TK_CON && f->va[q] < 0 ? 3 : 5;
+}
+static void infix(const nform *f, const int *st, int q, int need, tbuf *o) {
+  int par = prec(f, q) < need, t = f->ty[q];
+  if (par) tput(o, TK_LB, 0);
+  if (t == TK_CON || t == TK_COL) tput(o, t, f->va[q]);
+  else if (t == TK_OP && f->va[q] == O_NEG) { tput(o, TK_OP, O_NEG); infix(f, st, q - 1, 3, o); }
+  else if (t == TK_OP) {
+    int op = (int)f->va[q], r = q - 1, l = st[r] - 1;
+    int nl = op == O_POW ? 5 : op <= O_DIV ? 2 : 1, nr = op == O_POW ? 3 : op == O_DIV ? 3 : op == O_MUL ? 2 : op == O_SUB ? 2 : 1;
+    infix(f, st, l, nl, o); tput(o, TK_OP, op); infix(f, st, r, nr, o);
+  } else {  /* function: arguments from the top of the stack, a selector first when a ':' follows it */
+    int m = st[q], e = q - 1, na = 0, sel = -1, *ae = malloc((q + 1) * sizeof(int));
+    while (e > m) {
+      ae[na++] = e; e = st[e] - 1;
+      if (e > m && f->ty[e] == TK_DEL) { if (f->va[e] == 2) sel = na; e--; }
+    }
+    tput(o, t, f->va[q]); tput(o, TK_LB, 0);
+    if (sel >= 0 && sel < na) { infix(f, st, ae[sel], 0, o); tput(o, TK_DEL, 2); }
+    for (int a = 0, first = 1; a < na; a++) if (a != sel) { if (!first) tput(o, TK_DEL, 1); infix(f, st, ae[a], 0, o); first = 0; }
+    tput(o, TK_RB, 0); free(ae);
+  }
+  if (par) tput(o, TK_RB, 0);
+}
+static void toinfix(const nform *f, tbuf *o) {
+  int *st = malloc((f->n + 1) * sizeof(int)), *sk = malloc((f->n + 1) * sizeof(int)), sp = 0;
+  for (int q = 0; q < f->n; q++) {  /* st[q]: first token of the value that token q completes */
+    int t = f->ty[q];
+    if (t == TK_CON || t == TK_COL || t == TK_RB) { st[q] = q; sk[sp++] = q; }
+    else if (t == TK_OP) { if (f->va[q] != O_NEG) sp--; st[q] = sk[sp - 1]; }
+    else if (t == TK_FUN || t == TK_IFUN) { while (sp > 0 && f->ty[sk[sp - 1]] != TK_RB) sp--; st[q] = sk[sp - 1]; }
+    else st[q] = q;
+  }
+  infix(f, st, f->n - 1, 0, o); free(st); free(sk);
+}
+static char *tostr(xprob *p, const nform *f) {
+  tbuf o = {0}; toinfix(f, &o);
+  size_t cap = 64, len = 0; char *s = malloc(cap), b[300], cb[32]; s[0] = 0;
+  for (int q = 0; q < o.n; q++) {
+    int t = o.ty[q]; double v = o.va[q];
+    switch (t) {
+      case TK_CON: snprintf(b, sizeof b, "%.15g", v); break;
+      case TK_COL: snprintf(b, sizeof b, "%s", colname(p, (int)v, cb)); break;
+      case TK_IFUN: snprintf(b, sizeof b, "%s", ifname((int)v)); break;
+      case TK_FUN: { nuf *u = ufget(p, v); snprintf(b, sizeof b, "%s", u ? u->name : "?"); break; }
+      case TK_LB: strcpy(b, "("); break;
+      case TK_RB: strcpy(b, ")"); break;
+      case TK_DEL: strcpy(b, v == 2 ? ":" : ","); break;
+      default: snprintf(b, sizeof b, "%c", "?-^*/+-"[(int)v]);
+    }
+    size_t l = strlen(b);
+    if (len + l + 2 > cap) { cap = 2 * (len + l + 2); s = realloc(s, cap); }
+    if (len) s[len++] = ' ';
+    memcpy(s + len, b, l + 1); len += l;
+  }
+  tfree(&o); return s;
+}
+
+/* ---- evaluation with first derivatives over the formula's columns ---- */
+typedef double (*map_fn)(double, void *);
+typedef double (*vecmap_fn)(const double *, void *);
+typedef int (*multimap_fn)(const double *, double *, void *);
+typedef int (*mapd_fn)(double, double, double *, double *, void *);
+typedef int (*vecmapd_fn)(const double *, const double *, double *, double *, void *);
+typedef int (*multimapd_fn)(const double *, const double *, double *, void *);
+static int ufcall(nuf *u, const double *x, int out, double *val, double *dv) {
+  int nin = u->nin, nout = u->nout > 0 ? u->nout : 1, rc = 0;
+  double *h = malloc((nin + 1) * sizeof(double));
+  for (int i = 0; i < nin; i++) h[i] = 1e-6 * (fabs(x[i]) > 1 ? fabs(x[i]) : 1);
+  if (out < 0 || out >= nout) out = 0;
+  switch (u->type) {
+    case 1: *val = ((map_fn)u->fn)(x[0], u->ctx); break;
+    case 2: *val = ((vecmap_fn)u->fn)(x, u->ctx); break;
+    case 3: { double *r = calloc(nout, sizeof(double)); rc = ((multimap_fn)u->fn)(x, r, u->ctx); *val = r[out]; free(r); break; }
+    case 4: rc = ((mapd_fn)u->fn)(x[0], h[0], val, dv, u->ctx); break;
+    case 5: rc = ((vecmapd_fn)u->fn)(x, dv ? h : NULL, val, dv, u->ctx); break;
+    case 6: { double *r = calloc((size_t)nout * (nin + 1), sizeof(double)); rc = ((multimapd_fn)u->fn)(x, dv ? h : NULL, r, u->ctx);
+      *val = dv ? r[out * (nin + 1)] : r[out]; if (dv) memcpy(dv, r + out * (nin + 1) + 1, nin * sizeof(double)); free(r); break; }
+    default: rc = 1;
+  }
+  if (!rc && isfinite(*val) && dv && u->type <= 3) {  /* central differences */
+    double *y = dupm(x, nin * sizeof(double));
+    for (int i = 0; i < nin && !rc; i++) {
+      double a, b; y[i] = x[i] + h[i]; rc = ufcall(u, y, out, &a, NULL);
+      y[i] = x[i] - h[i]; rc = rc || ufcall(u, y, out, &b, NULL); y[i] = x[i];
+      dv[i] = (a - b) / (2 * h[i]);
+    }
+    free(y);
+  }
+  free(h);
+  return rc || !isfinite(*val);
+}
+/* value of formula f at x (full column vector); g (f->nc entries, may be NULL) gets its gradient */
+static int feval(xprob *p, const nform *f, const double *x, double *val, double *g) {
+  int w = 1 + (g ? f->nc : 0), nc = w - 1, sp = 0, rc = 0;
+  double *S = calloc((size_t)(f->n + 1) * w, sizeof(double)), *xin = malloc((f->n + 1) * sizeof(double)), *dv = malloc((f->n + 1) * sizeof(double));
+  char *mk = calloc(f->n + 1, 1);
+#define V(s) S[(size_t)(s) * w]
+#define G(s) (S + (size_t)(s) * w + 1)
+  for (int q = 0; q < f->n && !rc; q++) {
+    double v = f->va[q]; int t = f->ty[q], o = (int)v;
+    if (t == TK_CON || t == TK_COL) {
+      V(sp) = t == TK_CON ? v : x[o]; memset(G(sp), 0, nc * sizeof(double));
+      if (t == TK_COL && nc) G(sp)[f->li[q]] = 1;
+      mk[sp++] = 0;
+    } else if (t == TK_RB) mk[sp++] = 1;
+    else if (t == TK_DEL) { if (v == 2 && sp) mk[sp - 1] = 2; }
+    else if (t == TK_OP && o == O_NEG) { V(sp - 1) = -V(sp - 1); for (int i = 0; i < nc; i++) G(sp - 1)[i] = -G(sp - 1)[i]; }
+    else if (t == TK_OP) {
+      int a = sp - 2, b = sp - 1; double va = V(a), vb = V(b), *ga = G(a), *gb = G(b), r;
+      switch (o) {
+        case O_ADD: r = va + vb; for (int i = 0; i < nc; i++) ga[i] += gb[i]; break;
+        case O_SUB: r = va - vb; for (int i = 0; i < nc; i++) ga[i] -= gb[i]; break;
+        case O_MUL: r = va * vb; for (int i = 0; i < nc; i++) ga[i] = vb * ga[i] + va * gb[i]; break;
+        case O_DIV: r = va / vb; for (int i = 0; i < nc; i++) ga[i] = (ga[i] * vb - va * gb[i]) / (vb * vb); break;
+        default: {
+          int cexp = 1; for (int i = 0; i < nc; i++) if (gb[i] != 0) cexp = 0;
+          r = pow(va, vb);
+          if (cexp) { double d = vb == 0 ? 0 : vb * pow(va, vb - 1); for (int i = 0; i < nc; i++) ga[i] *= d; }
+          else for (int i = 0; i < nc; i++) ga[i] = r * (gb[i] * log(va) + vb * ga[i] / va);
+        }
+      }
+      V(a) = r; sp--;
+    } else {  /* function: arguments a_0 = top of stack, a_1 below it ... */
+      int k = sp; while (mk[k - 1] != 1) k--;
+      int sel = mk[k] == 2, na = sp - k - sel, r = k - 1, out = sel ? (int)V(k) - 1 : 0;
+      double res = 0; memset(dv, 0, (na + 1) * sizeof(double));
+      for (int i = 0; i < na; i++) xin[i] = V(sp - 1 - i);
+      if (t == TK_FUN) { nuf *u = ufget(p, v); rc = !u || ufcall(u, xin, out, &res, nc ? dv : NULL); }
+      else if (o == 33 || o == 34) { int b = 0; for (int i = 1; i < na; i++) if (o == 33 ? xin[i] < xin[b] : xin[i] > xin[b]) b = i; res = xin[b]; dv[b] = 1; }
+      else if (o == 36) { for (int i = 0; i < na; i++) { res += xin[i]; dv[i] = 1; } }
+      else if (o == 37) { res = 1; for (int i = 0; i < na; i++) { dv[i] = 1; for (int j = 0; j < na; j++) if (j != i) dv[i] *= xin[j]; res *= xin[i]; } }
+      else {
+        double a = xin[0], d = 0;
+        switch (o) {
+          case 14: res = log10(a); d = 1 / (a * log(10)); break;
+          case 15: res = log(a); d = 1 / a; break;
+          case 16: res = exp(a); d = res; break;
+          case 17: res = fabs(a); d = a > 0 ? 1 : a < 0 ? -1 : 0; break;
+          case 18: res = sqrt(a); d = 0.5 / res; break;
+          case 27: res = sin(a); d = cos(a); break;
+          case 28: res = cos(a); d = -sin(a); break;
+          case 29: res = tan(a); d = 1 / (cos(a) * cos(a)); break;
+          case 30: res = asin(a); d = 1 / sqrt(1 - a * a); break;
+          case 31: res = acos(a); d = -1 / sqrt(1 - a * a); break;
+          case 32: res = atan(a); d = 1 / (1 + a * a); break;
+          case 46: res = a > 0 ? 1 : a < 0 ? -1 : 0; break;
+          case 49: res = erf(a); d = 2 / sqrt(M_PI) * exp(-a * a); break;
+          case 50: res = erfc(a); d = -2 / sqrt(M_PI) * exp(-a * a); break;
+        }
+        dv[0] = d;
+      }
+      double *gr = G(r);
+      for (int i = 0; i < nc; i++) { double s = 0; for (int j = 0; j < na; j++) if (dv[j] != 0) s += dv[j] * G(sp - 1 - j)[i]; gr[i] = s; }
+      V(r) = res; mk[r] = 0; sp = k;
+    }
+  }
+  if (!rc) { *val = V(0); if (g) memcpy(g, G(0), nc * sizeof(double)); }
+  if (!rc && !isfinite(*val)) rc = 1;
+  for (int i = 0; !rc && g && i < nc; i++) if (!isfinite(g[i])) rc = 1;
+  free(S); free(xin); free(dv); free(mk);
+  return rc;
+}
+/* adds the formula part of row (-1: objective) at x to *val and its gradient to the dense g (may be NULL) */
+int nlp_eval(xprob *p, int row, const double *x, double *val, double *g) {
+  struct nlpd *d = p->nl; if (!d) return 0;
+  for (int i = 0; i < d->nf; i++) {
+    nform *f = &d->f[i]; if (f->row != row) continue;
+    double v, *lg = g ? malloc((f->nc + 1) * sizeof(double)) : NULL;
+    if (feval(p, f, x, &v, lg)) { free(lg); d->funcerr++; return 1; }
+    double s = f->col < 0 ? 1 : f->fac * x[f->col];
+    *val += s * v;
+    if (g) { for (int j = 0; j < f->nc; j++) g[f->cols[j]] += s * lg[j]; if (f->col >= 0) g[f->col] += f->fac * v; }
+    free(lg);
+  }
+  return 0;
+}
+void nlp_mark(xprob *p, int row, char *mark) {
+  struct nlpd *d = p->nl; if (!d) return;
+  for (int i = 0; i < d->nf; i++) {
+    nform *f = &d->f[i]; if (f->row != row) continue;
+    for (int j = 0; j < f->nc; j++) mark[f->cols[j]] = 1;
+    if (f->col >= 0) mark[f->col] = 1;
+  }
+}

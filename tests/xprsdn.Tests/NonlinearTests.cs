@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using Optimizer;
+using Xunit;
+
+namespace xprsdn.Tests
+{
+    public class NonlinearTests : WithOptimizer
+    {
+        [Fact]
+        public void LoadedQPSolves()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min x^2 - 2x, x >= 0
+                prob.LoadQP("qp", 1, 0, new char[0], new double[0], null, new double[] { -2 }, new[] { 0, 0 }, null,
+                    new int[0], new double[0], new double[] { 0 }, new[] { XPRS.PLUSINFINITY }, 1, new[] { 0 }, new[] { 0 }, new double[] { 2 });
+                prob.Optimize();
+                Assert.Equal(1, prob.GetSolution()[0], 5);
+                Assert.Equal(-1, prob.ObjVal, 6);
+            }
+        }
+
+        [Fact]
+        public void QuadraticRowSolves()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // max x + y s.t. x^2 + y^2 <= 2
+                prob.LoadLP("qc", 2, 1, new[] { 'L' }, new double[] { 2 }, null, new double[] { 1, 1 }, new[] { 0, 0, 0 }, null,
+                    new int[0], new double[0], new double[] { 0, 0 }, new[] { XPRS.PLUSINFINITY, XPRS.PLUSINFINITY });
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.ChgQRowCoeff(0, 0, 0, 1);
+                prob.ChgQRowCoeff(0, 1, 1, 1);
+                Assert.Equal(1, prob.GetQRows());
+                prob.LpOptimize();
+                Assert.Equal(LPStatus.Optimal, prob.LPStatus);
+                double[] x = prob.GetSolution();
+                Assert.Equal(1, x[0], 5);
+                Assert.Equal(1, x[1], 5);
+                Assert.Equal(0.5, prob.GetDuals()[0], 5);
+            }
+        }
+
+        [Fact]
+        public void MixedIntegerQuadraticSolves()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min (x - 2.6)^2 + (y - 1.2)^2 - constant, x + y <= 3, x, y integer
+                prob.LoadQP("miqp", 2, 1, new[] { 'L' }, new double[] { 3 }, null, new double[] { -5.2, -2.4 }, new[] { 0, 1, 2 }, null,
+                    new[] { 0, 0 }, new double[] { 1, 1 }, new double[] { 0, 0 }, new[] { XPRS.PLUSINFINITY, XPRS.PLUSINFINITY },
+                    2, new[] { 0, 1 }, new[] { 0, 1 }, new double[] { 2, 2 });
+                prob.ChgColType(2, new[] { 0, 1 }, new[] { 'I', 'I' });
+                int sols = 0;
+                prob.AddIntsolCallback((p, data) => sols++);
+                prob.MipOptimize();
+                Assert.Equal(MIPStatus.Optimal, prob.MIPStatus);
+                Assert.Equal(new double[] { 2, 1 }, prob.GetSolution());
+                Assert.Equal(-7.8, prob.MIPObjVal, 5);
+                Assert.True(sols >= 1);
+            }
+        }
+    }
+}
