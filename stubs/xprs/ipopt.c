@@ -34,7 +34,7 @@ typedef struct {
 static void nm_free(nm *M) { free(M->c); free(M->w); free(M->lb); free(M->ub); free(M->ci); free(M->rc); free(M->ab); free(M->aj); free(M->av); free(M->jb); free(M->jc); free(M->hq); }
 static void nm_build(nm *M, xprob *p) {
   int n = ncols(p), m = nrows(p);
-  memset(M, 0, sizeof *M); M->p = p; M->n = n; M->m = m; M->exact = !nlp_any(p);
+  memset(M, 0, sizeof *M); M->p = p; M->n = n; M->m = m; M->exact = !p->nl || !p->nl->nf;
   M->sense = glp_get_obj_dir(p->lp) == GLP_MAX ? -1 : 1; M->c0 = glp_get_obj_coef(p->lp, 0);
   M->c = calloc(n + 1, sizeof(double)); M->w = calloc(n + 1, sizeof(double)); M->lb = malloc((n + 1) * sizeof(double)); M->ub = malloc((n + 1) * sizeof(double));
   for (int j = 0; j < n; j++) {
@@ -98,6 +98,16 @@ static int rowval(nm *M, int i, const double *x, double *f, double *g) {
   *f = v; return 0;
 }
 static double rhs(xprob *p, int i) { int t = glp_get_row_type(p->lp, i + 1); return t == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1); }
+int nlp_kkt(xprob *p, double *viol) {  /* largest |grad obj - J' dual - dj| at the LP solution */
+  nm M; nm_build(&M, p); double *g = calloc(M.n + 1, sizeof(double)), *r = calloc(M.n + 1, sizeof(double)), f; int rc = objval(&M, p->x, &f, g);
+  for (int i = 0; i < M.m && !rc; i++) {
+    memset(r, 0, M.n * sizeof(double)); rc = rowval(&M, i, p->x, &f, r);
+    for (int j = 0; j < M.n; j++) g[j] -= p->dual[i] * r[j];
+  }
+  *viol = 0;
+  for (int j = 0; j < M.n && !rc; j++) if (fabs(g[j] - p->dj[j]) > *viol) *viol = fabs(g[j] - p->dj[j]);
+  free(g); free(r); nm_free(&M); return rc;
+}
 int nlp_activity(xprob *p, const double *x, double *act, double *obj) {
   nm M; nm_build(&M, p); int rc = 0;
   for (int i = 0; i < M.m && !rc && act; i++) rc = rowval(&M, i, x, &act[i], NULL);

@@ -35,7 +35,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; nlp_free(p); resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; nlp_reset(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -319,7 +319,7 @@ static int load(xprob *p, mdl *m) {
     if (chkidx(p, fn, "column", m->ei, m->ne, m->nc, 0)) return RC_ERR;
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] == 'I' || m->ct[k] == 'B', "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
   }
-  glp_erase_prob(p->lp); p->nq = 0; nlp_free(p); resetsol(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; nlp_reset(p); resetsol(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);

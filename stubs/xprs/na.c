@@ -102,7 +102,7 @@ NA(XPRScf_getarraysizes)
 
 /* solution: values, duals, rays, user solutions */
 NA(XPRScheck_witharraysizes) NA(XPRSgetdualray_witharraysizes) NA(XPRSgetinfeas_witharraysizes)
-NA(XPRSgetlastbarsol_witharraysizes) NA(XPRSgetnlpsol_witharraysizes) NA(XPRSgetpresolvebasis_witharraysizes)
+NA(XPRSgetlastbarsol_witharraysizes) NA(XPRSgetpresolvebasis_witharraysizes)
 NA(XPRSgetprimalray_witharraysizes) NA(XPRSgetscaledinfeas_witharraysizes) NA(XPRSgetunbvec)
 NA(XPRSpresolvesol_witharraysizes)
 
@@ -123,19 +123,19 @@ NA(XPRSrepairweightedinfeasboundscb_witharraysizes)
 NA(XPRSmsaddcustompreset_witharraysizes) NA(XPRSmsaddjob_witharraysizes) NA(XPRSmsaddpreset) NA(XPRSmsclear)
 
 /* nonlinear: NLP/SLP formulas and solver */
-NA(XPRSnlp_record_UF_return_witharraysizes) NA(XPRSnlpadduserfunctionmap)
-NA(XPRSnlpadduserfunctionmapdelta) NA(XPRSnlpadduserfunctionmultimap) NA(XPRSnlpadduserfunctionmultimapdelta)
-NA(XPRSnlpadduserfunctionvecmap) NA(XPRSnlpadduserfunctionvecmapdelta) NA(XPRSnlpcalcslacks_witharraysizes)
-NA(XPRSnlpchgformula_witharraysizes) NA(XPRSnlpchgformulastr) NA(XPRSnlpchgformulastring)
-NA(XPRSnlpchgobjformula_witharraysizes) NA(XPRSnlpdelformulas_witharraysizes) NA(XPRSnlpdeluserfunction)
-NA(XPRSnlpevaluateformula_witharraysizes) NA(XPRSnlpgetbanner_witharraysizes) NA(XPRSnlpgetformula_witharraysizes)
-NA(XPRSnlpgetformularows_witharraysizes) NA(XPRSnlpgetformulastr_witharraysizes)
-NA(XPRSnlpgetformulastring_witharraysizes) NA(XPRSnlpgetlasterror_witharraysizes)
-NA(XPRSnlpgetobjformula_witharraysizes) NA(XPRSnlpgetobjformulastr_witharraysizes) NA(XPRSnlpgetslpsol_witharraysizes)
-NA(XPRSnlpgetstrattrib_witharraysizes) NA(XPRSnlpgetstrcontrol_witharraysizes) NA(XPRSnlpimportlibfunc)
-NA(XPRSnlpitemname_witharraysizes) NA(XPRSnlploadformulas_witharraysizes) NA(XPRSnlpoptimize) NA(XPRSnlppostsolve)
-NA(XPRSnlpprintevalinfo) NA(XPRSnlpsetcurrentiv) NA(XPRSnlpsetfunctionerror) NA(XPRSnlpsetinitval_witharraysizes)
-NA(XPRSnlpvalidate) NA(XPRSnlpvalidatekkt) NA(XPRSnlpvalidaterow) NA(XPRSnlpvalidatevector_witharraysizes)
+
+
+
+
+
+
+
+
+
+
+
+
+
 NA(XPRSslpaddcoefs_witharraysizes) NA(XPRSslpadddfs_witharraysizes) NA(XPRSslpaddtolsets_witharraysizes)
 NA(XPRSslpaddvars_witharraysizes) NA(XPRSslpcascade) NA(XPRSslpcascadeorder) NA(XPRSslpchgcascadenlimit)
 NA(XPRSslpchgccoef) NA(XPRSslpchgcoef_witharraysizes) NA(XPRSslpchgcoefstr) NA(XPRSslpchgdeltatype_witharraysizes)

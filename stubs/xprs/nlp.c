@@ -27,8 +27,23 @@ static void form_dup(nform *d, const nform *s) {
   d->li = dupm(s->li, s->n * sizeof(int)); d->cols = dupm(s->cols, s->nc * sizeof(int));
 }
 static void job_free(msjob *j) { free(j->ci); free(j->iv); free(j->icid); free(j->icv); free(j->dcid); free(j->dcv); }
+cbl *ge_list(int which);
+typedef void (*hook_fn)(void *, void *, void *, const char *, void *, void *);
+static void ufhook(int which, xprob *p, nuf *u) {  /* user functions' contexts are reported as callbacks are */
+  cbl *l = ge_list(which); int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe));
+  for (int i = 0; i < n; i++) ((hook_fn)s[i].fn)(&g_ge, s[i].ctx, p, "nlpuserfunction", u->fn, u->ctx);
+  free(s);
+}
+void nlp_reset(xprob *p) {  /* a new model: formulas, SLP data, initial values and jobs go, user functions stay */
+  struct nlpd *d = p->nl; if (!d) return;
+  for (int i = 0; i < d->nf; i++) form_free(&d->f[i]);
+  for (int i = 0; i < d->nms; i++) job_free(&d->ms[i]);
+  free(d->f); free(d->iv); free(d->kv); free(d->tol); free(d->ms);
+  d->f = NULL; d->iv = NULL; d->kv = NULL; d->tol = NULL; d->ms = NULL; d->nf = d->niv = d->nkv = d->ntol = d->nms = 0;
+}
 void nlp_free(xprob *p) {
   struct nlpd *d = p->nl; if (!d) return;
+  for (int i = 0; i < d->nuf; i++) if (d->uf[i].type) ufhook(1, p, &d->uf[i]);
   for (int i = 0; i < d->nf; i++) form_free(&d->f[i]);
   for (int i = 0; i < d->nms; i++) job_free(&d->ms[i]);
   free(d->f); free(d->uf); free(d->iv); free(d->kv); free(d->tol); free(d->ms); free(d->ufret); free(d); p->nl = NULL;
@@ -37,7 +52,9 @@ void nlp_copy(xprob *dst, xprob *src) {
   nlp_free(dst); struct nlpd *s = src->nl; if (!s) return;
   struct nlpd *d = NLD(dst); *d = *s;
   d->f = malloc((s->nf + 1) * sizeof(nform)); for (int i = 0; i < s->nf; i++) form_dup(&d->f[i], &s->f[i]);
-  d->uf = dupm(s->uf, s->nuf * sizeof(nuf)); d->iv = dupm(s->iv, s->niv * sizeof(double));
+  d->uf = dupm(s->uf, s->nuf * sizeof(nuf));
+  for (int i = 0; i < d->nuf; i++) if (d->uf[i].type) ufhook(0, dst, &d->uf[i]);
+  d->iv = dupm(s->iv, s->niv * sizeof(double));
   d->kv = dupm(s->kv, s->nkv * sizeof(nkv)); d->tol = dupm(s->tol, s->ntol * 9 * sizeof(double));
   d->ufret = dupm(s->ufret, s->nufret * sizeof(double));
   d->ms = malloc((s->nms + 1) * sizeof(msjob));
@@ -48,7 +65,7 @@ void nlp_copy(xprob *dst, xprob *src) {
     j->dcid = dupm(o->dcid, o->ndc * sizeof(int)); j->dcv = dupm(o->dcv, o->ndc * sizeof(double));
   }
 }
-int nlp_any(xprob *p) { return p->nl && p->nl->nf > 0; }
+int nlp_any(xprob *p) { return p->nl && (p->nl->nf > 0 || p->nl->nms > 0); }
 
 /* ---- token lists ---- */
 typedef struct { int *ty; double *va; int n, cap; } tbuf;
@@ -424,4 +441,256 @@ void nlp_mark(xprob *p, int row, char *mark) {
     for (int j = 0; j < f->nc; j++) mark[f->cols[j]] = 1;
     if (f->col >= 0) mark[f->col] = 1;
   }
+}
+
+/* ---- formulas of rows and of the objective ---- */
+static int setform(xprob *p, const char *fn, int row, int col, double fac, tbuf *b) {  /* no tokens: delete */
+  int rc = 0;
+  if (!b->n) { int k = ffind(p, row, col); if (k >= 0) fdel(p, k); }
+  else { nform f; if (!(rc = mkform(p, fn, row, col, fac, b->ty, b->va, b->n, &f))) fput(p, &f); }
+  tfree(b); if (!rc) resetsol(p);
+  return rc;
+}
+#define ROWCHK(fn, r) CHK((r) >= 0 && (r) < nrows(p), "%s: row index %d out of range [0,%d)", fn, r, nrows(p))
+static int chgform(xprob *p, const char *fn, int row, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas, const char *str) {
+  tbuf b; if (row >= 0) ROWCHK(fn, row);
+  if (str) { const char *s = str; while (isspace((unsigned char)*s)) s++; if (!*s) str = NULL, ty = NULL; }
+  if (!str && (!ty || tlen(ty, tys) == 0)) { tbuf e = {0}; return setform(p, fn, row, -1, 1, &e); }
+  return getpost(p, fn, parsed, ty, tys, va, vas, str, &b) || setform(p, fn, row, -1, 1, &b) ? RC_ERR : 0;
+}
+EXP int XPRSnlpchgformula_witharraysizes(void *prob, int row, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) return chgform(p, "XPRSnlpchgformula", row, parsed, ty, tys, va, vas, NULL);
+}
+EXP int XPRSnlpchgformulastr(void *prob, int row, const char *s) { P(prob) return chgform(p, "XPRSnlpchgformulastr", row, 1, NULL, 0, NULL, 0, s ? s : ""); }
+EXP int XPRSnlpchgformulastring(void *prob, int row, const char *s) { P(prob) return chgform(p, "XPRSnlpchgformulastring", row, 1, NULL, 0, NULL, 0, s ? s : ""); }
+EXP int XPRSnlpchgobjformula_witharraysizes(void *prob, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) return chgform(p, "XPRSnlpchgobjformula", -1, parsed, ty, tys, va, vas, NULL);
+}
+EXP int XPRSnlploadformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                                           const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) const char *fn = "XPRSnlploadformulas"; CHK(n >= 0, "%s: negative count", fn);
+  if (n) { NEED(ri, ris, n, fn); NEED(fs, fss, n + 1, fn); NEED(ty, tys, fs[n], fn); NEED(va, vas, fs[n], fn); }
+  for (int i = 0; i < n; i++) { ROWCHK(fn, ri[i]); CHK(fs[i] >= 0 && fs[i] <= fs[i + 1], "%s: formulastart[%d] = %d out of range", fn, i, fs[i]); }
+  for (int k = p->nl ? p->nl->nf - 1 : -1; k >= 0; k--) if (p->nl->f[k].row >= 0 && p->nl->f[k].col < 0) fdel(p, k);
+  for (int i = 0; i < n; i++) {
+    tbuf b; if (getpost(p, fn, parsed, ty + fs[i], fs[i + 1] - fs[i], va + fs[i], fs[i + 1] - fs[i], NULL, &b)) return RC_ERR;
+    int rc = b.n ? nlp_store(p, ri[i], b.ty, b.va, b.n, 0) : 0; tfree(&b);
+    if (rc) return rc;
+  }
+  resetsol(p); return 0;
+}
+EXP int XPRSnlpdelformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris) {
+  P(prob) CHK(n >= 0, "XPRSnlpdelformulas: negative count"); NEED(ri, ris, n, "XPRSnlpdelformulas");
+  for (int i = 0; i < n; i++) ROWCHK("XPRSnlpdelformulas", ri[i]);
+  for (int i = 0; i < n; i++) { int k = ffind(p, ri[i], -1); if (k >= 0) fdel(p, k); }
+  resetsol(p); return 0;
+}
+/* tokens of a formula (postfix or infix) with the terminating 0, count-then-fill */
+static int gettoks(xprob *p, const char *fn, const nform *f, int parsed, int max, int *nt, int *ty, int64_t tys, double *va, int64_t vas) {
+  tbuf o = {0};
+  if (f) { if (parsed) for (int q = 0; q < f->n; q++) tput(&o, f->ty[q], f->va[q]); else toinfix(f, &o); tput(&o, TK_EOF, 0); }
+  if (nt) *nt = o.n;
+  int rc = 0;
+  for (int q = 0; q < o.n && q < max && (ty || va); q++) {
+    if ((ty && q >= tys) || (va && q >= vas)) { rc = seterr(p, RC_ERR, "%s: arrays shorter than maxtypes", fn); break; }
+    if (ty) ty[q] = o.ty[q]; if (va) va[q] = o.va[q];
+  }
+  tfree(&o); return rc;
+}
+static const nform *fof(xprob *p, int row, int col) { int k = ffind(p, row, col); return k < 0 ? NULL : &p->nl->f[k]; }
+EXP int XPRSnlpgetformula_witharraysizes(void *prob, int row, int parsed, int max, int *nt, int *ty, int64_t tys, double *va, int64_t vas) {
+  P(prob) ROWCHK("XPRSnlpgetformula", row); return gettoks(p, "XPRSnlpgetformula", fof(p, row, -1), parsed, max, nt, ty, tys, va, vas);
+}
+EXP int XPRSnlpgetobjformula_witharraysizes(void *prob, int parsed, int max, int *nt, int *ty, int64_t tys, double *va, int64_t vas) {
+  P(prob) return gettoks(p, "XPRSnlpgetobjformula", fof(p, -1, -1), parsed, max, nt, ty, tys, va, vas);
+}
+EXP int XPRSnlpgetformularows_witharraysizes(void *prob, int *n, int *ri, int64_t ris) {
+  P(prob) int k = 0;
+  for (int r = 0; r < nrows(p); r++) {
+    if (!fof(p, r, -1)) continue;
+    if (ri) { CHK(k < ris, "XPRSnlpgetformularows: rowind array too short"); ri[k] = r; }
+    k++;
+  }
+  if (n) *n = k; return 0;
+}
+static int getstr(xprob *p, const nform *f, char *b, int64_t sz, int maxbytes, int *nb) {
+  char *s = f ? tostr(p, f) : strdup(""); int rc = putstr(s, b, sz, maxbytes, nb); free(s); return rc;
+}
+EXP int XPRSnlpgetformulastr_witharraysizes(void *prob, int row, char *b, int64_t sz, int maxbytes, int *nb) {
+  P(prob) ROWCHK("XPRSnlpgetformulastr", row); return getstr(p, fof(p, row, -1), b, sz, maxbytes, nb);
+}
+EXP int XPRSnlpgetformulastring_witharraysizes(void *prob, int row, char *b, int64_t sz, int maxbytes) {
+  P(prob) ROWCHK("XPRSnlpgetformulastring", row); return getstr(p, fof(p, row, -1), b, sz, maxbytes, NULL);
+}
+EXP int XPRSnlpgetobjformulastr_witharraysizes(void *prob, char *b, int64_t sz, int maxbytes, int *nb) {
+  P(prob) return getstr(p, fof(p, -1, -1), b, sz, maxbytes, nb);
+}
+static const double *cursol(xprob *p) { return p->opttype == 1 && p->hasmip ? p->mx : p->haslp ? p->x : NULL; }
+static double *pointx(xprob *p) {  /* current solution, else initial values, else 0 */
+  int n = ncols(p); double *x = calloc(n + 1, sizeof(double)); const double *s = cursol(p);
+  for (int j = 0; j < n; j++) x[j] = s ? s[j] : p->nl && j < p->nl->niv && !isnan(p->nl->iv[j]) ? p->nl->iv[j] : 0;
+  return x;
+}
+EXP int XPRSnlpevaluateformula_witharraysizes(void *prob, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas, double *v) {
+  P(prob) tbuf b; nform f; const char *fn = "XPRSnlpevaluateformula";
+  if (getpost(p, fn, parsed, ty, tys, va, vas, NULL, &b)) return RC_ERR;
+  int rc = mkform(p, fn, -2, -1, 1, b.ty, b.va, b.n, &f); tfree(&b);
+  if (rc) return rc;
+  double *x = pointx(p);
+  rc = feval(p, &f, x, v, NULL) ? seterr(p, RC_ERR, "%s: the formula cannot be evaluated at the current point", fn) : 0;
+  free(x); form_free(&f); return rc;
+}
+
+/* ---- user functions: 1 map, 2 vecmap, 3 multimap, 4 mapdelta, 5 vecmapdelta, 6 multimapdelta ---- */
+static int adduf(xprob *p, const char *fn, const char *name, int type, int nin, int nout, int opt, void *f, void *ctx, int *id) {
+  CHK(name && *name && strlen(name) < 64, "%s: function name missing or longer than 63 characters", fn);
+  CHK(f, "%s: null function pointer", fn);
+  CHK(type >= 1 && type <= 6, "%s: function type %d not available", fn, type);
+  CHK(nin >= 1 && nout >= 1, "%s: %d inputs and %d outputs: at least one of each is needed", fn, nin, nout);
+  for (const char *c = name; *c; c++) CHK(!isspace((unsigned char)*c) && !strchr("^*/+-(),:", *c), "%s: function name '%s' contains '%c'", fn, name, *c);
+  struct nlpd *d = NLD(p);
+  for (int i = 0; i < d->nuf; i++) CHK(!d->uf[i].type || strcmp(d->uf[i].name, name), "%s: a function '%s' is already defined", fn, name);
+  d->uf = realloc(d->uf, (d->nuf + 1) * sizeof(nuf)); nuf *u = &d->uf[d->nuf++];
+  memset(u, 0, sizeof *u); strcpy(u->name, name); u->type = type; u->nin = nin; u->nout = nout; u->opt = opt; u->fn = f; u->ctx = ctx;
+  if (id) *id = d->nuf;
+  ufhook(0, p, u); return 0;
+}
+#define ADDUF(sfx, T) EXP int XPRSnlpadduserfunction##sfx(void *prob, const char *name, int type, int nin, int nout, int opt, void *f, void *ctx, int *id) { \
+  P(prob) CHK(type == T, "XPRSnlpadduserfunction" #sfx ": function type %d, expected %d", type, T); \
+  return adduf(p, "XPRSnlpadduserfunction" #sfx, name, type, nin, nout, opt, f, ctx, id); }
+ADDUF(map, 1) ADDUF(vecmap, 2) ADDUF(multimap, 3) ADDUF(mapdelta, 4) ADDUF(vecmapdelta, 5) ADDUF(multimapdelta, 6)
+EXP int XPRSnlpdeluserfunction(void *prob, int id) {
+  P(prob) nuf *u = ufget(p, id); CHK(u, "XPRSnlpdeluserfunction: no user function %d", id);
+  for (int i = 0; i < p->nl->nf; i++)
+    for (int q = 0; q < p->nl->f[i].n; q++) CHK(p->nl->f[i].ty[q] != TK_FUN || p->nl->f[i].va[q] != id, "XPRSnlpdeluserfunction: function %s is used by a formula", u->name);
+  ufhook(1, p, u); u->type = 0; return 0;
+}
+EXP int XPRSnlpimportlibfunc(void *prob, const char *lib, const char *func, void **f, int *status) {
+  P(prob) if (f) *f = NULL; if (status) *status = 1;
+  CHK(lib && func, "XPRSnlpimportlibfunc: library or function name missing");
+  void *h = dlopen(lib, RTLD_NOW | RTLD_LOCAL);
+  CHK(h, "XPRSnlpimportlibfunc: cannot load library '%s'", lib);
+  void *s = dlsym(h, func);
+  if (!s) { dlclose(h); return seterr(p, RC_ERR, "XPRSnlpimportlibfunc: no function '%s' in '%s'", func, lib); }
+  if (f) *f = s; if (status) *status = 0; return 0;  /* the library stays loaded for the function's users */
+}
+EXP int XPRSnlp_record_UF_return_witharraysizes(void *prob, int nout, double v, const double *arr, int64_t as) {
+  P(prob) CHK(nout >= 0, "XPRSnlp_record_UF_return: negative count"); if (nout > 1) NEED(arr, as, nout, "XPRSnlp_record_UF_return");
+  struct nlpd *d = NLD(p); free(d->ufret); d->nufret = nout > 1 ? nout : 1; d->ufret = malloc(d->nufret * sizeof(double));
+  if (nout > 1) memcpy(d->ufret, arr, nout * sizeof(double)); else d->ufret[0] = v;
+  return 0;
+}
+EXP int XPRSnlpsetfunctionerror(void *prob) { P(prob) NLD(p)->funcerr++; return 0; }
+
+/* ---- initial values, solutions, validation ---- */
+EXP int XPRSnlpsetinitval_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const double *v, int64_t vs) {
+  P(prob) const char *fn = "XPRSnlpsetinitval"; CHK(n >= 0, "%s: negative count", fn); NEED(ci, cis, n, fn); NEED(v, vs, n, fn);
+  int nc = ncols(p);
+  for (int k = 0; k < n; k++) CHK(ci[k] >= 0 && ci[k] < nc, "%s: column index %d out of range [0,%d)", fn, ci[k], nc);
+  struct nlpd *d = NLD(p);
+  if (d->niv < nc) { d->iv = realloc(d->iv, nc * sizeof(double)); for (int j = d->niv; j < nc; j++) d->iv[j] = NAN; d->niv = nc; }
+  for (int k = 0; k < n; k++) d->iv[ci[k]] = v[k];
+  return 0;
+}
+EXP int XPRSnlpsetcurrentiv(void *prob) {
+  P(prob) const double *s = cursol(p); CHK(s, "XPRSnlpsetcurrentiv: no solution is available");
+  int nc = ncols(p); struct nlpd *d = NLD(p); free(d->iv); d->iv = malloc((nc + 1) * sizeof(double)); d->niv = nc;
+  memcpy(d->iv, s, nc * sizeof(double)); return 0;
+}
+static int nlpsol(xprob *p, const char *fn, double *x, int64_t xs, double *s, int64_t ss, double *d, int64_t ds, double *j, int64_t js) {
+  int n = ncols(p), m = nrows(p), mip = p->opttype == 1 && p->hasmip;
+  CHK(mip || p->haslp, "%s: no solution is available", fn);
+  if (x) { NEED(x, xs, n, fn); memcpy(x, mip ? p->mx : p->x, n * sizeof(double)); }
+  if (s) { NEED(s, ss, m, fn); memcpy(s, mip ? p->mslk : p->slk, m * sizeof(double)); }
+  if (d) { NEED(d, ds, m, fn); if (mip) memset(d, 0, m * sizeof(double)); else memcpy(d, p->dual, m * sizeof(double)); }
+  if (j) { NEED(j, js, n, fn); if (mip) memset(j, 0, n * sizeof(double)); else memcpy(j, p->dj, n * sizeof(double)); }
+  return 0;
+}
+EXP int XPRSgetnlpsol_witharraysizes(void *prob, double *x, int64_t xs, double *s, int64_t ss, double *d, int64_t ds, double *j, int64_t js) {
+  P(prob) return nlpsol(p, "XPRSgetnlpsol", x, xs, s, ss, d, ds, j, js);
+}
+EXP int XPRSnlpgetslpsol_witharraysizes(void *prob, double *x, int64_t xs, double *s, int64_t ss, double *d, int64_t ds, double *j, int64_t js) {
+  P(prob) return nlpsol(p, "XPRSnlpgetslpsol", x, xs, s, ss, d, ds, j, js);
+}
+static void rowbnds(xprob *p, int i, double *lo, double *up) {
+  int t = glp_get_row_type(p->lp, i + 1);
+  *lo = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(p->lp, i + 1) : -INF;
+  *up = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(p->lp, i + 1) : INF;
+}
+static double rhsof(xprob *p, int i) { double lo, up; rowbnds(p, i, &lo, &up); return up < INF ? up : lo > -INF ? lo : 0; }
+EXP int XPRSnlpcalcslacks_witharraysizes(void *prob, const double *x, int64_t xs, double *s, int64_t ss) {
+  P(prob) int m = nrows(p); NEED(x, xs, ncols(p), "XPRSnlpcalcslacks"); NEED(s, ss, m, "XPRSnlpcalcslacks");
+  double *a = calloc(m + 1, sizeof(double));
+  if (nlp_activity(p, x, a, NULL)) { free(a); return seterr(p, RC_ERR, "XPRSnlpcalcslacks: a formula cannot be evaluated at the point"); }
+  for (int i = 0; i < m; i++) s[i] = rhsof(p, i) - a[i];
+  free(a); return 0;
+}
+/* sum of row and bound violations at x, absolute and scaled by 1 + |activity| */
+static int infeas(xprob *p, const double *x, double *sum, double *scaled, int only) {
+  int m = nrows(p), n = ncols(p); double *a = calloc(m + 1, sizeof(double)), s = 0, sc = 0;
+  if (nlp_activity(p, x, a, NULL)) { free(a); return 1; }
+  for (int i = 0; i < m; i++) {
+    if (only >= 0 && i != only) continue;
+    double lo, up; rowbnds(p, i, &lo, &up);
+    double e = a[i] < lo ? lo - a[i] : a[i] > up ? a[i] - up : 0; s += e; sc += e / (1 + fabs(a[i]));
+  }
+  for (int j = 0; j < n && only < 0; j++) {
+    int t = glp_get_col_type(p->lp, j + 1); double e = 0;
+    if ((t == GLP_LO || t == GLP_DB || t == GLP_FX) && x[j] < glp_get_col_lb(p->lp, j + 1)) e = glp_get_col_lb(p->lp, j + 1) - x[j];
+    if ((t == GLP_UP || t == GLP_DB || t == GLP_FX) && x[j] > glp_get_col_ub(p->lp, j + 1)) e = x[j] - glp_get_col_ub(p->lp, j + 1);
+    s += e; sc += e / (1 + fabs(x[j]));
+  }
+  *sum = s; if (scaled) *scaled = sc; free(a); return 0;
+}
+EXP int XPRSnlpvalidatevector_witharraysizes(void *prob, const double *x, int64_t xs, double *suminf, double *sumsc, double *obj) {
+  P(prob) NEED(x, xs, ncols(p), "XPRSnlpvalidatevector");
+  double s = 0, sc = 0, o = 0;
+  CHK(!infeas(p, x, &s, &sc, -1) && !nlp_eval(p, -1, x, &o, NULL), "XPRSnlpvalidatevector: a formula cannot be evaluated at the point");
+  if (suminf) *suminf = s; if (sumsc) *sumsc = sc; if (obj) *obj = o; return 0;
+}
+static int validate(xprob *p, const char *fn, int row) {
+  const double *x = cursol(p); CHK(x, "%s: no solution is available", fn);
+  double s, sc; CHK(!infeas(p, x, &s, &sc, row), "%s: a formula cannot be evaluated at the solution", fn);
+  if (row < 0) msg(p, 1, "Validation: sum of infeasibilities %g (scaled %g)", s, sc);
+  else msg(p, 1, "Validation of row %d: infeasibility %g (scaled %g)", row, s, sc);
+  return 0;
+}
+EXP int XPRSnlpvalidate(void *prob) { P(prob) return validate(p, "XPRSnlpvalidate", -1); }
+EXP int XPRSnlpvalidaterow(void *prob, int row) { P(prob) ROWCHK("XPRSnlpvalidaterow", row); return validate(p, "XPRSnlpvalidaterow", row); }
+EXP int XPRSnlpvalidatekkt(void *prob, int mode, int respectbasis, int updatemult, double violtarget) {
+  P(prob) (void)mode; (void)respectbasis; (void)updatemult;
+  CHK(p->haslp && p->x, "XPRSnlpvalidatekkt: no solution with multipliers is available");
+  double v; CHK(!nlp_kkt(p, &v), "XPRSnlpvalidatekkt: a formula cannot be evaluated at the solution");
+  msg(p, 1, "KKT validation: largest violation of the stationarity conditions %g%s", v, violtarget > 0 && v > violtarget ? " (above the target)" : "");
+  return 0;
+}
+EXP int XPRSnlpprintevalinfo(void *prob) {
+  P(prob) struct nlpd *d = p->nl; int nu = 0;
+  for (int i = 0; d && i < d->nuf; i++) nu += d->uf[i].type != 0;
+  msg(p, 1, "Formulas: %d, user functions: %d, evaluation errors: %d", d ? d->nf : 0, nu, d ? d->funcerr : 0);
+  return 0;
+}
+EXP int XPRSnlppostsolve(void *prob) { P(prob) return 0; }  /* no presolve: nothing to undo */
+EXP int XPRSnlpoptimize(void *prob, const char *flags) {
+  P(prob) CHK(!p->insolve, "XPRSnlpoptimize: the problem is already being solved");
+  return nlp_solve(p, flags, 1, "XPRSnlpoptimize");
+}
+int XPRSgetstringcontrol_witharraysizes(void *prob, int id, char *b, int64_t sz, int maxbytes, int *nb);
+EXP int XPRSnlpgetstrcontrol_witharraysizes(void *prob, int id, char *b, int64_t sz) { return XPRSgetstringcontrol_witharraysizes(prob, id, b, sz, 0, NULL); }
+EXP int XPRSnlpgetstrattrib_witharraysizes(void *prob, int id, char *b, int64_t sz) { (void)id; P(prob) return putstr("", b, sz, 0, NULL); }
+EXP int XPRSnlpgetbanner_witharraysizes(char *b, int64_t sz) { return putstr("xprs stand-in nonlinear solver: Ipopt (coinor-libipopt)", b, sz, 0, NULL); }
+EXP int XPRSnlpgetlasterror_witharraysizes(void *prob, int *code, char *b, int64_t sz) {
+  P(prob) if (code) *code = p->h.errcode; return putstr(p->h.err, b, sz, 0, NULL);
+}
+EXP int XPRSnlpitemname_witharraysizes(void *prob, int type, double v, char *b, int64_t sz) {
+  P(prob) char t[64]; const char *s = t; int o = (int)v;
+  switch (type) {
+    case TK_COL: CHK(o >= 0 && o < ncols(p), "XPRSnlpitemname: column %g out of range", v); s = colname(p, o, t); break;
+    case TK_IFUN: s = ifname(o); CHK(s, "XPRSnlpitemname: no internal function %g", v); break;
+    case TK_FUN: { nuf *u = ufget(p, v); CHK(u, "XPRSnlpitemname: no user function %g", v); s = u->name; break; }
+    case TK_OP: CHK(o >= 1 && o <= 6, "XPRSnlpitemname: no operator %g", v); snprintf(t, sizeof t, "%c", "?-^*/+-"[o]); break;
+    case TK_CON: snprintf(t, sizeof t, "%.15g", v); break;
+    default: return seterr(p, RC_ERR, "XPRSnlpitemname: token type %d has no name", type);
+  }
+  return putstr(s, b, sz, 0, NULL);
 }

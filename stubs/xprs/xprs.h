@@ -118,9 +118,11 @@ int nlp_any(xprob *p);
 int nlp_eval(xprob *p, int row, const double *x, double *val, double *g);
 void nlp_mark(xprob *p, int row, char *mark);
 void nlp_free(xprob *p);
+void nlp_reset(xprob *p);
 void nlp_copy(xprob *d, xprob *s);
 int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
 /* ipopt.c */
 int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn);
 int nlp_activity(xprob *p, const double *x, double *act, double *obj);
+int nlp_kkt(xprob *p, double *viol);
 #endif

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Optimizer;
+using Optimizer.Objects;
 using Xunit;
 
 namespace xprsdn.Tests
@@ -59,6 +60,56 @@ namespace xprsdn.Tests
                 Assert.Equal(new double[] { 2, 1 }, prob.GetSolution());
                 Assert.Equal(-7.8, prob.MIPObjVal, 5);
                 Assert.True(sols >= 1);
+            }
+        }
+            /// <summary>J35: x in [0,10], y free, min y, row y &gt;= 0 plus the formula -(x - 2)^2.</summary>
+        static XPRSprob J35()
+        {
+            XPRSprob prob = new XPRSprob();
+            prob.LoadLP("nlp", 2, 1, new[] { 'G' }, new double[] { 0 }, null, new double[] { 0, 1 }, new[] { 0, 0, 1 }, null,
+                new[] { 0 }, new double[] { 1 }, new double[] { 0, XPRS.MINUSINFINITY }, new[] { 10, XPRS.PLUSINFINITY });
+            prob.AddNames((int)Namespaces.Column, new[] { "x", "y" }, 0, 1);
+#pragma warning disable CS0618
+            prob.NlpChgFormulaString(0, "-(x - 2)^2");
+#pragma warning restore CS0618
+            return prob;
+        }
+
+        [Fact]
+        public void FormulaRowsAndUserFunctionsSolve()
+        {
+            using (XPRSprob prob = J35())
+            {
+                prob.NlpOptimize("");
+                Assert.Equal(2, prob.GetSolution()[0], 3);
+                Assert.Equal(0, prob.GetSolution()[1], 5);
+                prob.NlpGetFormulaStr(0, out string formula, 100, out int nbytes);
+                Assert.Equal("- ( x - 2 ) ^ 2", formula);
+
+                var sq = prob.NlpAddUserFunction("sq", 0, v => v * v);
+                Assert.Equal(9, sq.Call(3.0));
+                prob.NlpChgFormulaStr(0, "-sq(x - 3)");
+                prob.NlpOptimize("");
+                var x = new double[2];
+#pragma warning disable CS0618
+                prob.GetNlpsol(x, null, null, null);
+#pragma warning restore CS0618
+                Assert.Equal(3, x[0], 3);
+            }
+        }
+
+        [Fact]
+        public void ObjectAPIRowWithPowSolves()
+        {
+            using (XpressProblem prob = new XpressProblem())
+            {
+                Variable x = prob.AddVariable(0, 10, ColumnType.Continuous, "x");
+                Variable y = prob.AddVariable(XPRS.MINUSINFINITY, XPRS.PLUSINFINITY, ColumnType.Continuous, "y");
+                prob.AddConstraints(1, 1, (i, j) => y.Geq(Utils.Pow(x.Minus(2), 2)));
+                prob.SetObjective(y);
+                prob.Optimize();
+                Assert.Equal(2, x.GetSolution(), 3);
+                Assert.Equal(0, y.GetSolution(), 5);
             }
         }
     }
