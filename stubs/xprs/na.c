@@ -119,34 +119,6 @@ NA(XPRSiisnext) NA(XPRSiisprint) NA(XPRSiisstatus_witharraysizes) NA(XPRSiiswrit
 NA(XPRSrepairweightedinfeas_witharraysizes) NA(XPRSrepairweightedinfeasbounds_witharraysizes)
 NA(XPRSrepairweightedinfeasboundscb_witharraysizes)
 
-/* multistart (XPRSms*) */
-NA(XPRSmsaddcustompreset_witharraysizes) NA(XPRSmsaddjob_witharraysizes) NA(XPRSmsaddpreset) NA(XPRSmsclear)
-
-/* nonlinear: NLP/SLP formulas and solver */
-
-
-
-
-
-
-
-
-
-
-
-
-
-NA(XPRSslpaddcoefs_witharraysizes) NA(XPRSslpadddfs_witharraysizes) NA(XPRSslpaddtolsets_witharraysizes)
-NA(XPRSslpaddvars_witharraysizes) NA(XPRSslpcascade) NA(XPRSslpcascadeorder) NA(XPRSslpchgcascadenlimit)
-NA(XPRSslpchgccoef) NA(XPRSslpchgcoef_witharraysizes) NA(XPRSslpchgcoefstr) NA(XPRSslpchgdeltatype_witharraysizes)
-NA(XPRSslpchgrowstatus) NA(XPRSslpchgrowwt) NA(XPRSslpchgtolset_witharraysizes) NA(XPRSslpconstruct)
-NA(XPRSslpdelcoefs_witharraysizes) NA(XPRSslpdelvars_witharraysizes) NA(XPRSslpevaluatecoef) NA(XPRSslpfixpenalties)
-NA(XPRSslpgetccoef_witharraysizes) NA(XPRSslpgetcoefformula_witharraysizes) NA(XPRSslpgetcoefs_witharraysizes)
-NA(XPRSslpgetcoefstr_witharraysizes) NA(XPRSslpgetrowstatus) NA(XPRSslpgetrowwt) NA(XPRSslpgettolset_witharraysizes)
-NA(XPRSslploadcoefs_witharraysizes) NA(XPRSslploaddfs_witharraysizes) NA(XPRSslploadtolsets_witharraysizes)
-NA(XPRSslploadvars_witharraysizes) NA(XPRSslpreinitialize) NA(XPRSslpsetdetrow_witharraysizes)
-NA(XPRSslpsetinitstepbounds_witharraysizes) NA(XPRSslpunconstruct) NA(XPRSslpupdatelinearization)
-
 /* file I/O */
 NA(XPRSreadbinsol) NA(XPRSreadslxsol) NA(XPRSwritebinsol) NA(XPRSwriteslxsol)
 

@@ -694,3 +694,249 @@ EXP int XPRSnlpitemname_witharraysizes(void *prob, int type, double v, char *b, 
   }
   return putstr(s, b, sz, 0, NULL);
 }
+
+/* ---- SLP coefficients: factor * formula * column in a row; they replace the row's constant coefficient ---- */
+int XPRSchgcoef(void *prob, int r, int c, double v);
+int XPRSgetcoef(void *prob, int r, int c, double *v);
+#define RCCHK(fn, r, c) do { ROWCHK(fn, r); CHK((c) >= 0 && (c) < ncols(p), "%s: column index %d out of range [0,%d)", fn, c, ncols(p)); } while (0)
+static int slpset(xprob *p, const char *fn, int row, int col, double fac, tbuf *b) {
+  if (!b->n) { tfree(b); int k = ffind(p, row, col); if (k >= 0) fdel(p, k); return XPRSchgcoef(p, row, col, fac); }
+  int rc = setform(p, fn, row, col, fac, b);
+  return rc ? rc : XPRSchgcoef(p, row, col, 0);
+}
+static int slpadd(xprob *p, const char *fn, int n, const int *ri, int64_t ris, const int *ci, int64_t cis, const double *fa, int64_t fas,
+                  const int *fs, int64_t fss, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  CHK(n >= 0, "%s: negative count", fn);
+  if (!n) return 0;
+  NEED(ri, ris, n, fn); NEED(ci, cis, n, fn); if (fa) NEED(fa, fas, n, fn);
+  if (fs) { NEED(fs, fss, n + 1, fn); NEED(ty, tys, fs[n], fn); NEED(va, vas, fs[n], fn); }
+  for (int i = 0; i < n; i++) { RCCHK(fn, ri[i], ci[i]); if (fs) CHK(fs[i] >= 0 && fs[i] <= fs[i + 1], "%s: formulastart[%d] = %d out of range", fn, i, fs[i]); }
+  for (int i = 0; i < n; i++) {
+    tbuf b = {0};
+    if (fs && fs[i + 1] > fs[i] && getpost(p, fn, parsed, ty + fs[i], fs[i + 1] - fs[i], va + fs[i], fs[i + 1] - fs[i], NULL, &b)) return RC_ERR;
+    if (slpset(p, fn, ri[i], ci[i], fa ? fa[i] : 1, &b)) return RC_ERR;
+  }
+  return 0;
+}
+EXP int XPRSslpaddcoefs_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *ci, int64_t cis, const double *fa, int64_t fas,
+                                       const int *fs, int64_t fss, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) return slpadd(p, "XPRSslpaddcoefs", n, ri, ris, ci, cis, fa, fas, fs, fss, parsed, ty, tys, va, vas);
+}
+EXP int XPRSslploadcoefs_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *ci, int64_t cis, const double *fa, int64_t fas,
+                                        const int *fs, int64_t fss, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) for (int k = p->nl ? p->nl->nf - 1 : -1; k >= 0; k--) if (p->nl->f[k].col >= 0) fdel(p, k);
+  return slpadd(p, "XPRSslploadcoefs", n, ri, ris, ci, cis, fa, fas, fs, fss, parsed, ty, tys, va, vas);
+}
+static int slpchg(xprob *p, const char *fn, int row, int col, const double *fa, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas, const char *str) {
+  RCCHK(fn, row, col); tbuf b = {0};
+  if (str) { const char *s = str; while (isspace((unsigned char)*s)) s++; if (!*s) str = NULL; }
+  if ((str || (ty && tlen(ty, tys) > 0)) && getpost(p, fn, parsed, ty, tys, va, vas, str, &b)) return RC_ERR;
+  return slpset(p, fn, row, col, fa ? *fa : 1, &b);
+}
+EXP int XPRSslpchgcoef_witharraysizes(void *prob, int row, int col, const double *fa, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) return slpchg(p, "XPRSslpchgcoef", row, col, fa, parsed, ty, tys, va, vas, NULL);
+}
+EXP int XPRSslpchgcoefstr(void *prob, int row, int col, const double *fa, const char *s) { P(prob) return slpchg(p, "XPRSslpchgcoefstr", row, col, fa, 1, NULL, 0, NULL, 0, s ? s : ""); }
+EXP int XPRSslpchgccoef(void *prob, int row, int col, const double *fa, const char *s) { P(prob) return slpchg(p, "XPRSslpchgccoef", row, col, fa, 1, NULL, 0, NULL, 0, s ? s : ""); }
+EXP int XPRSslpdelcoefs_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *ci, int64_t cis) {
+  P(prob) CHK(n >= 0, "XPRSslpdelcoefs: negative count"); NEED(ri, ris, n, "XPRSslpdelcoefs"); NEED(ci, cis, n, "XPRSslpdelcoefs");
+  for (int i = 0; i < n; i++) RCCHK("XPRSslpdelcoefs", ri[i], ci[i]);
+  for (int i = 0; i < n; i++) { int k = ffind(p, ri[i], ci[i]); if (k >= 0) fdel(p, k); XPRSchgcoef(p, ri[i], ci[i], 0); }
+  return 0;
+}
+EXP int XPRSslpgetcoefs_witharraysizes(void *prob, int *n, int *ri, int64_t ris, int *ci, int64_t cis) {
+  P(prob) int k = 0;
+  for (int i = 0; p->nl && i < p->nl->nf; i++) {
+    nform *f = &p->nl->f[i]; if (f->col < 0) continue;
+    if (ri || ci) { CHK((!ri || k < ris) && (!ci || k < cis), "XPRSslpgetcoefs: arrays too short");
+      if (ri) ri[k] = f->row; if (ci) ci[k] = f->col; }
+    k++;
+  }
+  if (n) *n = k; return 0;
+}
+static int slpget(xprob *p, const char *fn, int row, int col, double *fa, const nform **f) {
+  RCCHK(fn, row, col); *f = fof(p, row, col);
+  if (fa) { if (*f) *fa = (*f)->fac; else XPRSgetcoef(p, row, col, fa); }  /* a constant coefficient: the factor alone */
+  return 0;
+}
+EXP int XPRSslpgetcoefformula_witharraysizes(void *prob, int row, int col, double *fa, int parsed, int max, int *nt, int *ty, int64_t tys, double *va, int64_t vas) {
+  P(prob) const nform *f; if (slpget(p, "XPRSslpgetcoefformula", row, col, fa, &f)) return RC_ERR;
+  return gettoks(p, "XPRSslpgetcoefformula", f, parsed, max, nt, ty, tys, va, vas);
+}
+EXP int XPRSslpgetcoefstr_witharraysizes(void *prob, int row, int col, double *fa, char *b, int64_t sz, int maxbytes, int *nb) {
+  P(prob) const nform *f; if (slpget(p, "XPRSslpgetcoefstr", row, col, fa, &f)) return RC_ERR;
+  return getstr(p, f, b, sz, maxbytes, nb);
+}
+EXP int XPRSslpgetccoef_witharraysizes(void *prob, int row, int col, double *fa, char *b, int64_t sz, int maxbytes) {
+  P(prob) const nform *f; if (slpget(p, "XPRSslpgetccoef", row, col, fa, &f)) return RC_ERR;
+  return getstr(p, f, b, sz, maxbytes, NULL);
+}
+EXP int XPRSslpevaluatecoef(void *prob, int row, int col, double *v) {
+  P(prob) const nform *f; if (slpget(p, "XPRSslpevaluatecoef", row, col, v, &f)) return RC_ERR;
+  if (!f) return 0;
+  double *x = pointx(p), fv; int rc = feval(p, f, x, &fv, NULL); free(x);
+  CHK(!rc, "XPRSslpevaluatecoef: the coefficient cannot be evaluated at the current point");
+  *v = f->fac * fv; return 0;
+}
+
+/* ---- other SLP data, kept and read back: 1 determining row, 2 row status, 3 row weight, 4 delta type,
+ * 5 cascade limit, 6 initial step bound, 7 SLP variable (type), 8 delta/derivative value of (col, row) ---- */
+static nkv *kvget(xprob *p, int kind, int idx, int key, int usekey) {
+  for (int k = 0; p->nl && k < p->nl->nkv; k++) { nkv *e = &p->nl->kv[k]; if (e->kind == kind && e->idx == idx && (!usekey || e->i == key)) return e; }
+  return NULL;
+}
+static void kvset(xprob *p, int kind, int idx, int i, double d, int usekey) {
+  nkv *e = kvget(p, kind, idx, i, usekey); struct nlpd *n = NLD(p);
+  if (!e) { n->kv = realloc(n->kv, (n->nkv + 1) * sizeof(nkv)); e = &n->kv[n->nkv++]; }
+  *e = (nkv){kind, idx, i, d};
+}
+static void kvclear(xprob *p, int kind, int idx) {  /* idx -1: all of the kind */
+  for (int k = p->nl ? p->nl->nkv - 1 : -1; k >= 0; k--) if (p->nl->kv[k].kind == kind && (idx < 0 || p->nl->kv[k].idx == idx)) p->nl->kv[k] = p->nl->kv[--p->nl->nkv];
+}
+#define COLS(fn, n, ci, cis) CHK(n >= 0, "%s: negative count", fn); NEED(ci, cis, n, fn); \
+  for (int k_ = 0; k_ < n; k_++) CHK(ci[k_] >= 0 && ci[k_] < ncols(p), "%s: column index %d out of range [0,%d)", fn, ci[k_], ncols(p));
+EXP int XPRSslpsetdetrow_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *ri, int64_t ris) {
+  P(prob) COLS("XPRSslpsetdetrow", n, ci, cis) NEED(ri, ris, n, "XPRSslpsetdetrow");
+  for (int k = 0; k < n; k++) CHK(ri[k] >= -1 && ri[k] < nrows(p), "XPRSslpsetdetrow: row index %d out of range", ri[k]);
+  for (int k = 0; k < n; k++) if (ri[k] < 0) kvclear(p, 1, ci[k]); else kvset(p, 1, ci[k], ri[k], 0, 0);
+  return 0;
+}
+EXP int XPRSslpsetinitstepbounds_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const double *v, int64_t vs) {
+  P(prob) COLS("XPRSslpsetinitstepbounds", n, ci, cis) NEED(v, vs, n, "XPRSslpsetinitstepbounds");
+  for (int k = 0; k < n; k++) kvset(p, 6, ci[k], 0, v[k], 0);
+  return 0;
+}
+EXP int XPRSslpchgdeltatype_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *t, int64_t ts, const double *v, int64_t vs) {
+  P(prob) COLS("XPRSslpchgdeltatype", n, ci, cis) if (t) NEED(t, ts, n, "XPRSslpchgdeltatype"); if (v) NEED(v, vs, n, "XPRSslpchgdeltatype");
+  for (int k = 0; k < n; k++) kvset(p, 4, ci[k], t ? t[k] : 0, v ? v[k] : 0, 0);
+  return 0;
+}
+EXP int XPRSslpchgcascadenlimit(void *prob, int col, int lim) {
+  P(prob) CHK(col >= 0 && col < ncols(p), "XPRSslpchgcascadenlimit: column index %d out of range", col); kvset(p, 5, col, lim, 0, 0); return 0;
+}
+EXP int XPRSslpchgrowstatus(void *prob, int row, const int *st) { P(prob) ROWCHK("XPRSslpchgrowstatus", row); kvset(p, 2, row, st ? *st : 0, 0, 0); return 0; }
+EXP int XPRSslpchgrowwt(void *prob, int row, const double *w) { P(prob) ROWCHK("XPRSslpchgrowwt", row); kvset(p, 3, row, 0, w ? *w : 1, 0); return 0; }
+EXP int XPRSslpgetrowstatus(void *prob, int row, int *st) { P(prob) ROWCHK("XPRSslpgetrowstatus", row); nkv *e = kvget(p, 2, row, 0, 0); *st = e ? e->i : 0; return 0; }
+EXP int XPRSslpgetrowwt(void *prob, int row, double *w) { P(prob) ROWCHK("XPRSslpgetrowwt", row); nkv *e = kvget(p, 3, row, 0, 0); *w = e ? e->d : 1; return 0; }
+static int slpvars(xprob *p, const char *fn, int load, int n, const int *ci, int64_t cis, const int *ct, int64_t cts, const int *dr, int64_t drs,
+                   const int *sq, int64_t sqs, const int *ti, int64_t tis, const double *iv, int64_t ivs, const double *sb, int64_t sbs) {
+  COLS(fn, n, ci, cis)
+  if (ct) NEED(ct, cts, n, fn); if (dr) NEED(dr, drs, n, fn); if (sq) NEED(sq, sqs, n, fn); if (ti) NEED(ti, tis, n, fn);
+  if (iv) NEED(iv, ivs, n, fn); if (sb) NEED(sb, sbs, n, fn);
+  for (int k = 0; dr && k < n; k++) CHK(dr[k] >= -1 && dr[k] < nrows(p), "%s: row index %d out of range", fn, dr[k]);
+  if (load) kvclear(p, 7, -1);
+  for (int k = 0; k < n; k++) {
+    kvset(p, 7, ci[k], ct ? ct[k] : 0, ti ? ti[k] : 0, 0);
+    if (dr && dr[k] >= 0) kvset(p, 1, ci[k], dr[k], 0, 0);
+    if (sb) kvset(p, 6, ci[k], 0, sb[k], 0);
+    if (iv && XPRSnlpsetinitval_witharraysizes(p, 1, ci + k, 1, iv + k, 1)) return RC_ERR;
+  }
+  (void)sq; return 0;
+}
+EXP int XPRSslpaddvars_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *ct, int64_t cts, const int *dr, int64_t drs, const int *sq, int64_t sqs,
+                                      const int *ti, int64_t tis, const double *iv, int64_t ivs, const double *sb, int64_t sbs) {
+  P(prob) return slpvars(p, "XPRSslpaddvars", 0, n, ci, cis, ct, cts, dr, drs, sq, sqs, ti, tis, iv, ivs, sb, sbs);
+}
+EXP int XPRSslploadvars_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *ct, int64_t cts, const int *dr, int64_t drs, const int *sq, int64_t sqs,
+                                       const int *ti, int64_t tis, const double *iv, int64_t ivs, const double *sb, int64_t sbs) {
+  P(prob) return slpvars(p, "XPRSslploadvars", 1, n, ci, cis, ct, cts, dr, drs, sq, sqs, ti, tis, iv, ivs, sb, sbs);
+}
+EXP int XPRSslpdelvars_witharraysizes(void *prob, int n, const int *ci, int64_t cis) {
+  P(prob) COLS("XPRSslpdelvars", n, ci, cis) for (int k = 0; k < n; k++) kvclear(p, 7, ci[k]); return 0;
+}
+static int slpdfs(xprob *p, const char *fn, int load, int n, const int *ci, int64_t cis, const int *ri, int64_t ris, const double *v, int64_t vs) {
+  COLS(fn, n, ci, cis) NEED(ri, ris, n, fn); NEED(v, vs, n, fn);
+  for (int k = 0; k < n; k++) ROWCHK(fn, ri[k]);
+  if (load) kvclear(p, 8, -1);
+  for (int k = 0; k < n; k++) kvset(p, 8, ci[k], ri[k], v[k], 1);
+  return 0;
+}
+EXP int XPRSslpadddfs_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *ri, int64_t ris, const double *v, int64_t vs) {
+  P(prob) return slpdfs(p, "XPRSslpadddfs", 0, n, ci, cis, ri, ris, v, vs);
+}
+EXP int XPRSslploaddfs_witharraysizes(void *prob, int n, const int *ci, int64_t cis, const int *ri, int64_t ris, const double *v, int64_t vs) {
+  P(prob) return slpdfs(p, "XPRSslploaddfs", 1, n, ci, cis, ri, ris, v, vs);
+}
+/* tolerance sets of 9 values, numbered from 1 */
+static int tolsets(xprob *p, const char *fn, int load, int n, const double *t, int64_t ts) {
+  CHK(n >= 0, "%s: negative count", fn); NEED(t, ts, 9 * (int64_t)n, fn);
+  struct nlpd *d = NLD(p); if (load) d->ntol = 0;
+  d->tol = realloc(d->tol, (d->ntol + n + 1) * 9 * sizeof(double)); memcpy(d->tol + 9 * d->ntol, t, 9 * n * sizeof(double)); d->ntol += n;
+  return 0;
+}
+EXP int XPRSslpaddtolsets_witharraysizes(void *prob, int n, const double *t, int64_t ts) { P(prob) return tolsets(p, "XPRSslpaddtolsets", 0, n, t, ts); }
+EXP int XPRSslploadtolsets_witharraysizes(void *prob, int n, const double *t, int64_t ts) { P(prob) return tolsets(p, "XPRSslploadtolsets", 1, n, t, ts); }
+EXP int XPRSslpchgtolset_witharraysizes(void *prob, int set, const int *st, const double *t, int64_t ts) {
+  P(prob) CHK(p->nl && set >= 1 && set <= p->nl->ntol, "XPRSslpchgtolset: no tolerance set %d", set); NEED(t, ts, 9, "XPRSslpchgtolset");
+  for (int k = 0; k < 9; k++) if (!st || (*st >> k & 1)) p->nl->tol[9 * (set - 1) + k] = t[k];
+  return 0;
+}
+EXP int XPRSslpgettolset_witharraysizes(void *prob, int set, int *st, double *t, int64_t ts) {
+  P(prob) CHK(p->nl && set >= 1 && set <= p->nl->ntol, "XPRSslpgettolset: no tolerance set %d", set);
+  if (t) NEED(t, ts, 9, "XPRSslpgettolset");
+  int s = 0; for (int k = 0; k < 9; k++) { double v = p->nl->tol[9 * (set - 1) + k]; if (v != 0) s |= 1 << k; if (t) t[k] = v; }
+  if (st) *st = s; return 0;
+}
+/* cascading: a column with a determining row whose other terms are known gets the value that meets the row */
+typedef int (*cbv_fn)(void *, void *, int);
+typedef int (*cbi_fn)(void *, void *);
+typedef int (*cbr_fn)(void *, void *, int *);
+#define CBFIRE(p, k, T, ...) do { cbl *l_ = &(p)->cb[K_##k]; int n_ = l_->n; cbe *s_ = malloc((n_ + 1) * sizeof(cbe)); \
+  memcpy(s_, l_->v, n_ * sizeof(cbe)); for (int i_ = 0; i_ < n_; i_++) ((T)s_[i_].fn)((p), s_[i_].ctx, ##__VA_ARGS__); free(s_); } while (0)
+static int cascade(xprob *p) {
+  double *x = (double *)cursol(p); int m = nrows(p);
+  CBFIRE(p, slpcascadestart, cbi_fn);
+  for (int k = 0; x && p->nl && k < p->nl->nkv; k++) {
+    nkv *e = &p->nl->kv[k]; if (e->kind != 1) continue;
+    int c = e->idx, r = e->i; double a, act;
+    XPRSgetcoef(p, r, c, &a);
+    double *act_all = calloc(m + 1, sizeof(double));
+    int bad = a == 0 || fof(p, r, c) || nlp_activity(p, x, act_all, NULL);
+    act = act_all[r]; free(act_all);
+    if (bad) { CBFIRE(p, slpcascadevarfail, cbv_fn, c); continue; }
+    x[c] += (rhsof(p, r) - act) / a;  /* linear in the column: one step meets the row */
+    CBFIRE(p, slpcascadevar, cbv_fn, c);
+  }
+  CBFIRE(p, slpcascadeend, cbi_fn);
+  return 0;
+}
+EXP int XPRSslpcascade(void *prob) { P(prob) return cascade(p); }
+EXP int XPRSslpcascadeorder(void *prob) { P(prob) return 0; }  /* determined columns are cascaded in the order they were given */
+EXP int XPRSslpconstruct(void *prob) { P(prob) CBFIRE(p, slpconstruct, cbi_fn); return 0; }  /* Ipopt needs no linearisation */
+EXP int XPRSslpunconstruct(void *prob) { P(prob) return 0; }
+EXP int XPRSslpreinitialize(void *prob) { P(prob) resetsol(p); return 0; }
+EXP int XPRSslpupdatelinearization(void *prob) { P(prob) int rep = 0; CBFIRE(p, slppreupdatelinearization, cbr_fn, &rep); return 0; }
+EXP int XPRSslpfixpenalties(void *prob, int *st) { P(prob) if (st) *st = 0; return 0; }  /* no penalty columns: nothing to fix */
+
+/* ---- multistart jobs, run at the next solve (ipopt.c) ---- */
+static int addjob(xprob *p, const char *fn, const char *desc, int preset, int n, int ni, const int *ci, int64_t cis, const double *iv, int64_t ivs,
+                  int nic, const int *icid, int64_t icids, const int *icv, int64_t icvs, int ndc, const int *dcid, int64_t dcids, const double *dcv, int64_t dcvs, void *data) {
+  CHK(ni >= 0 && nic >= 0 && ndc >= 0, "%s: negative count", fn);
+  COLS(fn, ni, ci, cis) NEED(iv, ivs, ni, fn); NEED(icid, icids, nic, fn); NEED(icv, icvs, nic, fn); NEED(dcid, dcids, ndc, fn); NEED(dcv, dcvs, ndc, fn);
+  struct nlpd *d = NLD(p);
+  for (int k = 0; k < n; k++) {
+    d->ms = realloc(d->ms, (d->nms + 1) * sizeof(msjob)); msjob *j = &d->ms[d->nms++];
+    memset(j, 0, sizeof *j); snprintf(j->desc, sizeof j->desc, n > 1 ? "%s %d" : "%s", desc ? desc : "", k + 1);
+    j->data = data; j->preset = preset; j->niv = ni; j->nic = nic; j->ndc = ndc;
+    j->ci = dupm(ci, ni * sizeof(int)); j->iv = dupm(iv, ni * sizeof(double)); j->icid = dupm(icid, nic * sizeof(int));
+    j->icv = dupm(icv, nic * sizeof(int)); j->dcid = dupm(dcid, ndc * sizeof(int)); j->dcv = dupm(dcv, ndc * sizeof(double));
+  }
+  return 0;
+}
+EXP int XPRSmsaddjob_witharraysizes(void *prob, const char *desc, int ni, const int *ci, int64_t cis, const double *iv, int64_t ivs,
+                                    int nic, const int *icid, int64_t icids, const int *icv, int64_t icvs, int ndc, const int *dcid, int64_t dcids, const double *dcv, int64_t dcvs, void *data) {
+  P(prob) return addjob(p, "XPRSmsaddjob", desc, 0, 1, ni, ci, cis, iv, ivs, nic, icid, icids, icv, icvs, ndc, dcid, dcids, dcv, dcvs, data);
+}
+EXP int XPRSmsaddpreset(void *prob, const char *desc, int preset, int maxjobs, void *data) {
+  P(prob) CHK(preset >= 0, "XPRSmsaddpreset: preset %d not available", preset);
+  return addjob(p, "XPRSmsaddpreset", desc, preset ? preset : 1, maxjobs > 0 ? maxjobs : 1, 0, NULL, 0, NULL, 0, 0, NULL, 0, NULL, 0, 0, NULL, 0, NULL, 0, data);
+}
+EXP int XPRSmsaddcustompreset_witharraysizes(void *prob, const char *desc, int preset, int maxjobs, int ni, const int *ci, int64_t cis, const double *iv, int64_t ivs,
+    int nic, const int *icid, int64_t icids, const int *icv, int64_t icvs, int ndc, const int *dcid, int64_t dcids, const double *dcv, int64_t dcvs, void *data) {
+  P(prob) return addjob(p, "XPRSmsaddcustompreset", desc, preset ? preset : 1, maxjobs > 0 ? maxjobs : 1, ni, ci, cis, iv, ivs, nic, icid, icids, icv, icvs, ndc, dcid, dcids, dcv, dcvs, data);
+}
+EXP int XPRSmsclear(void *prob) {
+  P(prob) struct nlpd *d = p->nl; if (!d) return 0;
+  for (int i = 0; i < d->nms; i++) job_free(&d->ms[i]);
+  free(d->ms); d->ms = NULL; d->nms = 0; return 0;
+}

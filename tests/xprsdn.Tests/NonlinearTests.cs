@@ -99,6 +99,41 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void SlpCoefficientFormulaSolves()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min y s.t. y - x * x >= 0, x >= 1: x's coefficient in the row is the formula -1 * x
+                prob.LoadLP("slp", 2, 1, new[] { 'G' }, new double[] { 0 }, null, new double[] { 0, 1 }, new[] { 0, 1, 2 }, null,
+                    new[] { 0, 0 }, new double[] { -1, 1 }, new double[] { 1, 0 }, new[] { XPRS.PLUSINFINITY, XPRS.PLUSINFINITY });
+                prob.AddNames((int)Namespaces.Column, new[] { "x", "y" }, 0, 1);
+                double factor = -1;
+                prob.SlpChgCoefStr(0, 0, ref factor, "x");
+                prob.NlpOptimize("");
+                Assert.Equal(1, prob.GetSolution()[1], 4);
+                prob.SlpGetCoefStr(0, 0, out double f, out string formula, 100, out int nbytes);
+                Assert.Equal("x", formula);
+                Assert.Equal(-1, f);
+            }
+        }
+
+        [Fact]
+        public void MultistartRunsEveryJob()
+        {
+            using (XPRSprob prob = J35())
+            {
+                int started = 0, won = 0;
+                prob.AddMsJobStartCallback((XPRSprob p, object data, object job, string desc, out int status) => { status = 0; started++; return 0; });
+                prob.AddMsWinnerCallback((p, data, job, desc) => { won++; return 0; });
+                prob.MsAddPreset("p", 3, 4, null);
+                prob.NlpOptimize("");
+                Assert.Equal(4, started);
+                Assert.Equal(1, won);
+                Assert.Equal(2, prob.GetSolution()[0], 3);
+            }
+        }
+
+        [Fact]
         public void ObjectAPIRowWithPowSolves()
         {
             using (XpressProblem prob = new XpressProblem())
