@@ -326,7 +326,7 @@ static void multistart(nm *M, int isint) {
       double lo = M->lb[c] > -10 ? M->lb[c] : -10, hi = M->ub[c] < 10 ? M->ub[c] : 10;
       seed = seed * 1103515245u + 12345u; if (hi >= lo) x0[c] = lo + (hi - lo) * ((seed >> 8) & 0xffff) / 65535.0;
     }
-    for (int q = 0; q < j->niv; q++) x0[j->ci[q]] = j->iv[q];
+    for (int q = 0; q < j->niv; q++) if (j->ci[q] < M->n) x0[j->ci[q]] = j->iv[q];
     xprob saved = {0}; ctl_copy(&saved, p);
     for (int q = 0; q < j->nic; q++) XPRSsetintcontrol(p, j->icid[q], j->icv[q]);
     for (int q = 0; q < j->ndc; q++) XPRSsetdblcontrol(p, j->dcid[q], j->dcv[q]);

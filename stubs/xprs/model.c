@@ -381,7 +381,7 @@ EXP int XPRSdelrows_witharraysizes(void *prob, int n, const int *ri, int64_t ris
   NEED(ri, ris, n, "XPRSdelrows"); if (chkidx(p, "XPRSdelrows", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int m, *v = uniq1(ri, n, &m);
   for (int k = 0; k < p->nq;) { if (p->q[k].r >= 0 && (p->q[k].r = newidx(v, m, p->q[k].r)) < 0) p->q[k] = p->q[--p->nq]; else k++; }
-  glp_del_rows(p->lp, m, v); free(v); resetsol(p); return 0;
+  nlp_del(p, 1, v, m); glp_del_rows(p->lp, m, v); free(v); resetsol(p); return 0;
 }
 EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis) {
   P(prob) if (n <= 0) return 0;
@@ -391,7 +391,7 @@ EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis
     p->q[k].c1 = newidx(v, m, p->q[k].c1); p->q[k].c2 = newidx(v, m, p->q[k].c2);
     if (p->q[k].c1 < 0 || p->q[k].c2 < 0) p->q[k] = p->q[--p->nq]; else k++;
   }
-  glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
+  nlp_del(p, 0, v, m); glp_del_cols(p->lp, m, v); free(v); resetsol(p); return 0;
 }
 
 /* ---- changing ---- */

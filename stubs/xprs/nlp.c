@@ -940,3 +940,32 @@ EXP int XPRSmsclear(void *prob) {
   for (int i = 0; i < d->nms; i++) job_free(&d->ms[i]);
   free(d->ms); d->ms = NULL; d->nms = 0; return 0;
 }
+
+/* ---- deleted rows (isrow) or columns, del[1..nd] sorted 1-based: what refers to them goes, the rest is renumbered ---- */
+static int renum(const int *del, int nd, int i) {
+  int k = 0; for (int t = 1; t <= nd; t++) { if (del[t] - 1 == i) return -1; if (del[t] - 1 < i) k++; }
+  return i - k;
+}
+void nlp_del(xprob *p, int isrow, const int *del, int nd) {
+  struct nlpd *d = p->nl; if (!d) return;
+  for (int k = d->nf - 1; k >= 0; k--) {
+    nform *f = &d->f[k]; int gone = 0;
+    if (isrow) { if (f->row >= 0 && (f->row = renum(del, nd, f->row)) < 0) gone = 1; }
+    else {
+      if (f->col >= 0 && (f->col = renum(del, nd, f->col)) < 0) gone = 1;
+      for (int j = 0; j < f->nc && !gone; j++) if ((f->cols[j] = renum(del, nd, f->cols[j])) < 0) gone = 1;
+      for (int q = 0; q < f->n && !gone; q++) if (f->ty[q] == TK_COL) f->va[q] = renum(del, nd, (int)f->va[q]);
+    }
+    if (gone) fdel(p, k);
+  }
+  for (int k = d->nkv - 1; k >= 0; k--) {
+    nkv *e = &d->kv[k]; int onrow = e->kind == 2 || e->kind == 3, keyrow = e->kind == 1 || e->kind == 8;
+    if (isrow == onrow) e->idx = renum(del, nd, e->idx);
+    if (isrow && keyrow) e->i = renum(del, nd, e->i);
+    if (e->idx < 0 || (isrow && keyrow && e->i < 0)) d->kv[k] = d->kv[--d->nkv];
+  }
+  if (!isrow && d->iv) {
+    int w = 0; for (int j = 0; j < d->niv; j++) if (renum(del, nd, j) >= 0) d->iv[w++] = d->iv[j];
+    d->niv = w;
+  }
+}

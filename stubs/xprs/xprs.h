@@ -119,6 +119,7 @@ int nlp_eval(xprob *p, int row, const double *x, double *val, double *g);
 void nlp_mark(xprob *p, int row, char *mark);
 void nlp_free(xprob *p);
 void nlp_reset(xprob *p);
+void nlp_del(xprob *p, int isrow, const int *del, int nd);
 void nlp_copy(xprob *d, xprob *s);
 int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
 /* ipopt.c */
