@@ -969,3 +969,27 @@ void nlp_del(xprob *p, int isrow, const int *del, int nd) {
     d->niv = w;
   }
 }
+
+/* ---- nonlinear attributes (1: integer in *iv, 2: double in *dv, 0: unknown) ---- */
+int nlp_attr(xprob *p, int id, int64_t *iv, double *dv) {
+  struct nlpd *d = p->nl; int64_t i = 0; int mip = p->opttype == 1;
+  switch (id) {
+    case 11999: case 12079: i = nrows(p); break;
+    case 12000: case 12080: i = ncols(p); break;
+    case 12001: i = p->iters; break;
+    case 12007: for (int k = 0; d && k < d->nuf; k++) i += d->uf[k].type != 0; break;
+    case 12026: for (int r = 0; r < nrows(p); r++) {
+        int nl = 0; for (int k = 0; d && k < d->nf && !nl; k++) nl = d->f[k].row == r;
+        for (int k = 0; k < p->nq && !nl; k++) nl = p->q[k].r == r;
+        i += nl; } break;
+    case 12031: i = 0; break;
+    case 12044: {  /* NLPSTATUS from the solve's LP/MIP status */
+      int s = mip ? p->mipstatus : p->lpstatus;
+      i = !s ? 0 : mip ? (s == 6 ? 1 : s == 4 ? 6 : s == 5 ? 3 : s == 7 ? 5 : 7) : (s == 1 ? 1 : s == 2 ? 3 : s == 5 ? 5 : 6); break; }
+    case 12089: i = p->stopstatus; break;
+    case 12147: case 12153: *dv = 0; return 2;
+    case 12179: *dv = mip ? p->mipobj : p->lpobj; return 2;
+    default: return 0;
+  }
+  *iv = i; return 1;
+}

@@ -135,6 +135,7 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
     default:
       if ((id > 1000 && id < 2000) || (id > 5000 && id < 6000)) break;
       if ((id > 2000 && id < 3000) || (id > 4000 && id < 5000)) { *dv = 0; return 2; }
+      if (id >= 11999 && id < 13000) return nlp_attr(p, id, iv, dv);
       return 0;
   }
   if (id > 2000 && id < 3000) { *dv = d; return 2; }

@@ -120,6 +120,7 @@ void nlp_mark(xprob *p, int row, char *mark);
 void nlp_free(xprob *p);
 void nlp_reset(xprob *p);
 void nlp_del(xprob *p, int isrow, const int *del, int nd);
+int nlp_attr(xprob *p, int id, int64_t *iv, double *dv);
 void nlp_copy(xprob *d, xprob *s);
 int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
 /* ipopt.c */

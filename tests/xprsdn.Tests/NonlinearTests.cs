@@ -134,17 +134,21 @@ namespace xprsdn.Tests
         }
 
         [Fact]
-        public void ObjectAPIRowWithPowSolves()
+        public void ObjectAPIFormulasAndUserFunctionsSolve()
         {
+            Assert.Equal(9, new XPRSprob.MapFunction(null, "sq", v => v * v).Evaluate(0, new[] { 3.0 }));
             using (XpressProblem prob = new XpressProblem())
             {
                 Variable x = prob.AddVariable(0, 10, ColumnType.Continuous, "x");
                 Variable y = prob.AddVariable(XPRS.MINUSINFINITY, XPRS.PLUSINFINITY, ColumnType.Continuous, "y");
-                prob.AddConstraints(1, 1, (i, j) => y.Geq(Utils.Pow(x.Minus(2), 2)));
+                var sq = prob.NlpAddUserFunction("sq", 0, v => v * v);
+                // min y, y >= (x - 2)^2, y >= sq(x - 3): x = 2.5, y = 0.25
+                prob.AddConstraints(2, 1, (i, j) => i == 0 ? y.Geq(Utils.Pow(x.Minus(2), 2)) : y.Geq(sq.Call(0, x.Minus(3))));
+                prob.NlpSetInitVal(new[] { x }, new[] { 1.0 });
                 prob.SetObjective(y);
                 prob.Optimize();
-                Assert.Equal(2, x.GetSolution(), 3);
-                Assert.Equal(0, y.GetSolution(), 5);
+                Assert.Equal(2.5, x.GetSolution(), 3);
+                Assert.Equal(0.25, y.GetSolution(), 4);
             }
         }
     }
