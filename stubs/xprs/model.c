@@ -616,7 +616,7 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
                                           const int *ty, int64_t tys, const double *va, int64_t vas) {
   P(prob) CHK(n >= 0, "XPRSnlpaddformulas: negative count");
   if (!n) return 0;
-  CHK(parsed == 1, "XPRSnlpaddformulas: unparsed formulas are not available in the xprs stand-in");
+  if (parsed != 1) return nlp_addforms(p, "XPRSnlpaddformulas", 0, n, ri, ris, fs, fss, parsed, ty, tys, va, vas);
   NEED(ri, ris, n, "XPRSnlpaddformulas"); NEED(fs, fss, n + 1, "XPRSnlpaddformulas");
   if (chkidx(p, "XPRSnlpaddformulas", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int64_t len = 0;

@@ -466,18 +466,23 @@ EXP int XPRSnlpchgformulastring(void *prob, int row, const char *s) { P(prob) re
 EXP int XPRSnlpchgobjformula_witharraysizes(void *prob, int parsed, const int *ty, int64_t tys, const double *va, int64_t vas) {
   P(prob) return chgform(p, "XPRSnlpchgobjformula", -1, parsed, ty, tys, va, vas, NULL);
 }
-EXP int XPRSnlploadformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
-                                           const int *ty, int64_t tys, const double *va, int64_t vas) {
-  P(prob) const char *fn = "XPRSnlploadformulas"; CHK(n >= 0, "%s: negative count", fn);
+/* formulas added to rows (summed with what they have) or loaded (replacing all), parsed or not, kept whole */
+int nlp_addforms(xprob *p, const char *fn, int load, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                 const int *ty, int64_t tys, const double *va, int64_t vas) {
+  CHK(n >= 0, "%s: negative count", fn);
   if (n) { NEED(ri, ris, n, fn); NEED(fs, fss, n + 1, fn); NEED(ty, tys, fs[n], fn); NEED(va, vas, fs[n], fn); }
   for (int i = 0; i < n; i++) { ROWCHK(fn, ri[i]); CHK(fs[i] >= 0 && fs[i] <= fs[i + 1], "%s: formulastart[%d] = %d out of range", fn, i, fs[i]); }
-  for (int k = p->nl ? p->nl->nf - 1 : -1; k >= 0; k--) if (p->nl->f[k].row >= 0 && p->nl->f[k].col < 0) fdel(p, k);
+  for (int k = p->nl && load ? p->nl->nf - 1 : -1; k >= 0; k--) if (p->nl->f[k].row >= 0 && p->nl->f[k].col < 0) fdel(p, k);
   for (int i = 0; i < n; i++) {
     tbuf b; if (getpost(p, fn, parsed, ty + fs[i], fs[i + 1] - fs[i], va + fs[i], fs[i + 1] - fs[i], NULL, &b)) return RC_ERR;
     int rc = b.n ? nlp_store(p, ri[i], b.ty, b.va, b.n, 0) : 0; tfree(&b);
     if (rc) return rc;
   }
   resetsol(p); return 0;
+}
+EXP int XPRSnlploadformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                                           const int *ty, int64_t tys, const double *va, int64_t vas) {
+  P(prob) return nlp_addforms(p, "XPRSnlploadformulas", 1, n, ri, ris, fs, fss, parsed, ty, tys, va, vas);
 }
 EXP int XPRSnlpdelformulas_witharraysizes(void *prob, int n, const int *ri, int64_t ris) {
   P(prob) CHK(n >= 0, "XPRSnlpdelformulas: negative count"); NEED(ri, ris, n, "XPRSnlpdelformulas");

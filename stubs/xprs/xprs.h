@@ -121,6 +121,8 @@ void nlp_free(xprob *p);
 void nlp_reset(xprob *p);
 void nlp_del(xprob *p, int isrow, const int *del, int nd);
 int nlp_attr(xprob *p, int id, int64_t *iv, double *dv);
+int nlp_addforms(xprob *p, const char *fn, int load, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                 const int *ty, int64_t tys, const double *va, int64_t vas);
 void nlp_copy(xprob *d, xprob *s);
 int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
 /* ipopt.c */
