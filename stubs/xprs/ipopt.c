@@ -66,7 +66,9 @@ static void nm_build(nm *M, xprob *p) {
       if (M->nj == cap) { cap *= 2; M->jc = realloc(M->jc, cap * sizeof(int)); }
       M->jc[M->nj++] = j; mk[j] = 0;
     }
+    if (M->nj == M->jb[c]) { M->rc[i] = -2; memmove(M->ci + c, M->ci + c + 1, (M->mc - c - 1) * sizeof(int)); M->mc--; c--; }  /* constant row */
   }
+  for (int c = 0; c < M->mc; c++) M->rc[M->ci[c]] = c;
   M->jb[M->mc] = M->nj;
   M->hq = malloc((p->nq + 1) * sizeof(int));
   for (int q = 0; q < p->nq; q++) if (p->q[q].r < 0 || M->rc[p->q[q].r] >= 0) M->hq[M->nh++] = q;
@@ -181,6 +183,12 @@ static int isolve(nm *M, const double *lb, const double *ub, ires *r) {
     if (r->x[j] < xl[j]) r->x[j] = xl[j]; if (r->x[j] > xu[j]) r->x[j] = xu[j];
     if (lb[j] > ub[j]) { free(gl); free(gu); free(xl); free(xu); return r->st = 2; }
   }
+  for (int i = 0; i < M->m; i++) if (M->rc[i] == -2) {  /* rows without columns: constant activity */
+    double f = 0, lo, up; int t = glp_get_row_type(p->lp, i + 1);
+    lo = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(p->lp, i + 1) : -INF;
+    up = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(p->lp, i + 1) : INF;
+    if (rowval(M, i, r->x, &f, NULL) || f < lo - 1e-9 || f > up + 1e-9) { free(gl); free(gu); free(xl); free(xu); return r->st = 2; }
+  }
   if (!n) {  /* nothing to optimise: check the rows at the empty point */
     double f; r->st = 1;
     for (int k = 0; k < mc; k++) if (rowval(M, M->ci[k], r->x, &f, NULL) || f < gl[k] - 1e-9 || f > gu[k] + 1e-9) r->st = 2;
@@ -188,6 +196,7 @@ static int isolve(nm *M, const double *lb, const double *ub, ires *r) {
     free(gl); free(gu); free(xl); free(xu); return r->st;
   }
   IpoptProblem ip = CreateIpoptProblem(n, xl, xu, mc, gl, gu, M->nj, M->exact ? M->nh : 0, 0, ev_f, ev_g, ev_gf, ev_jac, ev_h);
+  if (!ip) { free(gl); free(gu); free(xl); free(xu); msg(p, 4, "Ipopt refused the problem"); return r->st = 4; }
   AddIpoptIntOption(ip, "print_level", 0); AddIpoptStrOption(ip, "sb", "yes");
   if (!M->exact) AddIpoptStrOption(ip, "hessian_approximation", "limited-memory");
   int64_t il = ctl_geti(p, C_LPITERLIMIT); AddIpoptIntOption(ip, "max_iter", il > 3000 || il < 0 ? 3000 : (int)il);
