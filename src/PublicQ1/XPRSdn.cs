@@ -478,8 +478,9 @@ public abstract class AbstractUserFunction {
 	public abstract Expression Call(int output, params Expression[] arguments);
 
 	internal void TriggerEvalError() {
-		this.prob.Interrupt(StopType.GenericError);
-		this.prob.NlpSetFunctionError();
+		// native calls only: the wrappers would rethrow the stored exception inside the native callback
+		DLLImports.XPRSinterrupt(this.prob.objPtr, (int)StopType.GenericError);
+		DLLImports.XPRSnlpsetfunctionerror(this.prob.objPtr);
 	}
 
 	internal IntPtr CreateReferenceCounterHandle() {
