@@ -29,9 +29,23 @@ typedef struct {
   xprob *p; int n, m, mc, nj, nh, exact, iters;
   double sense, c0, *c, *w, *lb, *ub;
   int *ci, *rc, *ab, *aj, *jb, *jc, *hq; double *av;
+  int *qb, *qi, *fb, *fi;   /* quadratic terms and formulas by row: slot 0 objective, slot i + 1 row i */
 } nm;
 
-static void nm_free(nm *M) { free(M->c); free(M->w); free(M->lb); free(M->ub); free(M->ci); free(M->rc); free(M->ab); free(M->aj); free(M->av); free(M->jb); free(M->jc); free(M->hq); }
+static void nm_free(nm *M) {
+  free(M->c); free(M->w); free(M->lb); free(M->ub); free(M->ci); free(M->rc); free(M->ab); free(M->aj); free(M->av); free(M->jb); free(M->jc); free(M->hq);
+  free(M->qb); free(M->qi); free(M->fb); free(M->fi);
+}
+static void byrow(int m, int n, int (*rowof)(void *, int), void *ctx, int **b, int **idx) {  /* CSR of items 0..n-1 by rowof + 1 */
+  int *s = calloc(m + 3, sizeof(int)); *idx = malloc((n + 1) * sizeof(int));
+  for (int k = 0; k < n; k++) { int r = rowof(ctx, k); if (r >= -1) s[r + 2]++; }
+  for (int r = 0; r <= m + 1; r++) s[r + 1] += s[r];
+  for (int k = 0; k < n; k++) { int r = rowof(ctx, k); if (r >= -1) (*idx)[s[r + 1]++] = k; }
+  for (int r = m + 1; r > 0; r--) s[r] = s[r - 1];
+  s[0] = 0; *b = s;
+}
+static int qrow(void *p, int k) { return ((xprob *)p)->q[k].r; }
+static int frow(void *p, int k) { return ((xprob *)p)->nl->f[k].row; }
 static void nm_build(nm *M, xprob *p) {
   int n = ncols(p), m = nrows(p);
   memset(M, 0, sizeof *M); M->p = p; M->n = n; M->m = m; M->exact = !p->nl || !p->nl->nf;
@@ -54,49 +68,50 @@ static void nm_build(nm *M, xprob *p) {
     if (M->rc[i] >= 0) M->ci[M->mc++] = i;
   }
   M->ab[m] = k;
+  byrow(m, p->nq, qrow, p, &M->qb, &M->qi);
+  byrow(m, p->nl ? p->nl->nf : 0, frow, p, &M->fb, &M->fi);
   /* Jacobian structure: the columns of each constraint's linear, quadratic and formula parts */
-  char *mk = calloc(n + 1, 1); int cap = k + 16;
+  char *mk = calloc(n + 1, 1); int cap = k + 16, *l = malloc((n + 1) * sizeof(int));
   M->jb = malloc((M->mc + 1) * sizeof(int)); M->jc = malloc(cap * sizeof(int));
   for (int c = 0; c < M->mc; c++) {
-    int i = M->ci[c]; M->jb[c] = M->nj;
-    for (int q = M->ab[i]; q < M->ab[i + 1]; q++) mk[M->aj[q]] = 1;
-    for (int q = 0; q < p->nq; q++) if (p->q[q].r == i) mk[p->q[q].c1] = mk[p->q[q].c2] = 1;
-    nlp_mark(p, i, mk);
-    for (int j = 0; j < n; j++) if (mk[j]) {
-      if (M->nj == cap) { cap *= 2; M->jc = realloc(M->jc, cap * sizeof(int)); }
-      M->jc[M->nj++] = j; mk[j] = 0;
-    }
+    int i = M->ci[c], nl = 0; M->jb[c] = M->nj;
+#define ADD(j) do { int j_ = (j); if (!mk[j_]) { mk[j_] = 1; l[nl++] = j_; } } while (0)
+    for (int q = M->ab[i]; q < M->ab[i + 1]; q++) ADD(M->aj[q]);
+    for (int q = M->qb[i + 1]; q < M->qb[i + 2]; q++) { ADD(p->q[M->qi[q]].c1); ADD(p->q[M->qi[q]].c2); }
+    for (int q = M->fb[i + 1]; q < M->fb[i + 2]; q++) nl = nlp_markf(p, M->fi[q], l, nl, mk);
+    if (M->nj + nl > cap) { cap = 2 * (M->nj + nl); M->jc = realloc(M->jc, cap * sizeof(int)); }
+    for (int q = 0; q < nl; q++) { M->jc[M->nj++] = l[q]; mk[l[q]] = 0; }
     if (M->nj == M->jb[c]) { M->rc[i] = -2; memmove(M->ci + c, M->ci + c + 1, (M->mc - c - 1) * sizeof(int)); M->mc--; c--; }  /* constant row */
   }
   for (int c = 0; c < M->mc; c++) M->rc[M->ci[c]] = c;
   M->jb[M->mc] = M->nj;
   M->hq = malloc((p->nq + 1) * sizeof(int));
   for (int q = 0; q < p->nq; q++) if (p->q[q].r < 0 || M->rc[p->q[q].r] >= 0) M->hq[M->nh++] = q;
-  free(mk); free(ind); free(val);
+  free(mk); free(l); free(ind); free(val);
 }
 /* objective (user sense) and its gradient g (dense, may be NULL) */
 static int objval(nm *M, const double *x, double *f, double *g) {
   xprob *p = M->p; double v = M->c0;
   for (int j = 0; j < M->n; j++) v += M->c[j] * x[j];
   if (g) memcpy(g, M->c, M->n * sizeof(double));
-  for (int q = 0; q < p->nq; q++) {
-    qt *t = &p->q[q]; if (t->r >= 0) continue;
+  for (int q = M->qb[0]; q < M->qb[1]; q++) {
+    qt *t = &p->q[M->qi[q]];
     if (t->c1 == t->c2) { v += 0.5 * t->v * x[t->c1] * x[t->c1]; if (g) g[t->c1] += t->v * x[t->c1]; }
     else { v += t->v * x[t->c1] * x[t->c2]; if (g) { g[t->c1] += t->v * x[t->c2]; g[t->c2] += t->v * x[t->c1]; } }
   }
-  if (nlp_eval(p, -1, x, &v, g)) return 1;
+  for (int q = M->fb[0]; q < M->fb[1]; q++) if (nlp_evalf(p, M->fi[q], x, &v, g)) return 1;
   *f = v; return 0;
 }
 /* activity of row i and its gradient added to the dense g (may be NULL) */
 static int rowval(nm *M, int i, const double *x, double *f, double *g) {
   xprob *p = M->p; double v = 0;
   for (int q = M->ab[i]; q < M->ab[i + 1]; q++) { v += M->av[q] * x[M->aj[q]]; if (g) g[M->aj[q]] += M->av[q]; }
-  for (int q = 0; q < p->nq; q++) {
-    qt *t = &p->q[q]; if (t->r != i) continue;
+  for (int q = M->qb[i + 1]; q < M->qb[i + 2]; q++) {
+    qt *t = &p->q[M->qi[q]];
     if (t->c1 == t->c2) { v += t->v * x[t->c1] * x[t->c1]; if (g) g[t->c1] += 2 * t->v * x[t->c1]; }
     else { v += 2 * t->v * x[t->c1] * x[t->c2]; if (g) { g[t->c1] += 2 * t->v * x[t->c2]; g[t->c2] += 2 * t->v * x[t->c1]; } }
   }
-  if (nlp_eval(p, i, x, &v, g)) return 1;
+  for (int q = M->fb[i + 1]; q < M->fb[i + 2]; q++) if (nlp_evalf(p, M->fi[q], x, &v, g)) return 1;
   *f = v; return 0;
 }
 static double rhs(xprob *p, int i) { int t = glp_get_row_type(p->lp, i + 1); return t == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1); }

@@ -421,26 +421,24 @@ static int feval(xprob *p, const nform *f, const double *x, double *val, double 
   return rc;
 }
 /* adds the formula part of row (-1: objective) at x to *val and its gradient to the dense g (may be NULL) */
+int nlp_evalf(xprob *p, int k, const double *x, double *val, double *g) {  /* formula k */
+  struct nlpd *d = p->nl; nform *f = &d->f[k];
+  double v, *lg = g ? malloc((f->nc + 1) * sizeof(double)) : NULL;
+  if (feval(p, f, x, &v, lg)) { free(lg); d->funcerr++; return 1; }
+  double s = f->col < 0 ? 1 : f->fac * x[f->col];
+  *val += s * v;
+  if (g) { for (int j = 0; j < f->nc; j++) g[f->cols[j]] += s * lg[j]; if (f->col >= 0) g[f->col] += f->fac * v; }
+  free(lg); return 0;
+}
 int nlp_eval(xprob *p, int row, const double *x, double *val, double *g) {
-  struct nlpd *d = p->nl; if (!d) return 0;
-  for (int i = 0; i < d->nf; i++) {
-    nform *f = &d->f[i]; if (f->row != row) continue;
-    double v, *lg = g ? malloc((f->nc + 1) * sizeof(double)) : NULL;
-    if (feval(p, f, x, &v, lg)) { free(lg); d->funcerr++; return 1; }
-    double s = f->col < 0 ? 1 : f->fac * x[f->col];
-    *val += s * v;
-    if (g) { for (int j = 0; j < f->nc; j++) g[f->cols[j]] += s * lg[j]; if (f->col >= 0) g[f->col] += f->fac * v; }
-    free(lg);
-  }
+  for (int i = 0; p->nl && i < p->nl->nf; i++) if (p->nl->f[i].row == row && nlp_evalf(p, i, x, val, g)) return 1;
   return 0;
 }
-void nlp_mark(xprob *p, int row, char *mark) {
-  struct nlpd *d = p->nl; if (!d) return;
-  for (int i = 0; i < d->nf; i++) {
-    nform *f = &d->f[i]; if (f->row != row) continue;
-    for (int j = 0; j < f->nc; j++) mark[f->cols[j]] = 1;
-    if (f->col >= 0) mark[f->col] = 1;
-  }
+int nlp_markf(xprob *p, int k, int *list, int n, char *mark) {  /* adds formula k's columns to list[0..n) */
+  nform *f = &p->nl->f[k];
+  for (int j = 0; j < f->nc; j++) if (!mark[f->cols[j]]) { mark[f->cols[j]] = 1; list[n++] = f->cols[j]; }
+  if (f->col >= 0 && !mark[f->col]) { mark[f->col] = 1; list[n++] = f->col; }
+  return n;
 }
 
 /* ---- formulas of rows and of the objective ---- */

@@ -116,7 +116,8 @@ struct nlpd {
 };
 int nlp_any(xprob *p);
 int nlp_eval(xprob *p, int row, const double *x, double *val, double *g);
-void nlp_mark(xprob *p, int row, char *mark);
+int nlp_evalf(xprob *p, int k, const double *x, double *val, double *g);
+int nlp_markf(xprob *p, int k, int *list, int n, char *mark);
 void nlp_free(xprob *p);
 void nlp_reset(xprob *p);
 void nlp_del(xprob *p, int isrow, const int *del, int nd);
