@@ -23,7 +23,7 @@ void prob_init(xprob *p) {
   p->lp = glp_create_prob(); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
-  resetsol(p); usol_free(p); iis_free(p); mobj_free(p); ment_free(p); lp_release(p->lp, p->owner); free(p->q);
+  resetsol(p); usol_free(p); iis_free(p); mobj_free(p); ment_free(p); nlp_free(p); lp_release(p->lp, p->owner); free(p->q);
   for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s);
   free(p->ctl); if (p->log) fclose(p->log);
 }
@@ -63,7 +63,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -75,7 +75,7 @@ EXP int XPRSgetprobname_witharraysizes(void *prob, char *b, int64_t sz) { P(prob
 int prob_copy(xprob *d, xprob *s) {
   glp_erase_prob(d->lp); glp_copy_prob(d->lp, s->lp, GLP_ON);
   free(d->q); d->nq = d->cq = s->nq; d->q = malloc((s->nq + 1) * sizeof(qt)); memcpy(d->q, s->q, s->nq * sizeof(qt));
-  ment_copy(d, s);
+  ment_copy(d, s); nlp_copy(d, s);
   resetsol(d); mobj_copy(d, s); return 0;
 }
 EXP int XPRScopyprob(void *dest, void *src, const char *name) {
@@ -351,7 +351,7 @@ static int load(xprob *p, mdl *m) {
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] && strchr("IBSRP", m->ct[k]), "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
     if (m->lim) NEED(m->lim, m->lims, m->ne, fn);
   }
-  glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); resetsol(p); mobj_free(p); setname(p, m->name);
+  glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); mobj_free(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);
@@ -416,7 +416,7 @@ EXP int XPRSdelrows_witharraysizes(void *prob, int n, const int *ri, int64_t ris
   NEED(ri, ris, n, "XPRSdelrows"); if (chkidx(p, "XPRSdelrows", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int m, *v = uniq1(ri, n, &m);
   for (int k = 0; k < p->nq;) { if (p->q[k].r >= 0 && (p->q[k].r = newidx(v, m, p->q[k].r)) < 0) p->q[k] = p->q[--p->nq]; else k++; }
-  glp_del_rows(p->lp, m, v); ment_del(p, 1, v, m); free(v); resetsol(p); return 0;
+  nlp_del(p, 1, v, m); glp_del_rows(p->lp, m, v); ment_del(p, 1, v, m); free(v); resetsol(p); return 0;
 }
 EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis) {
   P(prob) if (n <= 0) return 0;
@@ -426,7 +426,7 @@ EXP int XPRSdelcols_witharraysizes(void *prob, int n, const int *ci, int64_t cis
     p->q[k].c1 = newidx(v, m, p->q[k].c1); p->q[k].c2 = newidx(v, m, p->q[k].c2);
     if (p->q[k].c1 < 0 || p->q[k].c2 < 0) p->q[k] = p->q[--p->nq]; else k++;
   }
-  mobj_delcols(p, v, m); glp_del_cols(p->lp, m, v); ment_del(p, 0, v, m); free(v); resetsol(p); return 0;
+  mobj_delcols(p, v, m); nlp_del(p, 0, v, m); glp_del_cols(p->lp, m, v); ment_del(p, 0, v, m); free(v); resetsol(p); return 0;
 }
 
 /* ---- changing ---- */
@@ -574,13 +574,13 @@ EXP int XPRSgetcols_witharraysizes(void *prob, int *s, int64_t ss, int *ri, int6
 EXP int XPRSgetcols64_witharraysizes(void *prob, int64_t *s, int64_t ss, int *ri, int64_t ris, double *v, int64_t vs, int64_t max, int64_t *n, int first, int last) {
   P(prob) return getvecs(p, "XPRSgetcols64", 0, NULL, s, ss, ri, ris, v, vs, max, n, first, last);
 }
-/* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; anything nonlinear is refused ----
+/* ---- formulas: XPRSnlpaddformulas adds the LINEAR ones to their rows; the others are stored by nlp.c ----
  * parsed postfix tokens: 0 end, 1 constant, 10 column, 11 user function, 12 internal function (36 SUM),
  * 22 start of function arguments, 24 delimiter (1 comma), 31 operator (1 -x, 2 ^, 3 *, 4 /, 5 +, 6 -) */
 typedef struct { int64_t b, n; double c; int mark; } lform;  /* c + terms t[b..b+n); mark: argument start */
 static int lconst(iv *t, lform *f) { for (int64_t k = f->b; k < f->b + f->n; k++) if (t[k].v != 0) return 0; return 1; }
 static void lscale(iv *t, lform *f, double s) { for (int64_t k = f->b; k < f->b + f->n; k++) t[k].v *= s; f->c *= s; }
-#define NL(cond) do { if (!(cond)) return seterr(p, RC_NA, "XPRSnlpaddformulas: nonlinear formulas are not available in the xprs stand-in"); } while (0)
+#define NL(cond) do { if (!(cond)) return RC_NA; } while (0)
 /* evaluate tokens [b,e) into st[0] = constant + terms t[0..st[0].n); the terms of the stack entries stay contiguous in t */
 static int linform(xprob *p, int f, const int *ty, const double *va, int64_t b, int64_t e, lform *st, iv *t) {
   int64_t sp = 0, nt = 0;
@@ -619,7 +619,7 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
                                           const int *ty, int64_t tys, const double *va, int64_t vas) {
   P(prob) CHK(n >= 0, "XPRSnlpaddformulas: negative count");
   if (!n) return 0;
-  CHK(parsed == 1, "XPRSnlpaddformulas: unparsed formulas are not available in the xprs stand-in");
+  if (parsed != 1) return nlp_addforms(p, "XPRSnlpaddformulas", 0, n, ri, ris, fs, fss, parsed, ty, tys, va, vas);
   NEED(ri, ris, n, "XPRSnlpaddformulas"); NEED(fs, fss, n + 1, "XPRSnlpaddformulas");
   if (chkidx(p, "XPRSnlpaddformulas", "row", ri, n, nrows(p), 0)) return RC_ERR;
   int64_t len = 0;
@@ -632,7 +632,9 @@ EXP int XPRSnlpaddformulas_witharraysizes(void *prob, int n, const int *ri, int6
   double *val = malloc((nc + 2) * sizeof(double)); lform *st = malloc((len + 1) * sizeof *st); iv *t = malloc((len + 1) * sizeof *t);
   for (int pass = 0; pass < 2 && !rc; pass++)  /* pass 0 checks every formula, pass 1 applies them */
     for (int i = 0; i < n && !rc; i++) {
-      if ((rc = linform(p, i, ty, va, fs[i], fs[i + 1], st, t)) || !pass) continue;
+      int nl = (rc = linform(p, i, ty, va, fs[i], fs[i + 1], st, t)) == RC_NA;
+      if (nl) rc = nlp_store(p, ri[i], ty + fs[i], va + fs[i], fs[i + 1] - fs[i], !pass);
+      if (rc || !pass || nl) continue;
       int r = ri[i] + 1, m = glp_get_mat_row(p->lp, r, ind, val), k = 0, rt = glp_get_row_type(p->lp, r);
       for (int j = 1; j <= m; j++) pos[ind[j]] = j;
       for (int64_t j = 0; j < st->n; j++) {

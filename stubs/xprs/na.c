@@ -41,36 +41,8 @@ NA(XPRSanalyzerows_witharraysizes)
 NA(XPRSgetbarnumstability_witharraysizes)
 
 /* solution: values, duals, rays, user solutions */
-NA(XPRScheck_witharraysizes) NA(XPRSgetnlpsol_witharraysizes)
+NA(XPRScheck_witharraysizes)
 
 /* model: query (rows, cols, coefs, bounds, names) */
 NA(XPRSgetcolrange_witharraysizes) NA(XPRSgetrowrange_witharraysizes)
-
-/* multistart (XPRSms*) */
-NA(XPRSmsaddcustompreset_witharraysizes) NA(XPRSmsaddjob_witharraysizes) NA(XPRSmsaddpreset) NA(XPRSmsclear)
-
-/* nonlinear: NLP/SLP formulas and solver */
-NA(XPRSnlp_record_UF_return_witharraysizes) NA(XPRSnlpadduserfunctionmap)
-NA(XPRSnlpadduserfunctionmapdelta) NA(XPRSnlpadduserfunctionmultimap) NA(XPRSnlpadduserfunctionmultimapdelta)
-NA(XPRSnlpadduserfunctionvecmap) NA(XPRSnlpadduserfunctionvecmapdelta) NA(XPRSnlpcalcslacks_witharraysizes)
-NA(XPRSnlpchgformula_witharraysizes) NA(XPRSnlpchgformulastr) NA(XPRSnlpchgformulastring)
-NA(XPRSnlpchgobjformula_witharraysizes) NA(XPRSnlpdelformulas_witharraysizes) NA(XPRSnlpdeluserfunction)
-NA(XPRSnlpevaluateformula_witharraysizes) NA(XPRSnlpgetbanner_witharraysizes) NA(XPRSnlpgetformula_witharraysizes)
-NA(XPRSnlpgetformularows_witharraysizes) NA(XPRSnlpgetformulastr_witharraysizes)
-NA(XPRSnlpgetformulastring_witharraysizes) NA(XPRSnlpgetlasterror_witharraysizes)
-NA(XPRSnlpgetobjformula_witharraysizes) NA(XPRSnlpgetobjformulastr_witharraysizes) NA(XPRSnlpgetslpsol_witharraysizes)
-NA(XPRSnlpgetstrattrib_witharraysizes) NA(XPRSnlpgetstrcontrol_witharraysizes) NA(XPRSnlpimportlibfunc)
-NA(XPRSnlpitemname_witharraysizes) NA(XPRSnlploadformulas_witharraysizes) NA(XPRSnlpoptimize) NA(XPRSnlppostsolve)
-NA(XPRSnlpprintevalinfo) NA(XPRSnlpsetcurrentiv) NA(XPRSnlpsetfunctionerror) NA(XPRSnlpsetinitval_witharraysizes)
-NA(XPRSnlpvalidate) NA(XPRSnlpvalidatekkt) NA(XPRSnlpvalidaterow) NA(XPRSnlpvalidatevector_witharraysizes)
-NA(XPRSslpaddcoefs_witharraysizes) NA(XPRSslpadddfs_witharraysizes) NA(XPRSslpaddtolsets_witharraysizes)
-NA(XPRSslpaddvars_witharraysizes) NA(XPRSslpcascade) NA(XPRSslpcascadeorder) NA(XPRSslpchgcascadenlimit)
-NA(XPRSslpchgccoef) NA(XPRSslpchgcoef_witharraysizes) NA(XPRSslpchgcoefstr) NA(XPRSslpchgdeltatype_witharraysizes)
-NA(XPRSslpchgrowstatus) NA(XPRSslpchgrowwt) NA(XPRSslpchgtolset_witharraysizes) NA(XPRSslpconstruct)
-NA(XPRSslpdelcoefs_witharraysizes) NA(XPRSslpdelvars_witharraysizes) NA(XPRSslpevaluatecoef) NA(XPRSslpfixpenalties)
-NA(XPRSslpgetccoef_witharraysizes) NA(XPRSslpgetcoefformula_witharraysizes) NA(XPRSslpgetcoefs_witharraysizes)
-NA(XPRSslpgetcoefstr_witharraysizes) NA(XPRSslpgetrowstatus) NA(XPRSslpgetrowwt) NA(XPRSslpgettolset_witharraysizes)
-NA(XPRSslploadcoefs_witharraysizes) NA(XPRSslploaddfs_witharraysizes) NA(XPRSslploadtolsets_witharraysizes)
-NA(XPRSslploadvars_witharraysizes) NA(XPRSslpreinitialize) NA(XPRSslpsetdetrow_witharraysizes)
-NA(XPRSslpsetinitstepbounds_witharraysizes) NA(XPRSslpunconstruct) NA(XPRSslpupdatelinearization)
 

@@ -127,6 +127,7 @@ static int attr(xprob *p, int id, int64_t *iv, double *dv) {
       if (ment_attr(p, id, &i)) break;
       if ((id > 1000 && id < 2000) || (id > 5000 && id < 6000)) break;
       if ((id > 2000 && id < 3000) || (id > 4000 && id < 5000)) { *dv = 0; return 2; }
+      if (id >= 11999 && id < 13000) return nlp_attr(p, id, iv, dv);
       return 0;
   }
   if (id > 2000 && id < 3000) { *dv = d; return 2; }
@@ -251,8 +252,7 @@ static int tmlim(xprob *p) {
 static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   if (p->nmo && !p->inmobj && !p->insolve) return mobj_solve(p, flags, wantmip, fn);
   if (p->insolve) return seterr(p, RC_ERR, "%s: the problem is already being solved", fn);
-  if (p->nq) return seterr(p, RC_ERR, "%s: the model has quadratic terms (%d in the objective, %d in rows); the xprs stand-in cannot solve quadratic models",
-                           fn, nq_of(p, 0), nq_of(p, 1));
+  if (p->nq || nlp_any(p)) return nlp_solve(p, flags, wantmip, fn);
   hook(); resetsol(p);
   if (!flags) flags = "";
   int isint = wantmip && (nents(p) > 0 || ment_need(p)), m = nrows(p), n = ncols(p), alg = (int)ctl_geti(p, C_DEFAULTALG);

@@ -79,6 +79,8 @@ typedef struct xprob {
   /* mipent.c */
   glp_prob *wlp;            /* during a MIP solve: the equivalent MIP GLPK solves (user rows/cols first), or NULL */
   struct ment *me;          /* MIP entities, directives, row flags, cut pool as given */
+  /* nlp.c */
+  struct nlpd *nl;          /* formulas, user functions, SLP coefficients, initial values, multistart jobs */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -169,4 +171,29 @@ int ment_loadsets(xprob *p, const char *fn, int ns, const char *st, int64_t sts,
                   const int *ci, int64_t cis, const double *ref, int64_t refs, int nc, int check);
 const char *ment_name(xprob *p, int type, int k, char *b);
 void ment_setname(xprob *p, int type, int k, const char *s);
+/* nlp.c */
+typedef struct { int row, col, n, nc; int *ty, *li, *cols; double *va, fac; } nform;  /* postfix tokens; col >= 0: SLP coefficient */
+typedef struct { char name[64]; int type, nin, nout, opt; void *fn, *ctx; } nuf;          /* type 0: deleted */
+typedef struct { int kind, idx, i; double d; } nkv;                                       /* stored SLP data */
+typedef struct { char desc[128]; void *data; int preset, niv, nic, ndc; int *ci, *icid, *icv, *dcid; double *iv, *dcv; } msjob;
+struct nlpd {
+  nform *f; int nf; nuf *uf; int nuf; double *iv; int niv; nkv *kv; int nkv; double *tol; int ntol;
+  msjob *ms; int nms; double *ufret; int nufret; int funcerr;
+};
+int nlp_any(xprob *p);
+int nlp_eval(xprob *p, int row, const double *x, double *val, double *g);
+int nlp_evalf(xprob *p, int k, const double *x, double *val, double *g);
+int nlp_markf(xprob *p, int k, int *list, int n, char *mark);
+void nlp_free(xprob *p);
+void nlp_reset(xprob *p);
+void nlp_del(xprob *p, int isrow, const int *del, int nd);
+int nlp_attr(xprob *p, int id, int64_t *iv, double *dv);
+int nlp_addforms(xprob *p, const char *fn, int load, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
+                 const int *ty, int64_t tys, const double *va, int64_t vas);
+void nlp_copy(xprob *d, xprob *s);
+int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
+/* ipopt.c */
+int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn);
+int nlp_activity(xprob *p, const double *x, double *act, double *obj);
+int nlp_kkt(xprob *p, double *viol);
 #endif
