@@ -2,7 +2,9 @@
  * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
  * handed to GLPK. This file: MIP solution pool (XPRS_msp_*), MIP solution enumerator
  * (XPRS_mse_*) and the callback array-size query (XPRScf_getarraysizes). */
+#define _GNU_SOURCE  /* recursive mutex initialiser */
 #include <math.h>
+#include <pthread.h>
 #include "xprs.h"
 
 /* ---- pool: solutions (id, name, values, origin) and attached problems ---- */
@@ -14,6 +16,7 @@ typedef struct { int id; double *x, obj, mod, div; } esol;
 typedef struct { xobj h; cbl diff; esol *s; int ns, cs, n, sense, runs; int cull[3], div, outlog; double otol, divsum; char base[256]; } xmse;
 
 static xmsp **g_pools; static int g_np, g_cp;  /* live pools (no GLPK data) */
+static pthread_mutex_t g_plock = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP;  /* pools die on finalizer threads */
 
 #define MSP(o, fn) xmsp *m = (xmsp *)(o); if (!isobj(m, T_MSP)) return seterr(NULL, RC_ERR, fn ": invalid solution pool");
 #define MSE(o, fn) xmse *e = (xmse *)(o); if (!isobj(e, T_MSE)) return seterr(NULL, RC_ERR, fn ": invalid solution enumerator");
@@ -22,8 +25,9 @@ static xmsp **g_pools; static int g_np, g_cp;  /* live pools (no GLPK data) */
 EXP int XPRS_msp_create(void **o) {
   xmsp *m = calloc(1, sizeof *m); obj_link(&m->h, T_MSP);
   m->nextid = 1; m->dup = 3; m->outlog = 1; m->ftol = 1e-6; m->mtol = 5e-6;
+  pthread_mutex_lock(&g_plock);
   if (g_np == g_cp) { g_cp = g_cp ? 2 * g_cp : 8; g_pools = realloc(g_pools, g_cp * sizeof *g_pools); }
-  g_pools[g_np++] = m; *o = m; return 0;
+  g_pools[g_np++] = m; *o = m; pthread_mutex_unlock(&g_plock); return 0;
 }
 EXP int XPRS_mse_create(void **o) {
   xmse *e = calloc(1, sizeof *e); obj_link(&e->h, T_MSE);
@@ -36,7 +40,9 @@ void pool_free(xobj *o) {
     xmsp *m = (xmsp *)o;
     for (int i = 0; i < m->ns; i++) sol_free(&m->s[i]);
     free(m->s); free(m->pr);
+    pthread_mutex_lock(&g_plock);
     for (int i = 0; i < g_np; i++) if (g_pools[i] == m) { g_pools[i] = g_pools[--g_np]; break; }
+    pthread_mutex_unlock(&g_plock);
   } else if (o->tag == T_MSE) {
     xmse *e = (xmse *)o; cb_clear(o, &e->diff, "getsolutiondiff");
     for (int i = 0; i < e->ns; i++) free(e->s[i].x);
@@ -45,10 +51,12 @@ void pool_free(xobj *o) {
 }
 /* a destroyed problem leaves every pool it was attached to (XPRSdestroyprob via env.c) */
 void msp_probgone(xprob *p) {
+  pthread_mutex_lock(&g_plock);
   for (int k = 0; k < g_np; k++) {
     xmsp *m = g_pools[k];
     for (int i = 0; i < m->np; i++) if (m->pr[i] == p) { m->pr[i] = m->pr[--m->np]; break; }
   }
+  pthread_mutex_unlock(&g_plock);
 }
 
 static msol *findsol(xmsp *m, int id) { for (int i = 0; i < m->ns; i++) if (m->s[i].id == id) return &m->s[i]; return NULL; }
@@ -105,6 +113,7 @@ static int addsol(xmsp *m, const double *x, int n, const char *name, int sys, in
 /* from solve.c's iocb: an attached problem found a MIP solution (user: an XPRSaddmipsol one) */
 void msp_newsol(xprob *p, int user) {
   int n = ncols(p); double *x = NULL;
+  pthread_mutex_lock(&g_plock);
   for (int k = 0; k < g_np; k++) {
     xmsp *m = g_pools[k];
     for (int i = 0; i < m->np; i++) if (m->pr[i] == p) {
@@ -113,6 +122,7 @@ void msp_newsol(xprob *p, int user) {
       break;
     }
   }
+  pthread_mutex_unlock(&g_plock);
   free(x);
 }
 
@@ -385,7 +395,7 @@ EXP int XPRS_msp_getslack_witharraysizes(void *o, void *prob, int id, int *st, d
 }
 /* ranked list of solution ids (ranks 1-based), filtered by the user and system bit fields */
 typedef struct { int id; double v; } rk;
-static int rkdir;
+static __thread int rkdir;
 static int rkcmp(const void *a, const void *b) {
   const rk *x = a, *y = b;
   return x->v != y->v ? (x->v < y->v ? -rkdir : rkdir) : (x->id > y->id) - (x->id < y->id);
