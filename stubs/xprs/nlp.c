@@ -13,11 +13,11 @@ enum { TK_EOF = 0, TK_CON = 1, TK_COL = 10, TK_FUN = 11, TK_IFUN = 12, TK_LB = 2
 enum { O_NEG = 1, O_POW, O_MUL, O_DIV, O_ADD, O_SUB };
 static const struct { int code; const char *name; } ifuns[] = {
   {14, "LOG10"}, {14, "LOG"}, {15, "LN"}, {16, "EXP"}, {17, "ABS"}, {18, "SQRT"}, {27, "SIN"}, {28, "COS"}, {29, "TAN"},
-  {30, "ARCSIN"}, {31, "ARCCOS"}, {32, "ARCTAN"}, {33, "MIN"}, {34, "MAX"}, {36, "SUM"}, {37, "PROD"}, {46, "SIGN"},
+  {30, "ARCSIN"}, {31, "ARCCOS"}, {32, "ARCTAN"}, {33, "MIN"}, {34, "MAX"}, {35, "PWL"}, {36, "SUM"}, {37, "PROD"}, {46, "SIGN"},
   {49, "ERF"}, {50, "ERFC"}};
 #define NIFUN (int)(sizeof ifuns / sizeof ifuns[0])
 static const char *ifname(int c) { for (int i = 0; i < NIFUN; i++) if (ifuns[i].code == c) return ifuns[i].name; return NULL; }
-static int ifmulti(int c) { return c == 33 || c == 34 || c == 36 || c == 37; }
+static int ifmulti(int c) { return c == 33 || c == 34 || c == 35 || c == 36 || c == 37; }
 
 static struct nlpd *NLD(xprob *p) { if (!p->nl) p->nl = calloc(1, sizeof(struct nlpd)); return p->nl; }
 static void *dupm(const void *s, size_t n) { if (!s || !n) return NULL; void *d = malloc(n); memcpy(d, s, n); return d; }
@@ -112,6 +112,7 @@ static int mkform(xprob *p, const char *fn, int row, int col, double fac, const 
         if (ty[q] == TK_IFUN) {
           if (!ifname(o) || v != o) FERR("%s: internal function %g not available in the xprs stand-in", fn, v);
           if (ifmulti(o) ? na < 1 : na != 1) FERR("%s: function %s takes %s argument", fn, ifname(o), ifmulti(o) ? "at least one" : "one");
+          if (o == 35 && (na < 5 || na % 2 == 0)) FERR("%s: PWL takes its argument and two or more breakpoints (x, y)", fn);
         } else {
           nuf *u = ufget(p, v);
           if (!u) FERR("%s: user function %g is not defined", fn, v);
@@ -387,6 +388,14 @@ static int feval(xprob *p, const nform *f, const double *x, double *val, double 
       for (int i = 0; i < na; i++) xin[i] = V(sp - 1 - i);
       if (t == TK_FUN) { nuf *u = ufget(p, v); rc = !u || ufcall(u, xin, out, &res, nc ? dv : NULL); }
       else if (o == 33 || o == 34) { int b = 0; for (int i = 1; i < na; i++) if (o == 33 ? xin[i] < xin[b] : xin[i] > xin[b]) b = i; res = xin[b]; dv[b] = 1; }
+      else if (o == 35) {  /* PWL(a, x0, y0, x1, y1, ...): interpolated, extended along the end segments */
+        int nb = (na - 1) / 2, i = 0; double a = xin[0];
+#define BX(k) xin[1 + 2 * (k)]
+#define BY(k) xin[2 + 2 * (k)]
+        while (i < nb - 2 && BX(i + 1) < a) i++;
+        double s = BX(i + 1) != BX(i) ? (BY(i + 1) - BY(i)) / (BX(i + 1) - BX(i)) : 0;
+        res = BY(i) + s * (a - BX(i)); dv[0] = s;
+      }
       else if (o == 36) { for (int i = 0; i < na; i++) { res += xin[i]; dv[i] = 1; } }
       else if (o == 37) { res = 1; for (int i = 0; i < na; i++) { dv[i] = 1; for (int j = 0; j < na; j++) if (j != i) dv[i] *= xin[j]; res *= xin[i]; } }
       else {

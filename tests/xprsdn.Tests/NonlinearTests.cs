@@ -146,6 +146,21 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void PiecewiseLinearFormulaSolves()
+        {
+            using (XpressProblem prob = new XpressProblem())
+            {
+                Variable x = prob.AddVariable(1.5, 1.5, ColumnType.Continuous, "x");
+                Variable y = prob.AddVariable(XPRS.MINUSINFINITY, XPRS.PLUSINFINITY, ColumnType.Continuous, "y");
+                // min y, y >= pwl(x) through (0,0), (1,2), (2,3): y = 2.5
+                prob.AddConstraints(1, 1, (i, j) => y.Geq(new PWLExpression(x, new double[] { 0, 1, 2 }, new double[] { 0, 2, 3 })));
+                prob.SetObjective(y);
+                prob.Optimize();
+                Assert.Equal(2.5, y.GetSolution(), 4);
+            }
+        }
+
+        [Fact]
         public void ObjectAPIFormulasAndUserFunctionsSolve()
         {
             Assert.Equal(9, new XPRSprob.MapFunction(null, "sq", v => v * v).Evaluate(0, new[] { 3.0 }));
