@@ -19,8 +19,11 @@ void resetsol(xprob *p) {
   p->x = p->slk = p->dual = p->dj = p->mx = p->mslk = NULL;
   if (!p->inmobj) p->nmsnap = p->msolved = 0;
 }
+/* GLPK makes a glp_prob's factorisation object at its first use, with the memory of the thread using it: made
+ * here on the owner's thread, a copy taken on another thread (prob_own) adds nothing to the old glp_prob */
+static void lp_bfd(glp_prob *lp) { glp_bfcp b; glp_get_bfcp(lp, &b); }
 void prob_init(xprob *p) {
-  p->lp = glp_create_prob(); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
+  p->lp = glp_create_prob(); lp_bfd(p->lp); p->owner = thr_id(); p->opttype = -1; p->oprio[1] = 1;
 }
 void prob_free(xprob *p) {
   resetsol(p); usol_free(p); iis_free(p); mobj_free(p); ment_free(p); nlp_free(p); lp_release(p->lp, p->owner); free(p->q);
@@ -63,7 +66,7 @@ EXP int XPRSdestroyprob(void *prob) {
   prob_destroy_owned(p); prob_clearcbs(p);
   obj_unlink(&p->h); obj_destroyed(&p->h); prob_free(p); free(p); return 0;
 }
-EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); return 0; }
+EXP int XPRSunloadprob(void *prob) { P(prob) glp_erase_prob(p->lp); lp_bfd(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); return 0; }
 static void setname(xprob *p, const char *n) {
   snprintf(p->name, sizeof p->name, "%s", n ? n : "");
   int ok = p->name[0] != 0;
@@ -351,7 +354,7 @@ static int load(xprob *p, mdl *m) {
     for (int k = 0; k < m->ne; k++) CHK(m->ct[k] && strchr("IBSRP", m->ct[k]), "%s: column type '%c' is not available in the xprs stand-in", fn, m->ct[k]);
     if (m->lim) NEED(m->lim, m->lims, m->ne, fn);
   }
-  glp_erase_prob(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); mobj_free(p); setname(p, m->name);
+  glp_erase_prob(p->lp); lp_bfd(p->lp); p->nq = 0; ment_clear(p); nlp_reset(p); resetsol(p); mobj_free(p); setname(p, m->name);
   if (m->nr) glp_add_rows(p->lp, m->nr);
   if (m->nc) glp_add_cols(p->lp, m->nc);
   for (int i = 0; i < m->nr; i++) setrow(p, i, m->rt[i], m->rhs[i], m->rng ? m->rng[i] : 0);

@@ -39,12 +39,11 @@ namespace xprsdn.Tests
             var log = new List<string>();
             using (XPRSprob prob = LP1())
             {
-                prob.LpOptimize();
                 prob.AddMessageCallback((p, data, msg, len, type) => log.Add(msg));
-                var worker = new Thread(() => prob.LpOptimize());
+                var worker = new Thread(() => { prob.LpOptimize(); prob.ChgRHS(0, 2); prob.LpOptimize(); });
                 worker.Start();
                 worker.Join();
-                Assert.Equal(4, prob.LPObjVal, 6);
+                Assert.Equal(2, prob.LPObjVal, 6);
             }
             Assert.Contains(log, m => m.Contains("obj =") || m.Contains("sum ="));
         }
