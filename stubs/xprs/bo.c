@@ -138,7 +138,8 @@ static void dropstored(xprob *p) { for (int k = 0; k < p->nbostore; k++) if (iso
  * the chgbranchobject callbacks; the result goes to glp_ios_branch_upon when GLPK can take it */
 void bo_branch(xprob *p, glp_tree *t) {
   int j = 0, sel = GLP_NO_BRNCH, done = 0; p->bo_branched = 0;
-  for (int k = 0; k < p->nbostore && !done; k++) { xbo *b = p->bostore[k]; if (isobj(b, T_BO) && !glpk_form(b, t, &j, &sel, "XPRS_bo_store")) done = 1; }
+  for (int k = 0, best = 0, bj, bs; k < p->nbostore; k++) { xbo *b = p->bostore[k];  /* the lowest priority value GLPK can take */
+    if (isobj(b, T_BO) && (!done || b->prio < best) && !glpk_form(b, t, &bj, &bs, "XPRS_bo_store")) { done = 1; best = b->prio; j = bj; sel = bs; } }
   dropstored(p);
   if (!done && p->cb[K_chgbranchobject].n) {
     int c = 0; for (int q = 1; q <= ncols(p) && !c; q++) if (glp_ios_can_branch(t, q)) c = q;
@@ -172,17 +173,19 @@ typedef void (*gap_fn)(void *, void *, double *, double *, double *, double *);
 typedef void (*tree_fn)(void *, void *, int);
 typedef void (*preint_fn)(void *, void *, int, int *, double *);
 typedef void (*bariter_fn)(void *, void *, int *);
+typedef void (*newnode_fn)(void *, void *, int, int, int);
 #define SNAP(k) cbl *l_ = &p->cb[K_##k]; int n_ = l_->n; cbe *s_ = malloc((n_ + 1) * sizeof(cbe)); memcpy(s_, l_->v, n_ * sizeof(cbe));
 #define EACH for (int i_ = 0; i_ < n_; i_++)
 #define CALL(T, ...) ((T)s_[i_].fn)(p, s_[i_].ctx, ##__VA_ARGS__)
 static void fire_void(xprob *p, int k) { cbl *l = &p->cb[k]; int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe)); for (int i = 0; i < n; i++) ((void_fn)s[i].fn)(p, s[i].ctx); free(s); }
 static void fire_node(xprob *p, int k, int node) { cbl *l = &p->cb[k]; int n = l->n; cbe *s = malloc((n + 1) * sizeof(cbe)); memcpy(s, l->v, n * sizeof(cbe)); for (int i = 0; i < n; i++) ((node_fn)s[i].fn)(p, s[i].ctx, node); free(s); }
 static void gapnotify(xprob *p) { SNAP(gapnotify) EACH CALL(gap_fn, &p->gapt[0], &p->gapt[1], &p->gapt[2], &p->gapt[3]); free(s_); }
-/* a new incumbent that was not an LP-integral node: preintsol (its reject cannot be honoured once GLPK holds it), intsol, gapnotify */
+/* a new incumbent that was not an LP-integral node (a GLPK heuristic's or a user solution; GLPK's heuristics run only
+ * without preintsol callbacks, whose reject they would bypass): every attached pool, preintsol, intsol, gapnotify */
 static void newinc(xprob *p, int soltype) {
   int n = ncols(p), rej = 0; double cut = 0, *x = malloc((n + 1) * sizeof(double));
   for (int j = 0; j < n; j++) x[j] = glp_mip_col_val(WLP(p), j + 1);
-  p->cbx = x; p->mipsols++; p->cx_inc = glp_mip_obj_val(WLP(p)); p->cx_hasinc = 1;
+  p->cbx = x; p->mipsols++; msp_newsol(p, soltype < 0); p->cx_inc = glp_mip_obj_val(WLP(p)); p->cx_hasinc = 1;
   if (soltype >= 0) { SNAP(preintsol) EACH CALL(preint_fn, soltype, &rej, &cut); free(s_); }
   fire_void(p, K_intsol); gapnotify(p); p->cbx = NULL; free(x);
   int64_t mx = ctl_geti(p, 8021); if (mx > 0 && p->mipsols >= mx && !p->interrupt && p->tree) p->interrupt = -6;
@@ -208,6 +211,10 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
       SNAP(treestart) EACH CALL(tree_fn, 1); free(s_);
     }
     settle(p, t);
+    for (int a = glp_ios_next_node(t, 0), k, br = 0, last = 0; a; a = glp_ios_next_node(t, a)) {  /* children of a branching: newnode */
+      int up = glp_ios_up_node(t, a); for (k = 0; k < p->cx_nact && p->cx_act[k] != a; k++);
+      if (k == p->cx_nact && up) { br = up == last ? br + 1 : 0; last = up; SNAP(newnode) EACH CALL(newnode_fn, up, a, br); free(s_); }
+    }
     if (r != GLP_IBINGO && glp_mip_status(WLP(p)) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(WLP(p)) != p->cx_inc)) newinc(p, 1);
     if (r == GLP_IPREPRO && p->cx_state == 4) { int stop = 0; SNAP(cutlog) EACH if (CALL(int_fn)) stop = 1; free(s_); if (stop && !p->interrupt) p->interrupt = 9; }
     if (r == GLP_IPREPRO) p->cx_state = 1;
@@ -224,7 +231,7 @@ void cbx_iocb(xprob *p, glp_tree *t, int r, int end) {
 /* after glp_intopt: the last node's outcome; the tracking arrays are freed in the call that made them */
 void cbx_done(xprob *p, int ret) {
   if (p->cx_tree && !ret && !p->interrupt) settle(p, NULL);
-  if (p->cx_tree && glp_mip_status(WLP(p)) == GLP_FEAS && (!p->cx_hasinc || glp_mip_obj_val(WLP(p)) != p->cx_inc)) { p->incb = 1; newinc(p, 1); p->incb = 0; }
+  if (p->cx_tree && (glp_mip_status(WLP(p)) == GLP_FEAS || glp_mip_status(WLP(p)) == GLP_OPT) && (!p->cx_hasinc || glp_mip_obj_val(WLP(p)) != p->cx_inc)) { p->incb = 1; newinc(p, 1); p->incb = 0; }
   free(p->cx_act); p->cx_act = NULL; p->cx_nact = p->cx_tree = p->cx_node = p->cx_state = 0; dropstored(p);
 }
 /* a user solution (XPRSaddmipsol) offered at GLP_IHEUR: x is 0-based, complete. Returns its usersolnotify status */
@@ -245,12 +252,12 @@ int cbx_usersol(xprob *p, glp_tree *t, double *x) {
   free(ind); free(val);
   if (st != 1) return st;
   if (glp_mip_status(WLP(p)) == GLP_FEAS && (glp_get_obj_dir(WLP(p)) == GLP_MAX ? o <= glp_mip_obj_val(WLP(p)) : o >= glp_mip_obj_val(WLP(p)))) return 9;
-  p->cbx = x; { SNAP(preintsol) EACH CALL(preint_fn, 2, &rej, &cut); free(s_); } p->cbx = NULL;
+  p->cbx = x; cut = o; { SNAP(preintsol) EACH CALL(preint_fn, 2, &rej, &cut); free(s_); } p->cbx = NULL;
   if (rej) return 8;
   double *y = calloc(glp_get_num_cols(WLP(p)) + 2, sizeof(double)); memcpy(y + 1, x, n * sizeof(double));
   int rc = !ment_feas(p, y) || glp_ios_heur_sol(t, y); free(y);
   if (rc) return 9;
-  newinc(p, -1); return 1;
+  newinc(p, -1); p->cutoff = cut; return 1;
 }
 /* candidate solution (heuristic or user) that the callback getters return: columns (what 0) or slacks (1) */
 int cbx_get(xprob *p, double *out, int first, int last, int what) {

@@ -151,7 +151,7 @@ void prob_destroy_owned(xprob *p) {
 EXP int XPRS_msp_destroy(void *o) { return destroyobj(o, T_MSP, "XPRS_msp_destroy"); }
 EXP int XPRS_mse_destroy(void *o) { return destroyobj(o, T_MSE, "XPRS_mse_destroy"); }
 EXP int XPRS_bo_create(void **o, void *prob, int isorig) {
-  (void)isorig; P(prob) xobj *b = newobj(bo_size(), T_BO); b->prob = p; *o = b; return 0;
+  (void)isorig; P(prob) static int ids; xobj *b = newobj(bo_size(), T_BO); b->prob = p; b->id = __sync_add_and_fetch(&ids, 1); *o = b; return 0;
 }
 EXP int XPRS_bo_destroy(void *o) { return destroyobj(o, T_BO, "XPRS_bo_destroy"); }
 EXP int XPRS_bo_getprob(void *o, void **prob) {
@@ -160,7 +160,7 @@ EXP int XPRS_bo_getprob(void *o, void **prob) {
 }
 EXP int XPRS_bo_getid(void *o, int *id) {
   if (!isobj(o, T_BO)) return seterr(NULL, RC_ERR, "XPRS_bo_getid: invalid branch object");
-  *id = 0; return 0;
+  *id = ((xobj *)o)->id; return 0;
 }
 #define OBJFUNCS(pre, tag) \
   EXP int pre##getlasterror_witharraysizes(void *o, int *code, char *m, int64_t sz, int maxb, int *nb) { \

@@ -10,7 +10,6 @@ struct usol { double *x; int *ind; int n; char name[128]; };
 typedef int (*int_fn)(void *, void *);
 typedef void (*void_fn)(void *, void *);
 typedef void (*node_fn)(void *, void *, int *);
-typedef void (*newnode_fn)(void *, void *, int, int, int);
 typedef void (*preint_fn)(void *, void *, int, int *, double *);
 typedef void (*usn_fn)(void *, void *, const char *, int);
 #define FIRE(p, k, T, ...) do { cbl *l_ = &(p)->cb[K_##k]; int n_ = l_->n; cbe *s_ = malloc((n_ + 1) * sizeof(cbe)); \
@@ -204,10 +203,14 @@ static void iocb(glp_tree *t, void *info) {
   cbx_iocb(p, t, r, 0);
   FIRE_INT(p, checktime, stop);
   if (stop) p->interrupt = 9;
-  if (r == GLP_IPREPRO || r == GLP_IROWGEN) {
-    int cur = glp_ios_curr_node(t), up = glp_ios_up_node(t, cur), inf = 0;
-    if (r == GLP_IPREPRO) { if (up) FIRE(p, newnode, newnode_fn, up, cur, 0); FIRE(p, prenode, node_fn, &inf); }
-    else { FIRE(p, optnode, node_fn, &inf); ment_node(p, t); }
+  if (r == GLP_IPREPRO) { p->nodeinf = 0; FIRE(p, prenode, node_fn, &p->nodeinf); }
+  if (r == GLP_IROWGEN) {  /* node LP solved: cutoff, optnode, then preintsol if the LP is integral; a dropped node gets a row 0 >= 1 */
+    glp_prob *w = WLP(p); int m0 = glp_get_num_rows(w), in = 1, rej = 0; double o = glp_get_obj_val(w), cut = o;
+    if (glp_get_obj_dir(w) == GLP_MAX ? o < p->cutoff : o > p->cutoff) p->nodeinf = 1;
+    if (!p->nodeinf) { FIRE(p, optnode, node_fn, &p->nodeinf); ment_node(p, t); }
+    for (int j = 1; j <= glp_get_num_cols(w) && in; j++) { double v = glp_get_col_prim(w, j); in = glp_get_col_kind(w, j) == GLP_CV || fabs(v - floor(v + 0.5)) <= ctl_getd(p, C_MIPTOL); }
+    if (!p->nodeinf && in && glp_get_num_rows(w) == m0) { FIRE(p, preintsol, preint_fn, 0, &rej, &cut); if (rej) p->nodeinf = 1; else p->cutoff = cut; }
+    if (p->nodeinf) glp_set_row_bnds(w, glp_add_rows(w, 1), GLP_LO, 1, 0);
   }
   if (r == GLP_IHEUR && p->nus) {
     int nc = ncols(p);
@@ -217,7 +220,6 @@ static void iocb(glp_tree *t, void *info) {
         double *x = vec(glp_get_num_cols(WLP(p)) + 1);
         for (int q = 0; q < u->n; q++) x[(u->ind ? u->ind[q] : q) + 1] = u->x[q];
         st = cbx_usersol(p, t, x + 1); free(x);
-        if (st == 1) msp_newsol(p, 1);
       }
       FIRE(p, usersolnotify, usn_fn, u->name, st);
       free(u->x); free(u->ind);
@@ -225,9 +227,7 @@ static void iocb(glp_tree *t, void *info) {
     p->nus = 0;
   }
   if (r == GLP_IBINGO) {
-    int rej = 0; double cut = 0; p->mipsols++;
-    msp_newsol(p, 0);
-    FIRE(p, preintsol, preint_fn, 0, &rej, &cut);
+    p->mipsols++; msp_newsol(p, 0);
     FIRE(p, intsol, void_fn);
     int mx = (int)ctl_geti(p, C_MAXMIPSOL);
     if (mx > 0 && p->mipsols >= mx && !p->interrupt) p->interrupt = -6;
@@ -307,16 +307,20 @@ static int solve(xprob *p, const char *flags, int wantmip, const char *fn) {
     glp_iocp c; glp_init_iocp(&c); c.msg_lev = msglev; c.presolve = GLP_OFF; c.cb_func = iocb; c.cb_info = p;
     c.tol_int = ctl_getd(p, C_MIPTOL); c.mip_gap = ctl_getd(p, C_MIPRELSTOP); c.tm_lim = tmlim(p); c.out_frq = 1000;
     cbx_iocp(p, &c);
-    ret = glp_intopt(lp, &c); p->tree = NULL;
+    if (p->cb[K_preintsol].n) c.sr_heur = c.fp_heur = c.ps_heur = GLP_OFF;  /* their solutions would bypass preintsol */
+    p->cutoff = glp_get_obj_dir(lp) == GLP_MAX ? -INF : INF; p->nodeinf = 0;
+    ret = glp_intopt(lp, &c); p->tree = NULL; p->iters = glp_get_it_cnt(lp);
     cbx_done(p, ret);
     st = glp_mip_status(lp);
     if (st == GLP_OPT || st == GLP_FEAS) keepmip(p);
-    int done = st == GLP_OPT || st == GLP_NOFEAS || (ret == 0 && !p->interrupt);
+    int gap = ret == GLP_EMIPGAP || p->interrupt == -5;  /* MIPRELSTOP or MIPABSSTOP: a finished search */
+    if (gap) p->interrupt = 0;
+    int done = st == GLP_OPT || st == GLP_NOFEAS || (ret == 0 && !p->interrupt) || gap;
     if (st == GLP_OPT && !p->interrupt) p->bound = p->mipobj;
     p->mipstatus = st == GLP_OPT ? 6 : st == GLP_FEAS ? (done ? 6 : 4) : st == GLP_NOFEAS ? 5 : 3;
     p->solstatus = p->mipstatus == 6 ? 1 : p->mipstatus == 4 ? 2 : p->mipstatus == 5 ? 3 : 0;
     p->solvestatus = done ? 3 : 1;
-    if (ret == GLP_ETMLIM) p->stopstatus = 1; else if (ret == GLP_EMIPGAP) p->stopstatus = 5;
+    if (ret == GLP_ETMLIM) p->stopstatus = 1; else if (gap) p->stopstatus = 5;
     flushline(p);
     { int stop = 0; FIRE_INT(p, miplog, stop); (void)stop; }
   }
@@ -476,10 +480,11 @@ EXP int XPRScalcsolinfo_witharraysizes(void *prob, const double *x, int64_t xs, 
   NEED(x, xs, n, "XPRScalcsolinfo"); (void)d; (void)ds;
   switch (prop) {
     case 0: case 1:
-      for (int i = 0; i < m; i++) {
-        double a = rowact(p, i, x), lo = -INF, up = INF; int t = glp_get_row_type(p->lp, i + 1);
-        if (t == GLP_LO || t == GLP_DB || t == GLP_FX) lo = glp_get_row_lb(p->lp, i + 1);
-        if (t == GLP_UP || t == GLP_DB || t == GLP_FX) up = glp_get_row_ub(p->lp, i + 1);
+      for (int i = 0; i < m + n; i++) {  /* rows, then column bounds */
+        int c = i >= m, k = c ? i - m + 1 : i + 1, t = c ? glp_get_col_type(p->lp, k) : glp_get_row_type(p->lp, k);
+        double a = c ? x[k - 1] : rowact(p, i, x), lo = -INF, up = INF;
+        if (t == GLP_LO || t == GLP_DB || t == GLP_FX) lo = c ? glp_get_col_lb(p->lp, k) : glp_get_row_lb(p->lp, k);
+        if (t == GLP_UP || t == GLP_DB || t == GLP_FX) up = c ? glp_get_col_ub(p->lp, k) : glp_get_row_ub(p->lp, k);
         double e = a < lo ? lo - a : a > up ? a - up : 0; if (prop == 1) e /= 1 + fabs(a);
         if (e > r) r = e;
       }

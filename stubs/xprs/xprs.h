@@ -26,6 +26,7 @@ typedef struct xobj {
   cbl msgh;
   struct xobj *next, *prev;  /* list of live objects */
   struct xprob *prob;        /* owner problem (bo, nml) */
+  int id;                    /* branch object id (bo) */
 } xobj;
 
 /* the 59 problem callback kinds; msghandler lives in xobj.msgh */
@@ -58,6 +59,7 @@ typedef struct xprob {
   double *x, *slk, *dual, *dj, *mx, *mslk;
   /* during solve */
   int insolve, interrupt;
+  double cutoff; int nodeinf;  /* preintsol's cutoff; the node is dropped at its row generation */
   double t0;
   char line[1024]; int linelen;
   FILE *log;
