@@ -54,6 +54,7 @@ namespace xprsdn.Tests
                     var bt = new char[1]; var col = new int[1]; var val = new double[1];
                     Assert.Equal(1, b.GetBounds(1, 1, bt, col, val));
                     nb = p.CreateBranchObject(true);
+                    b.GetID(out int id); nb.GetID(out int nid); Assert.NotEqual(id, nid);
                     nb.AddBranches(2);
                     nb.AddBounds(0, 1, new[] { 'U' }, col, new[] { val[0] - 1 });
                     nb.AddBounds(1, 1, new[] { 'L' }, col, val);
@@ -81,6 +82,7 @@ namespace xprsdn.Tests
                 prob.AddNodecutoffCallback((p, d, node) => Count("nodecutoff"));
                 prob.AddPreIntsolCallback((XPRSprob p, object d, int type, ref int rej, ref double cut) => Count("preintsol" + type));
                 prob.AddIntsolCallback((p, d) => Count("intsol"));
+                prob.AddNewnodeCallback((p, d, parent, node, branch) => Count("newnode" + parent + branch));
                 prob.MipOptimize();
                 Assert.Equal(2, prob.MIPObjVal, 6);
                 Assert.Equal(1, n["preintsol0"]);
@@ -102,8 +104,30 @@ namespace xprsdn.Tests
                 prob.LpOptimize("b");
                 Assert.Equal(4, prob.LPObjVal, 5);
             }
-            foreach (string k in new[] { "presolve", "nodelpsolved", "cutround", "gapnotify", "infnode", "nodecutoff", "barlog", "bariteration" })
+            foreach (string k in new[] { "presolve", "newnode10", "newnode11", "nodelpsolved", "cutround", "gapnotify", "infnode", "nodecutoff", "barlog", "bariteration" })
                 Assert.True(n.ContainsKey(k), k);
+        }
+
+        [Fact]
+        public void NodeVerdictsAndRejectedSolutionsLeaveTheKnapsackWithoutSolution()
+        {
+            var verdicts = new Action<XPRSprob>[] {
+                p => p.AddOptnodeCallback((XPRSprob q, object d, out int inf) => inf = 1),
+                p => p.AddPrenodeCallback((XPRSprob q, object d, out int inf) => inf = 1),
+                p => p.AddPreIntsolCallback((XPRSprob q, object d, int type, ref int rej, ref double cut) => rej = 1) };
+            foreach (var verdict in verdicts)
+                using (XPRSprob prob = new XPRSprob())
+                {
+                    // max 8a + 11b + 6c + 4d, 5a + 7b + 4c + 3d <= 14, binary: optimum 21 without the callbacks
+                    prob.LoadLP("knap", 4, 1, new[] { 'L' }, new double[] { 14 }, null, new double[] { 8, 11, 6, 4 },
+                        new[] { 0, 1, 2, 3, 4 }, null, new[] { 0, 0, 0, 0 }, new double[] { 5, 7, 4, 3 }, new double[4], new double[] { 1, 1, 1, 1 });
+                    prob.ChgObjSense(ObjSense.Maximize);
+                    prob.ChgColType(4, new[] { 0, 1, 2, 3 }, new[] { 'B', 'B', 'B', 'B' });
+                    verdict(prob);
+                    prob.MipOptimize();
+                    Assert.Equal(MIPStatus.Infeasible, prob.MIPStatus);
+                    Assert.Equal(0, prob.MIPSols);
+                }
         }
 
         [Fact]

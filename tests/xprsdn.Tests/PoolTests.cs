@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Optimizer;
 using Xunit;
 
@@ -18,6 +19,37 @@ namespace xprsdn.Tests
                 pool.LoadSol(out int id, new double[] { 0, 0 }, 2, "mine", out int renamed, out int dup);
                 Assert.Equal(id, pool.FindSolByName("mine"));
                 Assert.Equal(0, pool.GetDblAttribSol(id, 6500 /* SolPrb_Obj */));
+            }
+        }
+
+        [Fact]
+        public void EveryIncumbentEntersThePoolAndAGapStopIsOptimal()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            using (XPRSmipsolpool pool = new XPRSmipsolpool())
+            {
+                // 30 binaries, three rows <= 150, maximised: some incumbents come from GLPK's heuristics
+                var r = new Random(1);
+                double[] obj = Enumerable.Range(0, 30).Select(_ => (double)r.Next(5, 40)).ToArray(), a = Enumerable.Range(0, 90).Select(_ => (double)r.Next(3, 30)).ToArray();
+                prob.LoadLP("pool", 30, 3, new[] { 'L', 'L', 'L' }, new double[] { 150, 150, 150 }, null, obj, Enumerable.Range(0, 31).Select(j => 3 * j).ToArray(),
+                    null, Enumerable.Range(0, 90).Select(k => k % 3).ToArray(), a, new double[30], Enumerable.Repeat(1.0, 30).ToArray());
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.ChgColType(30, Enumerable.Range(0, 30).ToArray(), Enumerable.Repeat('B', 30).ToArray());
+                pool.ProbAttach(prob);
+                prob.MipOptimize();
+                Assert.True(prob.MIPSols > 1);
+                Assert.Equal(prob.MIPSols, pool.Solutions);
+            }
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // max 3.01x + 2.003y, 2x + 2y <= 20001, x, y integer in [0, 10000]: MIPRELSTOP ends the search at 30100
+                prob.LoadLP("gap", 2, 1, new[] { 'L' }, new double[] { 20001 }, null, new double[] { 3.01, 2.003 },
+                    new[] { 0, 1, 2 }, null, new[] { 0, 0 }, new double[] { 2, 2 }, new double[] { 0, 0 }, new double[] { 10000, 10000 });
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.ChgColType(2, new[] { 0, 1 }, new[] { 'I', 'I' });
+                prob.MipOptimize();
+                Assert.Equal(30100, prob.MIPObjVal, 6);
+                Assert.Equal(MIPStatus.Optimal, prob.MIPStatus);
             }
         }
 

@@ -78,6 +78,7 @@ namespace xprsdn.Tests
                 Assert.Equal(new double[] { 0 }, prob.GetSlacks());
                 Assert.Equal(new double[] { 1 }, prob.GetDuals());
                 Assert.Equal(new double[] { 0, -1 }, prob.GetRedCosts());
+                Assert.Equal(1, prob.CalcSolInfo(new double[] { -1, 0 }, new double[] { 0 }, 0));
             }
         }
 
