@@ -7,7 +7,7 @@
 #include <math.h>
 #include "xprs.h"
 
-typedef struct { int col; char t; double lim; } xsc;                      /* 'S', 'R', 'P' columns */
+typedef struct { int col; char t; double lim; } xsc;                      /* 'S', 'R', 'P' columns; bt: 'I', 'B' as given */
 typedef struct { char t; int n; int *col; double *ref; char *name; } xset;
 typedef struct { int row, col, comp; } xind;
 typedef struct { int type, res, nc, nv; int *col; double *val; char *name; } xgc;
@@ -16,7 +16,7 @@ typedef struct { int col, prio; char dir; double up, dn; } xdir;
 typedef struct { int row, flags; } xrf;
 typedef struct { int id, type, n, managed, active, cb, stamp; char rt; double rhs; int *col; double *val; } xcut;
 struct ment {
-  xsc *sc; int nsc; xset *set; int nset; xind *ind; int nind; xgc *gc; int ngc; xpw *pw; int npw;
+  xsc *sc; int nsc; xsc *bt; int nbt; xset *set; int nset; xind *ind; int nind; xgc *gc; int ngc; xpw *pw; int npw;
   xdir *dir; int ndir; xrf *rf; int nrf; xcut *cut; int ncut, nextid;
   int wm, wn;  /* rows and columns of the working problem before node cuts */
   int rgen;    /* count of GLPK row generation rounds in the solve */
@@ -53,7 +53,7 @@ void ment_clear(xprob *p) {
   for (int k = 0; k < m->ngc; k++) { free(m->gc[k].col); free(m->gc[k].val); free(m->gc[k].name); }
   for (int k = 0; k < m->npw; k++) { free(m->pw[k].x); free(m->pw[k].y); free(m->pw[k].name); }
   for (int k = 0; k < m->ncut; k++) cut_free(&m->cut[k]);
-  free(m->sc); free(m->set); free(m->ind); free(m->gc); free(m->pw); free(m->dir); free(m->rf); free(m->cut);
+  free(m->sc); free(m->bt); free(m->set); free(m->ind); free(m->gc); free(m->pw); free(m->dir); free(m->rf); free(m->cut);
   free(m); p->me = NULL;
 }
 void ment_free(xprob *p) { ment_clear(p); if (p->wlp) glp_delete_prob(p->wlp); p->wlp = NULL; }
@@ -62,6 +62,7 @@ void ment_copy(xprob *d, xprob *s) {
   struct ment *m = ME(d); int id = m->nextid = a->nextid;
   (void)id;
   m->sc = dup(a->sc, a->nsc * sizeof(xsc)); m->nsc = a->nsc;
+  m->bt = dup(a->bt, a->nbt * sizeof(xsc)); m->nbt = a->nbt;
   m->ind = dup(a->ind, a->nind * sizeof(xind)); m->nind = a->nind;
   m->dir = dup(a->dir, a->ndir * sizeof(xdir)); m->ndir = a->ndir;
   m->rf = dup(a->rf, a->nrf * sizeof(xrf)); m->nrf = a->nrf;
@@ -84,6 +85,7 @@ void ment_del(xprob *p, int isrow, const int *v, int nv) {
     return;
   }
   for (int k = 0; k < m->nsc;) if ((m->sc[k].col = nidx(v, nv, m->sc[k].col)) < 0) m->sc[k] = m->sc[--m->nsc]; else k++;
+  for (int k = 0; k < m->nbt;) if ((m->bt[k].col = nidx(v, nv, m->bt[k].col)) < 0) m->bt[k] = m->bt[--m->nbt]; else k++;
   for (int k = 0; k < m->ndir;) if (m->dir[k].col >= 0 && (m->dir[k].col = nidx(v, nv, m->dir[k].col)) < 0) m->dir[k] = m->dir[--m->ndir]; else k++;
   for (int k = 0; k < m->nind;) if ((m->ind[k].col = nidx(v, nv, m->ind[k].col)) < 0) m->ind[k] = m->ind[--m->nind]; else k++;
   for (int k = 0; k < m->nset; k++) {
@@ -107,12 +109,16 @@ void ment_del(xprob *p, int isrow, const int *v, int nv) {
   }
 }
 
-/* ---- column types S, R, P and their limits ---- */
+/* ---- column types S, R, P and their limits; I and B as given ---- */
 static xsc *scfind(xprob *p, int j) { struct ment *m = p->me; for (int k = 0; m && k < m->nsc; k++) if (m->sc[k].col == j) return &m->sc[k]; return NULL; }
-char ment_coltype(xprob *p, int j) { xsc *s = scfind(p, j); return s ? s->t : 0; }
+static xsc *btfind(xprob *p, int j) { struct ment *m = p->me; for (int k = 0; m && k < m->nbt; k++) if (m->bt[k].col == j) return &m->bt[k]; return NULL; }
+char ment_coltype(xprob *p, int j) { xsc *s = scfind(p, j); if (!s) s = btfind(p, j); return s ? s->t : 0; }
+static char ctype(xprob *p, int j, int kind) { char t = ment_coltype(p, j); return t ? t : kind == GLP_BV ? 'B' : 'I'; }
 int ment_ncols(xprob *p) { return p->me ? p->me->nsc : 0; }
 void ment_settype(xprob *p, int j, char t, double lim) {  /* lim < 0: keep */
-  xsc *s = scfind(p, j);
+  xsc *s = scfind(p, j), *b = btfind(p, j);
+  if (b) *b = p->me->bt[--p->me->nbt];
+  if (t == 'I' || t == 'B') { struct ment *m = ME(p); b = PUSH(m->bt, m->nbt); b->col = j; b->t = t; }
   if (t != 'S' && t != 'R' && t != 'P') { if (s) *s = p->me->sc[--p->me->nsc]; return; }
   if (!s) { struct ment *m = ME(p); s = PUSH(m->sc, m->nsc); s->col = j; s->lim = 0; }
   s->t = t; glp_set_col_kind(p->lp, j + 1, GLP_CV); if (lim >= 0) s->lim = lim;
@@ -162,10 +168,12 @@ EXP int XPRSdelsets_witharraysizes(void *prob, int n, const int *si, int64_t sis
   P(prob) if (n <= 0) return 0;
   NEED(si, sis, n, "XPRSdelsets");
   for (int k = 0; k < n; k++) CHK(si[k] >= 0 && si[k] < nsets(p), "XPRSdelsets: set index %d out of range [0,%d)", si[k], nsets(p));
-  struct ment *m = p->me; char *del = calloc(m->nset + 1, 1); int q = 0;
+  struct ment *m = p->me; char *del = calloc(m->nset + 1, 1); int q = 0, *v = malloc((m->nset + 1) * sizeof(int)), nv = 0;
   for (int k = 0; k < n; k++) del[si[k]] = 1;
-  for (int k = 0; k < m->nset; k++) if (del[k]) set_free(&m->set[k]); else m->set[q++] = m->set[k];
-  m->nset = q; free(del); resetsol(p); return 0;
+  for (int k = 0; k < m->nset; k++) if (del[k]) { set_free(&m->set[k]); v[++nv] = k + 1; } else m->set[q++] = m->set[k];
+  /* directives on sets (column -1 - set): those of deleted sets go, the others follow their sets */
+  for (int k = 0; k < m->ndir;) if (m->dir[k].col < 0 && (m->dir[k].col = -1 - nidx(v, nv, -1 - m->dir[k].col)) >= 0) m->dir[k] = m->dir[--m->ndir]; else k++;
+  m->nset = q; free(del); free(v); resetsol(p); return 0;
 }
 /* names of sets (name type 3), PWL (4) and general constraints (5) */
 int ment_count(xprob *p, int type) { struct ment *m = p->me; return !m ? 0 : type == 3 ? m->nset : type == 4 ? m->npw : m->ngc; }
@@ -179,7 +187,7 @@ static int mipents(xprob *p, const char *fn, int *ne, int *ns, char *ct, int64_t
   for (int j = 0; j < ncols(p); j++) {
     xsc *s = scfind(p, j); int kind = glp_get_col_kind(p->lp, j + 1);
     if (!s && kind == GLP_CV) continue;
-    t = s ? s->t : kind == GLP_BV ? 'B' : 'I';
+    t = ctype(p, j, kind);
     if (ct) { CHK(k < cts, "%s: coltype array too short", fn); ct[k] = t; }
     if (ci) { CHK(k < cis, "%s: colind array too short", fn); ci[k] = j; }
     if (lim) { CHK(k < lims, "%s: limit array too short", fn); lim[k] = s ? s->lim : 0; }
@@ -477,7 +485,7 @@ static int build(xprob *p, const char *fn, glp_prob *w) {
     int *ind = malloc((n + 1) * sizeof(int)); double *val = malloc((n + 1) * sizeof(double)), mn = 0, mx = 0;
     int len = glp_get_mat_row(w, i, ind, val);
     for (int q = 1; q <= len; q++) {
-      double lb = wlb(p->lp, ind[q]), ub = wub(p->lp, ind[q]), a = val[q];
+      double lb = wlb(w, ind[q]), ub = wub(w, ind[q]), a = val[q];
       mx += a > 0 ? (ub >= INF ? INF : a * ub) : (lb <= -INF ? INF : a * lb);
       mn += a > 0 ? (lb <= -INF ? -INF : a * lb) : (ub >= INF ? -INF : a * ub);
     }
@@ -665,10 +673,10 @@ EXP int XPRSreaddirs(void *prob, const char *f) {
     if (!strncmp(line, "NAME", 4) || !strncmp(line, "ENDATA", 6) || line[0] == '*' || sscanf(line, "%7s", w) != 1) continue;
     if (sscanf(line, "%7s %511s %d %lf %lf", w, nm, &prio, &u, &d) < 2 || (strcmp(w, "UP") && strcmp(w, "DN") && strcmp(w, "PR"))) {
       rc = seterr(p, RC_ERR, "XPRSreaddirs: '%s' line %d: unknown directive", n, ln); break; }
-    int j = -1;
-    for (int q = 0; q < ncols(p) && j < 0; q++) if (!strcmp(cname(p, q, b), nm)) j = q;
-    if (j < 0 && nm[0] == 'S' && atoi(nm + 1) > 0 && atoi(nm + 1) <= nsets(p)) j = -atoi(nm + 1);
-    if (j == -1) { rc = seterr(p, RC_ERR, "XPRSreaddirs: '%s' line %d: unknown column '%s'", n, ln, nm); break; }
+    int j = ncols(p);  /* not found; set k is column -k */
+    for (int q = 0; q < ncols(p) && j == ncols(p); q++) if (!strcmp(cname(p, q, b), nm)) j = q;
+    if (j == ncols(p) && nm[0] == 'S' && atoi(nm + 1) > 0 && atoi(nm + 1) <= nsets(p)) j = -atoi(nm + 1);
+    if (j == ncols(p)) { rc = seterr(p, RC_ERR, "XPRSreaddirs: '%s' line %d: unknown column '%s'", n, ln, nm); break; }
     ci = realloc(ci, (cnt + 1) * sizeof(int)); pr = realloc(pr, (cnt + 1) * sizeof(int)); dr = realloc(dr, cnt + 1);
     up = realloc(up, (cnt + 1) * sizeof(double)); dn = realloc(dn, (cnt + 1) * sizeof(double));
     ci[cnt] = j; pr[cnt] = prio; dr[cnt] = w[0] == 'U' ? 'U' : w[0] == 'D' ? 'D' : 'N'; up[cnt] = u; dn[cnt] = d; cnt++;
@@ -792,7 +800,7 @@ static int addcuts(xprob *p, const char *fn, int n, const int *ty, int64_t tys, 
     if (!c) { c = PUSH(m->cut, m->ncut); c->id = ++m->nextid; c->stamp = -1; c->type = type; c->rt = rt[k]; c->rhs = rhs[k]; c->n = (int)(e - b);
       c->col = dup(ci + b, c->n * sizeof(int)); c->val = dup(v + b, c->n * sizeof(double)); }
     if (kind == 1) c->managed = 1;
-    if (kind == 2) { if (p->insolve) { if (!c->cb) { c->cb = 1; addnoderow(p, c); } } else c->active = 1; }
+    if (kind && p->insolve) { if (!c->cb) { c->cb = 1; addnoderow(p, c); } } else if (kind == 2) c->active = 1;
     if (out) out[k] = (void *)(intptr_t)c->id;
     (void)isnew;
   }
@@ -809,11 +817,11 @@ EXP int XPRSaddcuts64_witharraysizes(void *prob, int n, const int *ty, int64_t t
 }
 EXP int XPRSaddmanagedcuts_witharraysizes(void *prob, int gv, int n, const char *rt, int64_t rts, const double *rhs, int64_t rhss,
                                           const int *s, int64_t ss, const int *ci, int64_t cis, const double *v, int64_t vs) {
-  P(prob) (void)gv; return addcuts(p, "XPRSaddmanagedcuts", n, NULL, 0, rt, rts, rhs, rhss, s, NULL, ss, ci, cis, v, vs, NULL, 0, 1, 0);
+  P(prob) (void)gv; return addcuts(p, "XPRSaddmanagedcuts", n, NULL, 0, rt, rts, rhs, rhss, s, NULL, ss, ci, cis, v, vs, NULL, 0, 1, p->insolve);
 }
 EXP int XPRSaddmanagedcuts64_witharraysizes(void *prob, int gv, int n, const char *rt, int64_t rts, const double *rhs, int64_t rhss,
                                             const int64_t *s, int64_t ss, const int *ci, int64_t cis, const double *v, int64_t vs) {
-  P(prob) (void)gv; return addcuts(p, "XPRSaddmanagedcuts64", n, NULL, 0, rt, rts, rhs, rhss, NULL, s, ss, ci, cis, v, vs, NULL, 0, 1, 0);
+  P(prob) (void)gv; return addcuts(p, "XPRSaddmanagedcuts64", n, NULL, 0, rt, rts, rhs, rhss, NULL, s, ss, ci, cis, v, vs, NULL, 0, 1, p->insolve);
 }
 EXP int XPRSstorecuts_witharraysizes(void *prob, int n, int nodups, const int *ty, int64_t tys, const char *rt, int64_t rts, const double *rhs, int64_t rhss,
                                      const int *s, int64_t ss, void **out, int64_t outs, const int *ci, int64_t cis, const double *v, int64_t vs) {
@@ -845,8 +853,8 @@ EXP int XPRSloadcuts_witharraysizes(void *prob, int type, int interp, int n, voi
 EXP int XPRSdelcuts_witharraysizes(void *prob, int basis, int type, int interp, double delta, int n, void *const *h, int64_t hs) {
   P(prob) (void)basis; char *sel; if (cutsel(p, "XPRSdelcuts", type, interp, n, h, hs, &sel)) return RC_ERR;
   struct ment *m = p->me; double *x = NULL;
-  for (int k = 0; m && k < m->ncut; k++) if (sel[k] && (m->cut[k].active || m->cut[k].cb)) {
-    if (delta > -INF && (n < 0 || !h)) { if (!x) x = cursol(p); if (cutslack(p, &m->cut[k], x) < delta && m->cut[k].rt != 'E') continue; }
+  for (int k = 0; m && k < m->ncut; k++) if (sel[k] && (m->cut[k].active || m->cut[k].cb) && cutmatch(&m->cut[k], type, interp)) {
+    if (delta > -INF) { if (!x) x = cursol(p); if (fabs(cutslack(p, &m->cut[k], x)) <= delta) continue; }
     m->cut[k].active = m->cut[k].cb = 0;
   }
   free(x); free(sel); return 0;
@@ -939,9 +947,10 @@ EXP int XPRSfixmipentities(void *prob, int options) {
   XPRSgetmipsol_witharraysizes(p, x, n, NULL, 0);
   for (int j = 0; j < n; j++) {
     int kind = glp_get_col_kind(p->lp, j + 1); xsc *s = scfind(p, j);
-    if (options & 1 ? kind != GLP_BV : (!s && kind == GLP_CV)) continue;
-    double v = kind != GLP_CV || (s && s->t == 'R') ? floor(x[j] + 0.5) : x[j];
-    if (s && s->t != 'R' && v != 0) {  /* S and P columns off zero: kept at or above their limit */
+    if (options & 1 ? ctype(p, j, kind) != 'B' : (!s && kind == GLP_CV)) continue;
+    int pi = s && s->t == 'P' && x[j] < s->lim;  /* a partial integer column below its limit is integer */
+    double v = kind != GLP_CV || (s && s->t == 'R') || pi ? floor(x[j] + 0.5) : x[j];
+    if (s && s->t != 'R' && !pi && v != 0) {  /* S and P columns off zero: kept at or above their limit */
       double lb = glp_get_col_type(p->lp, j + 1) == GLP_FR || glp_get_col_type(p->lp, j + 1) == GLP_UP ? -INF : glp_get_col_lb(p->lp, j + 1);
       if (s->lim > lb && s->lim <= glp_get_col_ub(p->lp, j + 1)) glp_set_col_bnds(p->lp, j + 1, s->lim == glp_get_col_ub(p->lp, j + 1) ? GLP_FX : GLP_DB, s->lim, glp_get_col_ub(p->lp, j + 1));
       continue;

@@ -254,7 +254,7 @@ EXP int XPRSdelqmatrix(void *prob, int r) {
   P(prob) CHK(r >= -1 && r < nrows(p), "XPRSdelqmatrix: row index %d out of range", r);
   qdel(p, r); resetsol(p); return 0;
 }
-/* column-wise symmetric matrix of row r (-1 = objective), columns first..last */
+/* column-wise lower triangle of the symmetric matrix of row r (-1 = objective), columns first..last: each off-diagonal pair once */
 static int qmat(xprob *p, const char *fn, int r, int *s, int64_t *s64, int64_t ss, int *ci, int64_t cis, double *v, int64_t vs,
                 int64_t max, int64_t *nz, int first, int last) {
   CHK(first >= 0 && last < ncols(p) && first <= last + 1, "%s: column range %d..%d out of range", fn, first, last);
@@ -263,7 +263,7 @@ static int qmat(xprob *p, const char *fn, int r, int *s, int64_t *s64, int64_t s
   for (int j = first; j <= last + 1; j++) {
     if (s) s[j - first] = (int)k; if (s64) s64[j - first] = k;
     if (j > last) break;
-    for (int i = 0; i < ncols(p); i++) {
+    for (int i = j; i < ncols(p); i++) {
       int q = qfind(p, r, i, j); if (q < 0) continue;
       if (ci && k < max) { CHK(k < cis && k < vs, "%s: arrays shorter than maxcoefs", fn); ci[k] = i; v[k] = p->q[q].v; }
       k++;
@@ -367,7 +367,7 @@ static int load(xprob *p, mdl *m) {
   for (int k = 0; k < m->ne; k++) {
     int j = m->ei[k] + 1;
     if (m->ct[k] == 'B') glp_set_col_kind(p->lp, j, GLP_BV); else glp_set_col_kind(p->lp, j, GLP_IV);
-    if (strchr("SRP", m->ct[k])) ment_settype(p, j - 1, m->ct[k], m->lim ? m->lim[k] : 0);
+    ment_settype(p, j - 1, m->ct[k], m->lim ? m->lim[k] : 0);
   }
   return m->ns > 0 ? LOADSETS(0) : 0;
 }

@@ -45,6 +45,43 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void IndicatorOnSemiContinuousCallbackManagedCutAndFixedPartialIntegerGiveTheirOptima()
+        {
+            // b binary, x semi-continuous in [2, 10]; -x <= -5 holds only when b = 1; min x
+            using (XPRSprob prob = Model(new double[] { 0, 1 }, 10, 'L', -5, new double[] { 0, -1 }))
+            {
+                prob.ChgColType(2, new[] { 0, 1 }, new[] { 'B', 'S' });
+                prob.ChgBounds(1, 2, 10);
+                prob.SetIndicators(1, new[] { 0 }, new[] { 0 }, new[] { 1 });
+                prob.MipOptimize();
+                Assert.Equal(0, prob.MIPObjVal, 6);
+            }
+            using (XPRSprob prob = Model(new double[] { 1, 1 }, 10, 'L', 15.5, new double[] { 1, 1 }))
+            {
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.ChgColType(2, new[] { 0, 1 }, new[] { 'I', 'I' });
+                prob.AddOptnodeCallback((XPRSprob cb, object d, out int infeas) =>
+                {
+                    infeas = 0;
+                    cb.AddManagedCuts(1, 1, new[] { 'L' }, new double[] { 3 }, new[] { 0, 1 }, new[] { 0 }, new double[] { 1 });
+                });
+                prob.MipOptimize();
+                Assert.Equal(13, prob.MIPObjVal, 6);
+            }
+            // x partial integer with limit 5: the MIP's x = 3 is fixed at 3
+            using (XPRSprob prob = Model(new double[] { 1, 0 }, 10, 'L', 3.5, new double[] { 1, 0 }))
+            {
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.ChgColType(1, new[] { 0 }, new[] { 'P' });
+                prob.ChgGlbLimit(1, new[] { 0 }, new double[] { 5 });
+                prob.MipOptimize();
+                prob.FixMIPEntities(0);
+                prob.LpOptimize();
+                Assert.Equal(3, prob.LPObjVal, 6);
+            }
+        }
+
+        [Fact]
         public void UnboundedSemiContinuousColumnIsRefused()
         {
             using (XPRSprob prob = Model(new double[] { 1, 1 }, XPRS.PLUSINFINITY, 'G', 1, new double[] { 1, 1 }))
@@ -122,11 +159,15 @@ namespace xprsdn.Tests
                     Assert.Equal(1, prob.GetDirs());
                     prob.MipOptimize();
                     Assert.Equal(2, prob.MIPObjVal, 6);
+                    prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, null);
+                    prob.LoadBranchDirs(-1, 1);  // a directive on the set, written as S1
                     prob.WriteDirs(f);
                 }
                 using (XPRSprob prob = MIP1())
                 {
+                    prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, null);
                     prob.ReadDirs(f);
+                    prob.DelSets(1, new[] { 0 });  // the set's directive goes with it
                     var ind = new int[1];
                     var dir = new char[1];
                     prob.GetDirs(out int n, ind, new int[1], dir, new double[1], new double[1]);
@@ -149,11 +190,19 @@ namespace xprsdn.Tests
             }
             using (XPRSprob prob = MIP1())
             {
-                int inlp = 0;
+                int inlp = 0, left = -1;
                 double slack = double.NaN;
                 prob.AddOptnodeCallback((XPRSprob cb, object d, out int infeas) =>
                 {
                     infeas = 0;
+                    if (left < 0)
+                    {
+                        // x + y = 2.5 at the first node: slacks -8, 4.5, 0.5, -0.5; those above 1 in absolute value go
+                        cb.AddCuts(4, new[] { 1, 1, 1, 1 }, new[] { 'G', 'L', 'L', 'L' }, new double[] { -5.5, 7, 3, 2 }, new[] { 0, 2, 4, 6, 8 },
+                            new[] { 0, 1, 0, 1, 0, 1, 0, 1 }, new double[] { 1, 1, 1, 1, 1, 1, 1, 1 });
+                        cb.DelCuts(0, -1, -1, 1);
+                        cb.GetCutList(-1, -1, out left, 10, new Cut[10]);
+                    }
                     cb.AddCuts(1, new[] { 1 }, new[] { 'L' }, new double[] { 1 }, new[] { 0, 2 }, new[] { 0, 1 }, new double[] { 1, 1 });
                     var cuts = new Cut[10];
                     cb.GetCutList(-1, -1, out inlp, 10, cuts);
@@ -161,7 +210,8 @@ namespace xprsdn.Tests
                 });
                 prob.MipOptimize();
                 Assert.Equal(1, prob.MIPObjVal, 6);
-                Assert.Equal(1, inlp);
+                Assert.Equal(2, left);
+                Assert.Equal(3, inlp);
                 Assert.False(double.IsNaN(slack) || double.IsInfinity(slack));
             }
         }

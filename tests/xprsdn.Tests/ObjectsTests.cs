@@ -116,6 +116,20 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void ColumnTypesAndQuadraticLeftHandSideReadBackAsGiven()
+        {
+            using (XpressProblem prob = new XpressProblem())
+            {
+                Variable x = prob.AddVariable(0, 1, ColumnType.Integer, "x");
+                Variable y = prob.AddVariable(0, 1, ColumnType.Binary, "y").SetUB(0);
+                Assert.Equal(new[] { 'I', 'B' }, prob.GetColType(0, 1));
+                Assert.Equal(new[] { 'I', 'B' }, prob.GetMIPEntities().coltype);
+                prob.AddConstraints(1, 1, (i, j) => QuadExpression.Create().AddTerm(x, x).AddTerm(x, y).AddTerm(y, 2) <= 3);
+                Assert.Equal(7, prob.GetLhsExpression(0).Evaluate(new double[] { 1, 2 }));
+            }
+        }
+
+        [Fact]
         public void VariableOfAnotherProblemIsRejected()
         {
             using (XpressProblem first = new XpressProblem())
