@@ -2,7 +2,7 @@
  * written from the calls of the xprsdn wrapper; LP/MIP solving and MPS/LP files are
  * handed to GLPK, quadratic and nonlinear models to Ipopt. This file: the Ipopt solve of
  * QP, QCQP and formula (NLP) models, a depth-first branch and bound over Ipopt solves for
- * integer columns, multistart jobs. Quadratic terms: objective 0.5 v x_i^2 on the diagonal,
+ * integer columns (MIP entities: on mipent.c's equivalent MIP, p->wlp), multistart jobs. Quadratic terms: objective 0.5 v x_i^2 on the diagonal,
  * v x_i x_j off it; rows v x_i^2 and 2 v x_i x_j. Ipopt objects live only inside one call. */
 #include <math.h>
 #include <limits.h>
@@ -26,7 +26,7 @@ int XPRSsetdblcontrol(void *prob, int id, double v);
 static double *dupm_d(const double *s, int n) { double *d = malloc((n + 1) * sizeof(double)); memcpy(d, s, n * sizeof(double)); return d; }
 
 typedef struct {
-  xprob *p; int n, m, mc, nj, nh, exact, iters;
+  xprob *p; glp_prob *lp; int n, m, mc, nj, nh, exact, iters;  /* lp: the user's problem, or the working MIP of mipent.c */
   double sense, c0, *c, *w, *lb, *ub;
   int *ci, *rc, *ab, *aj, *jb, *jc, *hq; double *av;
   int *qb, *qi, *fb, *fi;   /* quadratic terms and formulas by row: slot 0 objective, slot i + 1 row i */
@@ -46,25 +46,25 @@ static void byrow(int m, int n, int (*rowof)(void *, int), void *ctx, int **b, i
 }
 static int qrow(void *p, int k) { return ((xprob *)p)->q[k].r; }
 static int frow(void *p, int k) { return ((xprob *)p)->nl->f[k].row; }
-static void nm_build(nm *M, xprob *p) {
-  int n = ncols(p), m = nrows(p);
-  memset(M, 0, sizeof *M); M->p = p; M->n = n; M->m = m; M->exact = !p->nl || !p->nl->nf;
-  M->sense = glp_get_obj_dir(p->lp) == GLP_MAX ? -1 : 1; M->c0 = glp_get_obj_coef(p->lp, 0);
+static void nm_build(nm *M, xprob *p, glp_prob *lp) {
+  int n = glp_get_num_cols(lp), m = glp_get_num_rows(lp);
+  memset(M, 0, sizeof *M); M->p = p; M->lp = lp; M->n = n; M->m = m; M->exact = !p->nl || !p->nl->nf;
+  M->sense = glp_get_obj_dir(lp) == GLP_MAX ? -1 : 1; M->c0 = glp_get_obj_coef(lp, 0);
   M->c = calloc(n + 1, sizeof(double)); M->w = calloc(n + 1, sizeof(double)); M->lb = malloc((n + 1) * sizeof(double)); M->ub = malloc((n + 1) * sizeof(double));
   for (int j = 0; j < n; j++) {
-    int t = glp_get_col_type(p->lp, j + 1);
-    M->c[j] = glp_get_obj_coef(p->lp, j + 1);
-    M->lb[j] = t == GLP_FR || t == GLP_UP ? -INF : glp_get_col_lb(p->lp, j + 1);
-    M->ub[j] = t == GLP_FR || t == GLP_LO ? INF : glp_get_col_ub(p->lp, j + 1);
+    int t = glp_get_col_type(lp, j + 1);
+    M->c[j] = glp_get_obj_coef(lp, j + 1);
+    M->lb[j] = t == GLP_FR || t == GLP_UP ? -INF : glp_get_col_lb(lp, j + 1);
+    M->ub[j] = t == GLP_FR || t == GLP_LO ? INF : glp_get_col_ub(lp, j + 1);
   }
   int *ind = malloc((n + 2) * sizeof(int)); double *val = malloc((n + 2) * sizeof(double));
-  M->ab = malloc((m + 1) * sizeof(int)); M->aj = malloc((glp_get_num_nz(p->lp) + 1) * sizeof(int)); M->av = malloc((glp_get_num_nz(p->lp) + 1) * sizeof(double));
+  M->ab = malloc((m + 1) * sizeof(int)); M->aj = malloc((glp_get_num_nz(lp) + 1) * sizeof(int)); M->av = malloc((glp_get_num_nz(lp) + 1) * sizeof(double));
   M->rc = malloc((m + 1) * sizeof(int)); M->ci = malloc((m + 1) * sizeof(int));
   int k = 0;
   for (int i = 0; i < m; i++) {
-    M->ab[i] = k; int len = glp_get_mat_row(p->lp, i + 1, ind, val);
+    M->ab[i] = k; int len = glp_get_mat_row(lp, i + 1, ind, val);
     for (int q = 1; q <= len; q++) { M->aj[k] = ind[q] - 1; M->av[k++] = val[q]; }
-    M->rc[i] = glp_get_row_type(p->lp, i + 1) == GLP_FR ? -1 : M->mc;
+    M->rc[i] = glp_get_row_type(lp, i + 1) == GLP_FR ? -1 : M->mc;
     if (M->rc[i] >= 0) M->ci[M->mc++] = i;
   }
   M->ab[m] = k;
@@ -116,7 +116,7 @@ static int rowval(nm *M, int i, const double *x, double *f, double *g) {
 }
 static double rhs(xprob *p, int i) { int t = glp_get_row_type(p->lp, i + 1); return t == GLP_LO ? glp_get_row_lb(p->lp, i + 1) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i + 1); }
 int nlp_kkt(xprob *p, double *viol) {  /* largest |grad obj - J' dual - dj| at the LP solution */
-  nm M; nm_build(&M, p); double *g = calloc(M.n + 1, sizeof(double)), *r = calloc(M.n + 1, sizeof(double)), f; int rc = objval(&M, p->x, &f, g);
+  nm M; nm_build(&M, p, p->lp); double *g = calloc(M.n + 1, sizeof(double)), *r = calloc(M.n + 1, sizeof(double)), f; int rc = objval(&M, p->x, &f, g);
   for (int i = 0; i < M.m && !rc; i++) {
     memset(r, 0, M.n * sizeof(double)); rc = rowval(&M, i, p->x, &f, r);
     for (int j = 0; j < M.n; j++) g[j] -= p->dual[i] * r[j];
@@ -126,7 +126,7 @@ int nlp_kkt(xprob *p, double *viol) {  /* largest |grad obj - J' dual - dj| at t
   free(g); free(r); nm_free(&M); return rc;
 }
 int nlp_activity(xprob *p, const double *x, double *act, double *obj) {
-  nm M; nm_build(&M, p); int rc = 0;
+  nm M; nm_build(&M, p, p->lp); int rc = 0;
   for (int i = 0; i < M.m && !rc && act; i++) rc = rowval(&M, i, x, &act[i], NULL);
   if (!rc && obj) rc = objval(&M, x, obj, NULL);
   nm_free(&M); return rc;
@@ -178,7 +178,8 @@ static Bool ev_it(Index mode, Index it, Number obj, Number ipr, Number idu, Numb
   return !p->interrupt;
 }
 
-/* one Ipopt solve within bounds lb, ub from x (overwritten by the solution); 1 optimal, 2 infeasible, 5 unbounded, 4 other */
+/* one Ipopt solve within bounds lb, ub from x (overwritten by the solution); 1 optimal, 2 infeasible, 5 unbounded,
+ * 3 stopped unfinished at a point within the bounds and rows (the solution), 4 other */
 typedef struct { double *x, *mg, *zl, *zu, obj; int st; } ires;
 static double tleft(xprob *p) {
   double tl = ctl_getd(p, C_TIMELIMIT); int64_t mt = ctl_geti(p, C_MAXTIME);
@@ -189,9 +190,9 @@ static int isolve(nm *M, const double *lb, const double *ub, ires *r) {
   xprob *p = M->p; int n = M->n, mc = M->mc;
   double *gl = malloc((mc + 1) * sizeof(double)), *gu = malloc((mc + 1) * sizeof(double)), *xl = malloc((n + 1) * sizeof(double)), *xu = malloc((n + 1) * sizeof(double));
   for (int k = 0; k < mc; k++) {
-    int i = M->ci[k] + 1, t = glp_get_row_type(p->lp, i);
-    gl[k] = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(p->lp, i) : -2e19;
-    gu[k] = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(p->lp, i) : 2e19;
+    int i = M->ci[k] + 1, t = glp_get_row_type(M->lp, i);
+    gl[k] = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(M->lp, i) : -2e19;
+    gu[k] = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(M->lp, i) : 2e19;
   }
   for (int j = 0; j < n; j++) {
     xl[j] = lb[j] <= -INF ? -2e19 : lb[j]; xu[j] = ub[j] >= INF ? 2e19 : ub[j];
@@ -199,9 +200,9 @@ static int isolve(nm *M, const double *lb, const double *ub, ires *r) {
     if (lb[j] > ub[j]) { free(gl); free(gu); free(xl); free(xu); return r->st = 2; }
   }
   for (int i = 0; i < M->m; i++) if (M->rc[i] == -2) {  /* rows without columns: constant activity */
-    double f = 0, lo, up; int t = glp_get_row_type(p->lp, i + 1);
-    lo = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(p->lp, i + 1) : -INF;
-    up = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(p->lp, i + 1) : INF;
+    double f = 0, lo, up; int t = glp_get_row_type(M->lp, i + 1);
+    lo = t == GLP_LO || t == GLP_DB || t == GLP_FX ? glp_get_row_lb(M->lp, i + 1) : -INF;
+    up = t == GLP_UP || t == GLP_DB || t == GLP_FX ? glp_get_row_ub(M->lp, i + 1) : INF;
     if (rowval(M, i, r->x, &f, NULL) || f < lo - 1e-9 || f > up + 1e-9) { free(gl); free(gu); free(xl); free(xu); return r->st = 2; }
   }
   if (!n) {  /* nothing to optimise: check the rows at the empty point */
@@ -219,11 +220,18 @@ static int isolve(nm *M, const double *lb, const double *ub, ires *r) {
   AddIpoptNumOption(ip, "constr_viol_tol", ctl_getd(p, C_FEASTOL) > 0 ? ctl_getd(p, C_FEASTOL) : 1e-6);
   SetIntermediateCallback(ip, ev_it);
   double f = 0; enum ApplicationReturnStatus s = IpoptSolve(ip, r->x, NULL, &f, r->mg, r->zl, r->zu, M);
-  FreeIpoptProblem(ip); free(gl); free(gu); free(xl); free(xu);
+  FreeIpoptProblem(ip);
   r->obj = M->sense * f;
   r->st = s == Solve_Succeeded || s == Solved_To_Acceptable_Level || s == Feasible_Point_Found ? 1 : s == Infeasible_Problem_Detected ? 2
         : s == Diverging_Iterates ? 5 : 4;
-  if (r->st == 1 && objval(M, r->x, &r->obj, NULL)) r->st = 4;
+  if (r->st == 4 && s > Not_Enough_Degrees_Of_Freedom) {  /* stopped on the way: its last point, if feasible */
+    double tol = ctl_getd(p, C_FEASTOL) > 0 ? ctl_getd(p, C_FEASTOL) : 1e-6; int ok = 1;
+    for (int j = 0; j < n && ok; j++) ok = r->x[j] >= xl[j] - tol && r->x[j] <= xu[j] + tol;
+    for (int k = 0; k < mc && ok; k++) ok = !rowval(M, M->ci[k], r->x, &f, NULL) && f >= gl[k] - tol && f <= gu[k] + tol;
+    if (ok) r->st = 3;
+  }
+  free(gl); free(gu); free(xl); free(xu);
+  if ((r->st == 1 || r->st == 3) && objval(M, r->x, &r->obj, NULL)) r->st = 4;
   msg(p, 1, "Ipopt: status %d, objective %.10g, %d iterations", (int)s, r->obj, M->iters);
   return r->st;
 }
@@ -234,7 +242,7 @@ static void ires_init(ires *r, nm *M, const double *x0) {
 static void ires_free(ires *r) { free(r->x); free(r->mg); free(r->zl); free(r->zu); }
 static double *slacks(nm *M, const double *x) {
   double *s = calloc(M->m + 1, sizeof(double));
-  for (int i = 0; i < M->m; i++) { double a = 0; rowval(M, i, x, &a, NULL); s[i] = rhs(M->p, i) - a; }
+  for (int i = 0; i < nrows(M->p); i++) { double a = 0; rowval(M, i, x, &a, NULL); s[i] = rhs(M->p, i) - a; }  /* the user's rows */
   return s;
 }
 static void keeplp(nm *M, ires *r) {
@@ -249,7 +257,7 @@ static void keeplp(nm *M, ires *r) {
 static void keepmip(nm *M, const double *x) {
   xprob *p = M->p; free(p->mx); free(p->mslk);
   p->mx = calloc(M->n + 1, sizeof(double)); memcpy(p->mx, x, M->n * sizeof(double));
-  for (int j = 0; j < M->n; j++) if (glp_get_col_kind(p->lp, j + 1) != GLP_CV) p->mx[j] = floor(p->mx[j] + 0.5);
+  for (int j = 0; j < M->n; j++) if (glp_get_col_kind(M->lp, j + 1) != GLP_CV) p->mx[j] = floor(p->mx[j] + 0.5);
   p->mslk = slacks(M, p->mx); objval(M, p->mx, &p->mipobj, NULL); p->hasmip = 1;
 }
 
@@ -273,12 +281,13 @@ static void bb(nm *M, ires *root) {
     int s;
     if (p->nodes == 1) { memcpy(r.x, root->x, n * sizeof(double)); r.obj = root->obj; s = root->st; }
     else s = isolve(M, nd.lb, nd.ub, &r);
-    int inf = s != 1;
+    int inf = s != 1 && s != 3;
+    if (s == 3 || s == 4) done = 0;  /* the node did not finish */
     NFIRE(p, nlpoptnode, node_fn, &inf);
     double key = M->sense * r.obj, gap = fabs(best) * (rel > 0 ? rel : 0);
     if (inf || (best < INFINITY && key >= best - (abs > gap ? abs : gap) - 1e-9)) { free(nd.lb); free(nd.ub); free(nd.x); continue; }
     int bj = -1; double bf = tol;
-    for (int j = 0; j < n; j++) if (glp_get_col_kind(p->lp, j + 1) != GLP_CV) { double f = fabs(r.x[j] - floor(r.x[j] + 0.5)); if (f > bf) { bf = f; bj = j; } }
+    for (int j = 0; j < n; j++) if (glp_get_col_kind(M->lp, j + 1) != GLP_CV) { double f = fabs(r.x[j] - floor(r.x[j] + 0.5)); if (f > bf) { bf = f; bj = j; } }
     if (bj < 0) {  /* integer feasible: new incumbent */
       best = key; keepmip(M, r.x); p->mipsols++; p->opttype = 1;
       NFIRE(p, intsol, void_fn);
@@ -302,12 +311,12 @@ static void bb(nm *M, ires *root) {
 static void runonce(nm *M, const double *x0, int isint) {
   xprob *p = M->p; ires r; ires_init(&r, M, x0);
   int s = isolve(M, M->lb, M->ub, &r);
-  p->lpstatus = s;
-  if (s == 1) keeplp(M, &r);
+  p->lpstatus = s == 3 ? 4 : s;
+  if (s == 1 || s == 3) keeplp(M, &r);
   if (!isint) {
-    p->solstatus = s == 1 ? 1 : s == 2 ? 3 : s == 5 ? 4 : 0;
-    p->solvestatus = s == 4 ? 1 : 3;
-  } else if (s != 1 || p->interrupt) {
+    p->solstatus = s == 1 ? 1 : s == 3 ? 2 : s == 2 ? 3 : s == 5 ? 4 : 0;
+    p->solvestatus = s == 4 || s == 3 ? 1 : 3;
+  } else if ((s != 1 && s != 3) || p->interrupt) {
     p->mipstatus = s == 2 ? 5 : s == 5 ? 7 : 1;
     p->solstatus = s == 2 ? 3 : s == 5 ? 4 : 0;
     p->solvestatus = s == 2 || s == 5 ? 3 : 1;
@@ -371,10 +380,12 @@ static void multistart(nm *M, int isint) {
 int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   (void)flags;
   resetsol(p);
-  nm M; nm_build(&M, p);
+  if (wantmip && ment_need(p) && ment_build(p, fn)) return RC_ERR;  /* MIP entities: the equivalent MIP of mipent.c */
+  nm M; nm_build(&M, p, WLP(p));
   int isint = 0;
-  for (int j = 1; wantmip && j <= M.n; j++) if (glp_get_col_kind(p->lp, j) != GLP_CV) isint = 1;
+  for (int j = 1; wantmip && j <= M.n; j++) if (glp_get_col_kind(M.lp, j) != GLP_CV) isint = 1;
   p->insolve = 1; p->interrupt = 0; p->t0 = glp_time() / 1000.0; p->opttype = isint ? 1 : 0;
+  for (int k = 0; p->nl && k < p->nl->nuf; k++) p->nl->uf[k].calls = 0;
   NFIRE(p, beforesolve, void_fn);
   msg(p, 1, "%s: %d rows, %d columns, %d quadratic terms, %d formulas%s (Ipopt)", fn, M.m, M.n, p->nq, p->nl ? p->nl->nf : 0, isint ? ", MIP" : "");
   if (p->nl && p->nl->nms) multistart(&M, isint);
@@ -382,6 +393,6 @@ int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn) {
   if (p->interrupt) { p->solvestatus = 1; p->stopstatus = p->interrupt < 0 ? -p->interrupt : p->interrupt; }
   msg(p, 1, "%s finished: LP status %d, MIP status %d, objective %.10g", fn, p->lpstatus, p->mipstatus, isint ? p->mipobj : p->lpobj);
   NFIRE(p, nlpslpend, int_fn);
-  nm_free(&M); p->insolve = 0;
+  nm_free(&M); ment_done(p); p->insolve = 0; p->nlptime = glp_time() / 1000.0 - p->t0;
   return 0;
 }

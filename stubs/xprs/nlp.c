@@ -328,6 +328,7 @@ static int ufcall(nuf *u, const double *x, int out, double *val, double *dv) {
   double *h = malloc((nin + 1) * sizeof(double));
   for (int i = 0; i < nin; i++) h[i] = 1e-6 * (fabs(x[i]) > 1 ? fabs(x[i]) : 1);
   if (out < 0 || out >= nout) out = 0;
+  u->calls++;
   switch (u->type) {
     case 1: *val = ((map_fn)u->fn)(x[0], u->ctx); break;
     case 2: *val = ((vecmap_fn)u->fn)(x, u->ctx); break;
@@ -994,12 +995,13 @@ int nlp_attr(xprob *p, int id, int64_t *iv, double *dv) {
         int nl = 0; for (int k = 0; d && k < d->nf && !nl; k++) nl = d->f[k].row == r;
         for (int k = 0; k < p->nq && !nl; k++) nl = p->q[k].r == r;
         i += nl; } break;
-    case 12031: i = 0; break;
+    case 12031: for (int k = 0; d && k < d->nuf; k++) i += d->uf[k].calls; break;
     case 12044: {  /* NLPSTATUS from the solve's LP/MIP status */
       int s = mip ? p->mipstatus : p->lpstatus;
       i = !s ? 0 : mip ? (s == 6 ? 1 : s == 4 ? 6 : s == 5 ? 3 : s == 7 ? 5 : 7) : (s == 1 ? 1 : s == 2 ? 3 : s == 5 ? 5 : 6); break; }
     case 12089: i = p->stopstatus; break;
-    case 12147: case 12153: *dv = 0; return 2;
+    case 12147: *dv = p->nlptime; return 2;
+    case 12153: *dv = 0; return 2;
     case 12179: *dv = mip ? p->mipobj : p->lpobj; return 2;
     default: return 0;
   }

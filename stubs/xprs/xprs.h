@@ -81,6 +81,7 @@ typedef struct xprob {
   struct ment *me;          /* MIP entities, directives, row flags, cut pool as given */
   /* nlp.c */
   struct nlpd *nl;          /* formulas, user functions, SLP coefficients, initial values, multistart jobs */
+  double nlptime;           /* ipopt.c: seconds of the last Ipopt solve (NLPOPTTIME) */
 } xprob;
 
 typedef struct { xobj h; char **nm; int n, cap; } xnml;
@@ -173,7 +174,7 @@ const char *ment_name(xprob *p, int type, int k, char *b);
 void ment_setname(xprob *p, int type, int k, const char *s);
 /* nlp.c */
 typedef struct { int row, col, n, nc; int *ty, *li, *cols; double *va, fac; } nform;  /* postfix tokens; col >= 0: SLP coefficient */
-typedef struct { char name[64]; int type, nin, nout, opt; void *fn, *ctx; } nuf;          /* type 0: deleted */
+typedef struct { char name[64]; int type, nin, nout, opt, calls; void *fn, *ctx; } nuf;   /* type 0: deleted; calls in the last solve */
 typedef struct { int kind, idx, i; double d; } nkv;                                       /* stored SLP data */
 typedef struct { char desc[128]; void *data; int preset, niv, nic, ndc; int *ci, *icid, *icv, *dcid; double *iv, *dcv; } msjob;
 struct nlpd {

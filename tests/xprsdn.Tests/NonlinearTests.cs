@@ -90,6 +90,7 @@ namespace xprsdn.Tests
                 Assert.Equal(9, sq.Call(3.0));
                 prob.NlpChgFormulaStr(0, "-sq(x - 3)");
                 prob.NlpOptimize("");
+                Assert.True(prob.NlpUserFuncCalls > 0);
                 var x = new double[2];
 #pragma warning disable CS0618
                 prob.GetNlpsol(x, null, null, null);
@@ -107,6 +108,71 @@ namespace xprsdn.Tests
                 prob.NlpChgFormulaStr(0, "-bad(x)");
                 var e = Assert.Throws<InvalidOperationException>(() => prob.NlpOptimize(""));
                 Assert.Equal("bad value", e.Message);
+            }
+        }
+
+        [Fact]
+        public void MipEntitiesOfQuadraticModelsAreSolved()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min x^2 - 0.6x, x semi-continuous in {0} or [1, 5]: x = 0
+                prob.LoadQP("sc", 1, 0, new char[0], new double[0], null, new double[] { -0.6 }, new[] { 0, 0 }, null,
+                    new int[0], new double[0], new double[] { 0 }, new double[] { 5 }, 1, new[] { 0 }, new[] { 0 }, new double[] { 2 });
+                prob.ChgColType(1, new[] { 0 }, new[] { 'S' });
+                prob.ChgGlbLimit(1, new[] { 0 }, new double[] { 1 });
+                prob.MipOptimize();
+                Assert.Equal(0, prob.GetSolution()[0], 5);
+            }
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min (x - 1)^2 + (y - 1)^2 less its constant, x, y in [0, 10], SOS1 {x, y}: one of them 0
+                prob.LoadQP("sos", 2, 0, new char[0], new double[0], null, new double[] { -2, -2 }, new[] { 0, 0, 0 }, null,
+                    new int[0], new double[0], new double[] { 0, 0 }, new double[] { 10, 10 }, 2, new[] { 0, 1 }, new[] { 0, 1 }, new double[] { 2, 2 });
+                prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, "sos");
+                prob.MipOptimize();
+                Assert.Equal(0, Math.Min(prob.GetSolution()[0], prob.GetSolution()[1]), 5);
+                Assert.Equal(-1, prob.MIPObjVal, 5);
+            }
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min x^2 - 4x - 3b, x in [0, 10], b binary, indicator b = 1 => x <= 0: x = 2, b = 0
+                prob.LoadQP("ind", 2, 1, new[] { 'L' }, new double[] { 0 }, null, new double[] { -4, -3 }, new[] { 0, 1, 1 }, null,
+                    new[] { 0 }, new double[] { 1 }, new double[] { 0, 0 }, new double[] { 10, 1 }, 1, new[] { 0 }, new[] { 0 }, new double[] { 2 });
+                prob.ChgColType(1, new[] { 1 }, new[] { 'B' });
+                prob.SetIndicators(1, new[] { 0 }, new[] { 1 }, new[] { 1 });
+                prob.MipOptimize();
+                Assert.Equal(2, prob.GetSolution()[0], 5);
+                Assert.Equal(-4, prob.MIPObjVal, 5);
+            }
+        }
+
+        [Fact]
+        public void UnfinishedIpoptSolvesKeepTheirFeasiblePoint()
+        {
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min |x - 1| + (y - 0.4)^2, x - y = 0, x in [-10, 10], y integer in [-3, 3], 5 iterations a solve: node y >= 1 stops at y = 1
+                prob.LoadLP("mi", 2, 1, new[] { 'E' }, new double[] { 0 }, null, new double[] { 0, 0 }, new[] { 0, 1, 2 }, null,
+                    new[] { 0, 0 }, new double[] { 1, -1 }, new double[] { -10, -3 }, new double[] { 10, 3 });
+                prob.AddNames((int)Namespaces.Column, new[] { "x", "y" }, 0, 1);
+                prob.ChgColType(1, new[] { 1 }, new[] { 'I' });
+                prob.SetIntControl((int)XPRScontrol.LPIterLimit, 5);
+#pragma warning disable CS0618
+                prob.NlpChgFormulaString(-1, "abs(x - 1) + (y - 0.4)^2");
+                prob.MipOptimize();
+                Assert.Equal(MIPStatus.Solution, prob.MIPStatus);
+                Assert.Equal(0.36, prob.MIPObjVal, 4);
+                // no rows, min (x - 3)^4: Ipopt stops near x = 3.46, a feasible point, the solution with its objective
+                prob.DelRows(1, new[] { 0 });
+                prob.NlpChgFormulaString(-1, "(x - 3)^4");
+                prob.LpOptimize();
+#pragma warning restore CS0618
+                double x = prob.GetSolution()[0];
+                Assert.Equal(SolStatus.Feasible, prob.SolStatus);
+                Assert.Equal(Constants.NLPSTATUS_UNFINISHED, prob.NlpStatus);
+                Assert.True(x > 3.1);
+                Assert.Equal(Math.Pow(x - 3, 4), prob.LPObjVal, 9);
             }
         }
 
