@@ -390,7 +390,16 @@ EXP int XPRSpresolverow_witharraysizes(void *prob, char rt, int no, const int *o
   free(w); return 0;
 }
 
-/* ---- save / restore: "XPRS-STANDIN-SAVE 1", name, controls, quadratic terms, solution, then GLPK's model text ---- */
+/* ---- save / restore: "XPRS-STANDIN-SAVE 1", name, controls, quadratic terms, solution, MIP entities, formulas and
+ * objectives (as raw blocks), then GLPK's model text ---- */
+void sv_put(FILE *o, const void *v, size_t n) {  /* a raw block: "<bytes> <hex>" */
+  fprintf(o, "%zu ", n); for (size_t k = 0; k < n; k++) fprintf(o, "%02x", ((const unsigned char *)v)[k]); fputc('\n', o);
+}
+void *sv_get(FILE *in, size_t *n) {  /* NULL for an empty block */
+  size_t z = 0; unsigned x; if (fscanf(in, "%zu", &z) != 1) z = 0; fgetc(in);
+  unsigned char *v = z ? malloc(z) : NULL; for (size_t k = 0; k < z; k++) v[k] = fscanf(in, "%2x", &x) == 1 ? x : 0;
+  fgetc(in); if (n) *n = z; return v;
+}
 static void wvec(FILE *o, const char *tag, const double *v, int n) {
   if (!v) return; fprintf(o, "%s %d", tag, n); for (int k = 0; k < n; k++) fprintf(o, " %.17g", v[k]); fprintf(o, "\n");
 }
@@ -415,6 +424,7 @@ EXP int XPRSsaveas(void *prob, const char *f) {
           p->opttype, p->iters, p->nodes, p->mipsols, p->haslp, p->hasmip, p->lpobj, p->mipobj, p->bound);
   if (p->haslp) { wvec(o, "X", p->x, nc); wvec(o, "SLK", p->slk, m); wvec(o, "DUAL", p->dual, m); wvec(o, "DJ", p->dj, nc); }
   if (p->hasmip) { wvec(o, "MX", p->mx, nc); wvec(o, "MSLK", p->mslk, m); }
+  ment_save(p, o); nlp_save(p, o); mobj_save(p, o);
   fprintf(o, "MODEL\n"); char b[4096]; size_t r;
   while ((r = fread(b, 1, sizeof b, g)) > 0) fwrite(b, 1, r, o);
   fclose(g); unlink(t); int bad = fclose(o) != 0; free(n);
@@ -442,7 +452,7 @@ EXP int XPRSrestore(void *prob, const char *pn, const char *fl) {
   glp_prob *q = glp_create_prob(); int to = glp_term_out(GLP_OFF), rd = !inmodel || glp_read_prob(q, 0, t); glp_term_out(to);
   if (rd) { glp_delete_prob(q); fclose(in); unlink(t); seterr(p, RC_ERR, "XPRSrestore: the model in '%s' cannot be read", n); free(n); free(l); return RC_ERR; }
   unlink(t); glp_erase_prob(p->lp); glp_copy_prob(p->lp, q, GLP_ON); glp_delete_prob(q);
-  resetsol(p); p->nq = 0; for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s); p->nctl = 0;
+  resetsol(p); p->nq = 0; for (int i = 0; i < p->nctl; i++) free(p->ctl[i].s); p->nctl = 0; ment_clear(p); nlp_free(p); mobj_free(p);
   int m = nrows(p), nc = ncols(p);
   fseek(in, pos, SEEK_SET);
   while (getline(&l, &cap, in) >= 0 && strcmp(l, "MODEL\n")) {
@@ -460,6 +470,7 @@ EXP int XPRSrestore(void *prob, const char *pn, const char *fl) {
                                              &p->stopstatus, &p->opttype, &p->iters, &p->nodes, &p->mipsols, &p->haslp, &p->hasmip, &p->lpobj, &p->mipobj, &p->bound);
     else if ((v = rvec(l, "X", nc))) p->x = v; else if ((v = rvec(l, "SLK", m))) p->slk = v; else if ((v = rvec(l, "DUAL", m))) p->dual = v;
     else if ((v = rvec(l, "DJ", nc))) p->dj = v; else if ((v = rvec(l, "MX", nc))) p->mx = v; else if ((v = rvec(l, "MSLK", m))) p->mslk = v;
+    else if (!strcmp(l, "MENT")) ment_load(p, in); else if (!strcmp(l, "NLP")) nlp_load(p, in); else if (!strcmp(l, "MOBJ")) mobj_load(p, in);
   }
   fclose(in); free(l); free(n);
   if (p->haslp && !(p->x && p->slk && p->dual && p->dj)) p->haslp = 0;

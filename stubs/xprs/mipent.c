@@ -74,6 +74,27 @@ void ment_copy(xprob *d, xprob *s) {
   m->cut = dup(a->cut, a->ncut * sizeof(xcut)); m->ncut = a->ncut;
   for (int k = 0; k < a->ncut; k++) { xcut *c = &m->cut[k]; c->col = dup(c->col, c->n * sizeof(int)); c->val = dup(c->val, c->n * sizeof(double)); }
 }
+/* save file (analyze.c): "MENT", the record, its arrays, then the arrays each entry points to */
+void ment_save(xprob *p, FILE *o) {
+  struct ment *m = p->me; if (!m) return;
+  fprintf(o, "MENT\n"); sv_put(o, m, sizeof *m); sv_put(o, m->sc, m->nsc * sizeof(xsc)); sv_put(o, m->ind, m->nind * sizeof(xind));
+  sv_put(o, m->dir, m->ndir * sizeof(xdir)); sv_put(o, m->rf, m->nrf * sizeof(xrf)); sv_put(o, m->set, m->nset * sizeof(xset));
+  sv_put(o, m->gc, m->ngc * sizeof(xgc)); sv_put(o, m->pw, m->npw * sizeof(xpw)); sv_put(o, m->cut, m->ncut * sizeof(xcut));
+#define SVNAME(s) sv_put(o, (s), (s) ? strlen(s) + 1 : 0)
+  for (int k = 0; k < m->nset; k++) { xset *t = &m->set[k]; sv_put(o, t->col, t->n * sizeof(int)); sv_put(o, t->ref, t->n * sizeof(double)); SVNAME(t->name); }
+  for (int k = 0; k < m->ngc; k++) { xgc *g = &m->gc[k]; sv_put(o, g->col, g->nc * sizeof(int)); sv_put(o, g->val, g->nv * sizeof(double)); SVNAME(g->name); }
+  for (int k = 0; k < m->npw; k++) { xpw *w = &m->pw[k]; sv_put(o, w->x, w->n * sizeof(double)); sv_put(o, w->y, w->n * sizeof(double)); SVNAME(w->name); }
+#undef SVNAME
+  for (int k = 0; k < m->ncut; k++) { xcut *c = &m->cut[k]; sv_put(o, c->col, c->n * sizeof(int)); sv_put(o, c->val, c->n * sizeof(double)); }
+}
+void ment_load(xprob *p, FILE *in) {
+  struct ment *m = p->me = sv_get(in, NULL); m->sc = sv_get(in, NULL); m->ind = sv_get(in, NULL); m->dir = sv_get(in, NULL); m->rf = sv_get(in, NULL);
+  m->set = sv_get(in, NULL); m->gc = sv_get(in, NULL); m->pw = sv_get(in, NULL); m->cut = sv_get(in, NULL);
+  for (int k = 0; k < m->nset; k++) { xset *t = &m->set[k]; t->col = sv_get(in, NULL); t->ref = sv_get(in, NULL); t->name = sv_get(in, NULL); }
+  for (int k = 0; k < m->ngc; k++) { xgc *g = &m->gc[k]; g->col = sv_get(in, NULL); g->val = sv_get(in, NULL); g->name = sv_get(in, NULL); }
+  for (int k = 0; k < m->npw; k++) { xpw *w = &m->pw[k]; w->x = sv_get(in, NULL); w->y = sv_get(in, NULL); w->name = sv_get(in, NULL); }
+  for (int k = 0; k < m->ncut; k++) { xcut *c = &m->cut[k]; c->col = sv_get(in, NULL); c->val = sv_get(in, NULL); }
+}
 /* rows or columns deleted: v[1..nv] sorted 1-based deleted indices; entities on them go */
 static int nidx(const int *v, int nv, int i) { int k = 0; for (int t = 1; t <= nv; t++) { if (v[t] - 1 == i) return -1; if (v[t] - 1 < i) k++; } return i - k; }
 void ment_del(xprob *p, int isrow, const int *v, int nv) {

@@ -23,6 +23,16 @@ void mobj_copy(xprob *d, xprob *s) {
     memcpy(d->mo[k].c, s->mo[k].c, s->mo[k].nc * sizeof(double));
   }
 }
+/* save file (analyze.c): "MOBJ", the objectives, then each one's coefficients */
+void mobj_save(xprob *p, FILE *o) {
+  if (!p->nmo) return;
+  fprintf(o, "MOBJ\n"); sv_put(o, p->mo, p->nmo * sizeof(struct mobj));
+  for (int k = 0; k < p->nmo; k++) sv_put(o, p->mo[k].c, p->mo[k].nc * sizeof(double));
+}
+void mobj_load(xprob *p, FILE *in) {
+  size_t z; p->mo = sv_get(in, &z); p->nmo = (int)(z / sizeof(struct mobj));
+  for (int k = 0; k < p->nmo; k++) p->mo[k].c = sv_get(in, NULL);
+}
 /* columns del[1..nd] (1-based, sorted) are being deleted */
 void mobj_delcols(xprob *p, const int *del, int nd) {
   for (int k = 0; k < p->nmo; k++) {

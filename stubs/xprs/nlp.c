@@ -65,6 +65,29 @@ void nlp_copy(xprob *dst, xprob *src) {
     j->dcid = dupm(o->dcid, o->ndc * sizeof(int)); j->dcv = dupm(o->dcv, o->ndc * sizeof(double));
   }
 }
+/* save file (analyze.c): "NLP", the record, its arrays, then those of formulas and jobs; user functions keep
+ * their function and context pointers, which hold in the saving process only */
+void nlp_save(xprob *p, FILE *o) {
+  struct nlpd *d = p->nl; if (!d) return;
+  fprintf(o, "NLP\n"); sv_put(o, d, sizeof *d); sv_put(o, d->f, d->nf * sizeof(nform)); sv_put(o, d->uf, d->nuf * sizeof(nuf));
+  sv_put(o, d->iv, d->niv * sizeof(double)); sv_put(o, d->kv, d->nkv * sizeof(nkv)); sv_put(o, d->tol, d->ntol * 9 * sizeof(double));
+  sv_put(o, d->ufret, d->nufret * sizeof(double)); sv_put(o, d->ms, d->nms * sizeof(msjob));
+  for (int i = 0; i < d->nf; i++) { nform *f = &d->f[i]; sv_put(o, f->ty, f->n * sizeof(int)); sv_put(o, f->va, f->n * sizeof(double)); sv_put(o, f->li, f->n * sizeof(int)); sv_put(o, f->cols, f->nc * sizeof(int)); }
+  for (int i = 0; i < d->nms; i++) {
+    msjob *j = &d->ms[i]; sv_put(o, j->ci, j->niv * sizeof(int)); sv_put(o, j->iv, j->niv * sizeof(double));
+    sv_put(o, j->icid, j->nic * sizeof(int)); sv_put(o, j->icv, j->nic * sizeof(int)); sv_put(o, j->dcid, j->ndc * sizeof(int)); sv_put(o, j->dcv, j->ndc * sizeof(double));
+  }
+}
+void nlp_load(xprob *p, FILE *in) {
+  struct nlpd *d = p->nl = sv_get(in, NULL); d->f = sv_get(in, NULL); d->uf = sv_get(in, NULL); d->iv = sv_get(in, NULL);
+  d->kv = sv_get(in, NULL); d->tol = sv_get(in, NULL); d->ufret = sv_get(in, NULL); d->ms = sv_get(in, NULL);
+  for (int i = 0; i < d->nf; i++) { nform *f = &d->f[i]; f->ty = sv_get(in, NULL); f->va = sv_get(in, NULL); f->li = sv_get(in, NULL); f->cols = sv_get(in, NULL); }
+  for (int i = 0; i < d->nms; i++) {
+    msjob *j = &d->ms[i]; j->ci = sv_get(in, NULL); j->iv = sv_get(in, NULL);
+    j->icid = sv_get(in, NULL); j->icv = sv_get(in, NULL); j->dcid = sv_get(in, NULL); j->dcv = sv_get(in, NULL);
+  }
+  for (int i = 0; i < d->nuf; i++) if (d->uf[i].type) ufhook(0, p, &d->uf[i]);
+}
 int nlp_any(xprob *p) { return p->nl && (p->nl->nf > 0 || p->nl->nms > 0); }
 
 /* ---- token lists ---- */

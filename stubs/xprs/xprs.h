@@ -130,6 +130,8 @@ void msp_newsol(xprob *p, int user);
 /* analyze.c */
 void rec_call(const char *fn, void *o);
 int an_lpsolve(glp_prob *q, int itlim);
+void sv_put(FILE *o, const void *v, size_t n);
+void *sv_get(FILE *in, size_t *n);
 /* iis.c */
 void iis_free(xprob *p);
 int iis_count(xprob *p);
@@ -138,6 +140,8 @@ int solve_one(xprob *p, const char *flags, int wantmip, const char *fn);
 int mobj_count(xprob *p);
 void mobj_free(xprob *p);
 void mobj_copy(xprob *d, xprob *s);
+void mobj_save(xprob *p, FILE *o);
+void mobj_load(xprob *p, FILE *in);
 void mobj_delcols(xprob *p, const int *del, int nd);
 int mobj_solve(xprob *p, const char *flags, int wantmip, const char *fn);
 /* bo.c */
@@ -165,6 +169,8 @@ int ment_attr(xprob *p, int id, int64_t *v);
 void ment_clear(xprob *p);
 void ment_free(xprob *p);
 void ment_copy(xprob *d, xprob *s);
+void ment_save(xprob *p, FILE *o);
+void ment_load(xprob *p, FILE *in);
 void ment_del(xprob *p, int isrow, const int *v, int nv);
 int ment_count(xprob *p, int type);
 int ment_loadsets(xprob *p, const char *fn, int ns, const char *st, int64_t sts, const int *s, const int64_t *s64, int64_t ss,
@@ -191,6 +197,8 @@ int nlp_attr(xprob *p, int id, int64_t *iv, double *dv);
 int nlp_addforms(xprob *p, const char *fn, int load, int n, const int *ri, int64_t ris, const int *fs, int64_t fss, int parsed,
                  const int *ty, int64_t tys, const double *va, int64_t vas);
 void nlp_copy(xprob *d, xprob *s);
+void nlp_save(xprob *p, FILE *o);
+void nlp_load(xprob *p, FILE *in);
 int nlp_store(xprob *p, int row, const int *ty, const double *va, int n, int dry);
 /* ipopt.c */
 int nlp_solve(xprob *p, const char *flags, int wantmip, const char *fn);

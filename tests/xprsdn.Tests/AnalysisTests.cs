@@ -140,6 +140,30 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void SavedProblemIsRestoredWithItsSet()
+        {
+            string dir = Directory.CreateTempSubdirectory("xprsdn").FullName;
+            string snap = Path.Combine(dir, "sos");
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // max x + y s.t. x + y <= 3, x, y in [0, 2], SOS1 {x, y}: MIP optimum 2
+                prob.LoadLP("sos", 2, 1, new[] { 'L' }, new double[] { 3 }, null, new double[] { 1, 1 }, new[] { 0, 1, 2 }, null,
+                    new[] { 0, 0 }, new double[] { 1, 1 }, new double[] { 0, 0 }, new double[] { 2, 2 });
+                prob.ChgObjSense(ObjSense.Maximize);
+                prob.AddSet(SetType.SOS1, new[] { 0, 1 }, new double[] { 1, 2 }, "sos");
+                prob.SaveAs(snap);
+            }
+            using (XPRSprob prob = new XPRSprob())
+            {
+                prob.Restore(snap);
+                Assert.Equal(1, prob.Sets);
+                prob.MipOptimize();
+                Assert.Equal(2, prob.MIPObjVal, 6);
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void SlxSolutionIsWrittenAndReadBack()
         {
             string dir = Directory.CreateTempSubdirectory("xprsdn").FullName;
