@@ -28,7 +28,7 @@ static glp_prob *copyof(xprob *p, int zeroobj) {
 static int infeasible(glp_prob *q) { return an_lpsolve(q, 0) == 2; }
 
 /* elastic copy of q: columns 1..n are q's, then one violation column per relaxable row side or bound,
- * with the penalty given (0: not relaxed) and the maximum violation (NULL: unlimited). Bounds are
+ * with the penalty given (0: not relaxed; negative: quadratic, see repair) and the maximum violation (NULL: unlimited). Bounds are
  * relaxed through rows x + v >= lb, x - w <= ub whose numbers go to lbrow/ubrow. */
 static glp_prob *elastic(glp_prob *q, const double *lw, const double *gw, const double *lbw, const double *ubw,
                          const double *lr, const double *gr, const double *lbr, const double *ubr, int *lbrow, int *ubrow) {
@@ -41,14 +41,14 @@ static glp_prob *elastic(glp_prob *q, const double *lw, const double *gw, const 
     glp_set_obj_coef(e, c_, (w)); double u_ = (mx); glp_set_col_bnds(e, c_, u_ < INF ? (u_ > 0 ? GLP_DB : GLP_FX) : GLP_LO, 0, u_ < INF && u_ > 0 ? u_ : 0); } while (0)
   for (int i = 1; i <= m; i++) {
     int t = glp_get_row_type(q, i);
-    if ((t == GLP_UP || t == GLP_DB || t == GLP_FX) && lw[i - 1] > 0) VCOL(i, -1, lw[i - 1], lr ? lr[i - 1] : INF);
-    if ((t == GLP_LO || t == GLP_DB || t == GLP_FX) && gw[i - 1] > 0) VCOL(i, 1, gw[i - 1], gr ? gr[i - 1] : INF);
+    if ((t == GLP_UP || t == GLP_DB || t == GLP_FX) && lw[i - 1]) VCOL(i, -1, lw[i - 1], lr ? lr[i - 1] : INF);
+    if ((t == GLP_LO || t == GLP_DB || t == GLP_FX) && gw[i - 1]) VCOL(i, 1, gw[i - 1], gr ? gr[i - 1] : INF);
   }
   for (int j = 1; j <= n; j++) {
     double lo, up; bnd(q, j, &lo, &up); lbrow[j] = ubrow[j] = 0;
     for (int s = 0; s < 2; s++) {
       double b = s ? up : lo, w = s ? ubw[j - 1] : lbw[j - 1];
-      if (fabs(b) >= INF || w <= 0) continue;
+      if (fabs(b) >= INF || !w) continue;
       int r = glp_add_rows(e, 1); ind[1] = j; val[1] = 1; glp_set_mat_row(e, r, 1, ind, val);
       glp_set_row_bnds(e, r, s ? GLP_UP : GLP_LO, b, b);
       VCOL(r, s ? -1 : 1, w, (s ? ubr : lbr) ? (s ? ubr : lbr)[j - 1] : INF);
@@ -308,41 +308,53 @@ EXP int XPRSgetdualray_witharraysizes(void *prob, double *ray, int64_t rs, int *
   glp_delete_prob(e); glp_delete_prob(q); free(one); free(lbr); free(ubr); return 0;
 }
 
-/* ---- repair: minimise the weighted violations (weight = 1/preference), then optionally the objective ---- */
+/* ---- repair: minimise the weighted violations (weight = 1/preference), then optionally the objective. A negative
+ * preference asks for the quadratic penalty v^2/|preference|: that relaxed problem goes the quadratic path (Ipopt) ---- */
+int XPRScreateprob(void **), XPRSdestroyprob(void *), XPRSlpoptimize(void *, const char *);
+static int esolve(glp_prob *e, xprob *qp) {  /* 1 optimal, 2 infeasible, 5 unbounded, 4 other */
+  if (!qp) return an_lpsolve(e, 0);
+  glp_erase_prob(qp->lp); glp_copy_prob(qp->lp, e, GLP_OFF); XPRSlpoptimize(qp, ""); return qp->lpstatus;
+}
 static int repair(xprob *p, const char *fn, int *status, const double *lp_, const double *gp, const double *lbp, const double *ubp,
                   const double *lr, const double *gr, const double *lbr_, const double *ubr_, char phase2, double delta, sbsolve_fn cb, void *ctx) {
   CHK(!p->nq, "%s: the model has quadratic terms, which the xprs stand-in cannot repair", fn);
   CHK(delta >= 0, "%s: negative delta", fn);
   int m = nrows(p), n = ncols(p), *lbr = calloc(n + 1, sizeof(int)), *ubr = calloc(n + 1, sizeof(int));
   double *w[4]; const double *pr[4] = {lp_, gp, lbp, ubp};
-  for (int k = 0; k < 4; k++) { int c = k < 2 ? m : n; w[k] = fill(c, 0); for (int t = 0; t < c; t++) w[k][t] = pr[k] && pr[k][t] > 0 ? 1 / pr[k][t] : 0; }
+  for (int k = 0; k < 4; k++) { int c = k < 2 ? m : n; w[k] = fill(c, 0); for (int t = 0; t < c; t++) w[k][t] = pr[k] && pr[k][t] ? 1 / pr[k][t] : 0; }
   glp_prob *e = elastic(p->lp, w[0], w[1], w[2], w[3], lr, gr, lbr_, ubr_, lbr, ubr);
   for (int j = 1; j <= n; j++) glp_set_col_kind(e, j, GLP_CV);
-  int s = an_lpsolve(e, 0), stop = cb && cb(p, ctx, 0);  /* the callback follows each relaxed solve: 0 violations, 1 phase 2 */
-  if (s == 1 && phase2 != 'n' && !stop) {  /* phase 2: the original objective with the violations kept within (1 + delta) of their minimum */
-    int ne = glp_get_num_cols(e), r = glp_add_rows(e, 1), *ind = malloc((ne + 2) * sizeof(int)), z = 0; double *val = malloc((ne + 2) * sizeof(double));
+  int ne = glp_get_num_cols(e); xprob *qp = NULL;
+  for (int c = n + 1; c <= ne; c++) if (glp_get_obj_coef(e, c) < 0) {  /* w v^2: the objective's 0.5 (2w) v^2 */
+    if (!qp) { XPRScreateprob((void **)&qp); qp->q = malloc((ne + 1) * sizeof(qt)); qp->cq = ne; }
+    qp->q[qp->nq++] = (qt){-1, c - 1, c - 1, -2 * glp_get_obj_coef(e, c)}; glp_set_obj_coef(e, c, 0);
+  }
+  int s = esolve(e, qp), stop = cb && cb(p, ctx, 0);  /* the callback follows each relaxed solve: 0 violations, 1 phase 2 */
+  if (s == 1 && phase2 != 'f' && !stop) {  /* phase 2: the objective ('x' maximised, 'n' minimised) with the violations kept within (1 + delta) of their minimum */
+    int r = glp_add_rows(e, 1), *ind = malloc((ne + 2) * sizeof(int)), z = 0; double *val = malloc((ne + 2) * sizeof(double));
     for (int c = n + 1; c <= ne; c++) { ind[++z] = c; val[z] = glp_get_obj_coef(e, c); glp_set_obj_coef(e, c, 0); }
-    double v = glp_get_obj_val(e); glp_set_mat_row(e, r, z, ind, val);
-    glp_set_row_bnds(e, r, GLP_UP, 0, v * (1 + (phase2 == 'f' ? 0 : delta)) + 1e-9);
+    for (int k = 0; qp && k < qp->nq; k++) { qp->q[k].r = r - 1; qp->q[k].v /= 2; }  /* the quadratic penalties join that row: w v^2 */
+    double v = qp ? qp->lpobj : glp_get_obj_val(e); glp_set_mat_row(e, r, z, ind, val);
+    glp_set_row_bnds(e, r, GLP_UP, 0, v * (1 + delta) + 1e-9);
     for (int j = 0; j <= n; j++) glp_set_obj_coef(e, j, glp_get_obj_coef(p->lp, j));
-    glp_set_obj_dir(e, glp_get_obj_dir(p->lp));
-    s = an_lpsolve(e, 0); free(ind); free(val);
+    glp_set_obj_dir(e, phase2 == 'x' ? GLP_MAX : phase2 == 'n' ? GLP_MIN : glp_get_obj_dir(p->lp));
+    s = esolve(e, qp); free(ind); free(val);
     if (cb) cb(p, ctx, 1);
   }
   *status = s == 1 ? 0 : s == 2 ? 1 : s == 5 ? 2 : 4;
   if (s == 1) {  /* the relaxed problem's solution becomes the problem's LP solution */
     resetsol(p); p->x = calloc(n + 1, sizeof(double)); p->dj = calloc(n + 1, sizeof(double)); p->slk = calloc(m + 1, sizeof(double)); p->dual = calloc(m + 1, sizeof(double));
     double o = glp_get_obj_coef(p->lp, 0); int *ind = malloc((n + 2) * sizeof(int)); double *val = malloc((n + 2) * sizeof(double));
-    for (int j = 0; j < n; j++) { p->x[j] = glp_get_col_prim(e, j + 1); p->dj[j] = glp_get_col_dual(e, j + 1); o += glp_get_obj_coef(p->lp, j + 1) * p->x[j]; }
+    for (int j = 0; j < n; j++) { p->x[j] = qp ? qp->x[j] : glp_get_col_prim(e, j + 1); p->dj[j] = qp ? qp->dj[j] : glp_get_col_dual(e, j + 1); o += glp_get_obj_coef(p->lp, j + 1) * p->x[j]; }
     for (int i = 0; i < m; i++) {
       int len = glp_get_mat_row(p->lp, i + 1, ind, val); double a = 0;
       for (int t = 1; t <= len; t++) a += val[t] * p->x[ind[t] - 1];
-      p->slk[i] = rhs(p->lp, i + 1) - a; p->dual[i] = glp_get_row_dual(e, i + 1);
+      p->slk[i] = rhs(p->lp, i + 1) - a; p->dual[i] = qp ? qp->dual[i] : glp_get_row_dual(e, i + 1);
     }
-    p->lpobj = o; p->haslp = 1; p->opttype = 0; p->lpstatus = 1; p->solstatus = 1; p->solvestatus = 3; p->iters = glp_get_it_cnt(e);
+    p->lpobj = o; p->haslp = 1; p->opttype = 0; p->lpstatus = 1; p->solstatus = 1; p->solvestatus = 3; p->iters = qp ? qp->iters : glp_get_it_cnt(e);
     free(ind); free(val);
   }
-  glp_delete_prob(e); for (int k = 0; k < 4; k++) free(w[k]); free(lbr); free(ubr);
+  glp_delete_prob(e); if (qp) XPRSdestroyprob(qp); for (int k = 0; k < 4; k++) free(w[k]); free(lbr); free(ubr);
   return 0;
 }
 EXP int XPRSrepairinfeas(void *prob, int *status, char pen, char ph2, char flags, double le, double ge, double lb, double ub, double delta) {

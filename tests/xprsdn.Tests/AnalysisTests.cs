@@ -76,6 +76,22 @@ namespace xprsdn.Tests
         }
 
         [Fact]
+        public void RepairMaximisesInPhaseTwoAndTakesNegativePreferencesAsQuadratic()
+        {
+            foreach (double pref in new double[] { 1, -1 })
+                using (XPRSprob prob = new XPRSprob())
+                {
+                    // min x s.t. x + y >= 5, x <= 1, y <= 2: least total violation 2 for x in [1, 3]; least squares at x = 5/3, y = 8/3
+                    prob.LoadLP("c", 2, 3, new[] { 'G', 'L', 'L' }, new double[] { 5, 1, 2 }, null, new double[] { 1, 0 }, new[] { 0, 2, 4 }, null,
+                        new[] { 0, 1, 0, 2 }, new double[] { 1, 1, 1, 1 }, new double[] { 0, 0 }, new[] { XPRS.PLUSINFINITY, XPRS.PLUSINFINITY });
+                    double[] p = { pref, pref, pref };
+                    Assert.Equal(0, prob.RepairWeightedInfeas(p, p, new double[2], new double[2], pref > 0 ? 'x' : 'f', 0, ""));
+                    Assert.Equal(pref > 0 ? 3 : 5.0 / 3, prob.GetSolution()[0], 6);
+                    Assert.Equal(pref > 0 ? 2 : 8.0 / 3, prob.GetSolution()[1], 6);
+                }
+        }
+
+        [Fact]
         public void SimplexToolsUseTheOptimalBasis()
         {
             using (XPRSprob prob = LP1())
