@@ -152,7 +152,7 @@ EXP int XPRSgetpivotorder_witharraysizes(void *prob, int *po, int64_t ps) {
   for (int k = 1; k <= nrows(p); k++) po[k - 1] = glp_get_bhead(p->lp, k) - 1;
   return 0;
 }
-/* ratio test for an entering variable: the basic variables that could leave, by step length */
+/* ratio test for an entering variable: the basic variables that reach a bound first leave; x: all values after the pivot (rows: slacks) */
 EXP int XPRSgetpivots_witharraysizes(void *prob, int enter, int *out, int64_t os, double *x, int64_t xs, double *obj, int *np, int maxp) {
   P(prob) int m = nrows(p), n = ncols(p), k = enter + 1;
   CHK(enter >= 0 && enter < m + n, "XPRSgetpivots: variable %d out of range", enter);
@@ -160,24 +160,24 @@ EXP int XPRSgetpivots_witharraysizes(void *prob, int enter, int *out, int64_t os
   CHK(vstat(p->lp, k) != GLP_BS, "XPRSgetpivots: variable %d is basic", enter);
   CHK(maxp >= 0, "XPRSgetpivots: negative maxpivots"); if (out) NEED(out, os, maxp, "XPRSgetpivots"); if (x) NEED(x, xs, m + n, "XPRSgetpivots");
   if (glp_get_prim_stat(p->lp) == GLP_UNDEF) glp_warm_up(p->lp);
-  int *ind = malloc((m + 2) * sizeof(int)), cnt = 0, len; double *val = malloc((m + 2) * sizeof(double)), lo, up;
-  int *cv = malloc((m + 2) * sizeof(int)); double *th = malloc((m + 2) * sizeof(double));
+  int *ind = malloc((m + 2) * sizeof(int)), z = 0, len; double *val = malloc((m + 2) * sizeof(double)), lo, up;
+  double *th = malloc((m + 2) * sizeof(double)), st = INF;
   int dir = vstat(p->lp, k) == GLP_NU ? -1 : 1;
   len = glp_eval_tab_col(p->lp, k, ind, val);
   for (int t = 1; t <= len; t++) {
     double r = dir * val[t], v = vval(p->lp, ind[t]), s = -1; vbnd(p->lp, ind[t], &lo, &up);
     if (r > 1e-12 && up < INF) s = (up - v) / r; else if (r < -1e-12 && lo > -INF) s = (lo - v) / r;
-    if (s >= 0) { cv[cnt] = ind[t]; th[cnt++] = s; }
+    th[t] = s >= 0 ? s : INF; if (th[t] < st) st = th[t];
   }
-  vbnd(p->lp, k, &lo, &up); if (lo > -INF && up < INF) { cv[cnt] = k; th[cnt++] = up - lo; }  /* bound flip */
-  for (int a = 1; a < cnt; a++) for (int b = a; b > 0 && th[b] < th[b - 1]; b--) {  /* sort by step */
-    double d = th[b]; th[b] = th[b - 1]; th[b - 1] = d; int e = cv[b]; cv[b] = cv[b - 1]; cv[b - 1] = e; }
-  if (x) for (int i = 0; i < m + n; i++) x[i] = 0;
-  int z = cnt < maxp ? cnt : maxp;
-  for (int t = 0; t < z; t++) { if (out) out[t] = cv[t] - 1; if (x) x[cv[t] - 1] = th[t]; }
-  if (obj) *obj = glp_get_obj_val(p->lp) + (cnt ? dir * vdj(p->lp, k) * th[0] : 0);
+  vbnd(p->lp, k, &lo, &up); double fl = lo > -INF && up < INF ? up - lo : INF;  /* the entering variable's bound flip */
+  for (int t = 1; t <= len && st <= fl; t++) if (th[t] <= st + 1e-9 && z < maxp) { if (out) out[z] = ind[t] - 1; z++; }
+  if (fl < st) st = fl;
+  if (x) for (int i = 1; i <= m + n; i++) x[i - 1] = vval(p->lp, i);
+  if (x && st < INF) { x[k - 1] += dir * st; for (int t = 1; t <= len; t++) x[ind[t] - 1] += dir * val[t] * st; }
+  for (int i = 1; x && i <= m; i++) { int t = glp_get_row_type(p->lp, i); x[i - 1] = (t == GLP_LO ? glp_get_row_lb(p->lp, i) : t == GLP_FR ? 0 : glp_get_row_ub(p->lp, i)) - x[i - 1]; }
+  if (obj) *obj = glp_get_obj_val(p->lp) + (st < INF ? dir * vdj(p->lp, k) * st : 0);
   if (np) *np = z;
-  free(ind); free(val); free(cv); free(th); return 0;
+  free(ind); free(val); free(th); return 0;
 }
 EXP int XPRSpivot(void *prob, int enter, int leave) {
   P(prob) int m = nrows(p), n = ncols(p), e = enter + 1, l = leave + 1;
@@ -193,30 +193,37 @@ EXP int XPRSpivot(void *prob, int enter, int leave) {
 #undef SETST
   return 0;
 }
-/* 1-norm condition of the basis: ||B||_1 ||B^-1||_1, unscaled and with GLPK's scale factors */
+/* condition of the basis: ||B|| ||B^-1||, unscaled and with GLPK's scale factors; norm 0 max row sum, 1 max column sum, 2 Frobenius */
 static double rs_(xprob *p, int i) { return glp_get_rii(p->lp, i); }
 static double bsc(xprob *p, int k) { int m = nrows(p), v = glp_get_bhead(p->lp, k); return v > m ? glp_get_sjj(p->lp, v - m) : 1 / rs_(p, v); }
-static int cond(xprob *p, const char *fn, double *c, double *sc) {
+typedef struct { double n, c, *r; } nacc;  /* a matrix norm taken column by column: the norm so far, this column's sum, row sums */
+static void nput(nacc *a, int i, double v, int norm) { v = fabs(v); a->c += norm == 2 ? v * v : v; a->r[i] += v; }
+static void ncol(nacc *a, int norm) { a->n = norm == 2 ? a->n + a->c : a->c > a->n ? a->c : a->n; a->c = 0; }
+static double nget(nacc *a, int m, int norm) {
+  if (!norm) { a->n = 0; for (int i = 1; i <= m; i++) if (a->r[i] > a->n) a->n = a->r[i]; }
+  free(a->r); return norm == 2 ? sqrt(a->n) : a->n;
+}
+static int cond(xprob *p, const char *fn, int norm, double *c, double *sc) {
   if (bfready(p, fn)) return RC_ERR;
   int m = nrows(p), *ind = malloc((m + 2) * sizeof(int)); double *val = malloc((m + 2) * sizeof(double)), *w = malloc((m + 1) * sizeof(double));
-  double nb = 0, nbs = 0, ni = 0, nis = 0;
+  nacc a[4]; for (int q = 0; q < 4; q++) a[q] = (nacc){0, 0, calloc(m + 1, sizeof(double))};  /* B, B scaled, B^-1, B^-1 scaled */
   for (int k = 1; k <= m; k++) {
-    int v = glp_get_bhead(p->lp, k), len = 1; double s = 0, ss = 0;
+    int v = glp_get_bhead(p->lp, k), len = 1;
     if (v <= m) { ind[1] = v; val[1] = 1; } else len = glp_get_mat_col(p->lp, v - m, ind, val);
-    for (int t = 1; t <= len; t++) { s += fabs(val[t]); ss += fabs(rs_(p, ind[t]) * val[t] * bsc(p, k)); }
-    if (s > nb) nb = s; if (ss > nbs) nbs = ss;
+    for (int t = 1; t <= len; t++) { nput(&a[0], ind[t], val[t], norm); nput(&a[1], ind[t], rs_(p, ind[t]) * val[t] * bsc(p, k), norm); }
     for (int i = 1; i <= m; i++) w[i] = i == k; glp_ftran(p->lp, w); sgn(p, w);
-    s = ss = 0; for (int i = 1; i <= m; i++) { s += fabs(w[i]); ss += fabs(w[i] / bsc(p, i) / rs_(p, k)); }
-    if (s > ni) ni = s; if (ss > nis) nis = ss;
+    for (int i = 1; i <= m; i++) { nput(&a[2], i, w[i], norm); nput(&a[3], i, w[i] / bsc(p, i) / rs_(p, k), norm); }
+    for (int q = 0; q < 4; q++) ncol(&a[q], norm);
   }
-  if (c) *c = nb * ni; if (sc) *sc = nbs * nis;
+  double n0 = nget(&a[0], m, norm), n1 = nget(&a[1], m, norm), n2 = nget(&a[2], m, norm), n3 = nget(&a[3], m, norm);
+  if (c) *c = n0 * n2; if (sc) *sc = n1 * n3;
   free(ind); free(val); free(w); return 0;
 }
-EXP int XPRSbasiscondition(void *prob, double *c, double *sc) { P(prob) return cond(p, "XPRSbasiscondition", c, sc); }
+EXP int XPRSbasiscondition(void *prob, double *c, double *sc) { P(prob) return cond(p, "XPRSbasiscondition", 1, c, sc); }
 /* type 0: condition number; 1: primal residual |B xB + N xN - b|; 2: dual residual |B'y - cB|; norm 0 max, 1 sum, 2 euclidean */
 EXP int XPRSbasisstability(void *prob, int type, int norm, int scaled, double *v) {
   P(prob) CHK(type >= 0 && type <= 2 && norm >= 0 && norm <= 2, "XPRSbasisstability: type %d or norm %d not available in the xprs stand-in", type, norm);
-  if (type == 0) { double c, sc; if (cond(p, "XPRSbasisstability", &c, &sc)) return RC_ERR; *v = scaled ? sc : c; return 0; }
+  if (type == 0) { double c, sc; if (cond(p, "XPRSbasisstability", norm, &c, &sc)) return RC_ERR; *v = scaled ? sc : c; return 0; }
   if (bfready(p, "XPRSbasisstability")) return RC_ERR;
   if (glp_get_prim_stat(p->lp) == GLP_UNDEF) glp_warm_up(p->lp);
   int m = nrows(p), n = ncols(p), *ind = malloc((m + n + 2) * sizeof(int)); double *val = malloc((m + n + 2) * sizeof(double)), r = 0;
@@ -308,8 +315,10 @@ EXP int XPRSobjsa_witharraysizes(void *prob, int nc, const int *ci, int64_t cis,
   for (int k = 0; k < nc; k++) CHK(ci[k] >= 0 && ci[k] < ncols(p), "XPRSobjsa: column %d out of range", ci[k]);
   if (optbasis(p, "XPRSobjsa")) return RC_ERR;
   for (int k = 0; k < nc; k++) {
-    double c1, c2, v1, v2; int a, b;
-    glp_analyze_coef(p->lp, nrows(p) + ci[k] + 1, &c1, &a, &v1, &c2, &b, &v2);
+    double c1, c2, v1, v2; int a, b, j = nrows(p) + ci[k] + 1, s = vstat(p->lp, j), u = (s == GLP_NU) == (glp_get_obj_dir(p->lp) == GLP_MIN);
+    double d = glp_get_obj_coef(p->lp, ci[k] + 1) - vdj(p->lp, j);  /* nonbasic: the cost at which the reduced cost vanishes */
+    if (s != GLP_BS) { lo[k] = s == GLP_NS || u ? -INF : d; up[k] = s == GLP_NS || !u ? INF : d; continue; }
+    glp_analyze_coef(p->lp, j, &c1, &a, &v1, &c2, &b, &v2);
     lo[k] = fin(c1); up[k] = fin(c2);
   }
   return 0;
@@ -334,7 +343,7 @@ EXP int XPRSrhssa_witharraysizes(void *prob, int nr, const int *ri, int64_t ris,
   for (int k = 0; k < nr; k++) {
     int i = ri[k] + 1, s = glp_get_row_stat(p->lp, i), t = glp_get_row_type(p->lp, i), a, b; double v = glp_get_row_prim(p->lp, i), v1, v2;
     if (s != GLP_BS && s != GLP_NF) { glp_analyze_bound(p->lp, i, &v1, &a, &v2, &b); lo[k] = fin(v1); up[k] = fin(v2); }
-    else { lo[k] = t == GLP_LO ? -INF : t == GLP_FR ? -INF : v; up[k] = t == GLP_LO ? v : INF; }  /* inactive: up to the activity */
+    else { lo[k] = t == GLP_LO ? -INF : t == GLP_FR ? -INF : v; up[k] = t == GLP_LO || t == GLP_FX ? v : t == GLP_DB ? v + glp_get_row_ub(p->lp, i) - glp_get_row_lb(p->lp, i) : INF; }  /* basic: until the activity meets a bound (a range keeps its width) */
   }
   return 0;
 }
@@ -479,21 +488,22 @@ EXP int XPRSrestore(void *prob, const char *pn, const char *fl) {
 }
 
 /* ---- alter file: MPS-like, by name. In a BOUNDS section "UP|LO|FX|FR|MI|PL [set] column value", in a RHS
- * section "[set] row value"; outside sections one change a line: "UP|LO|FX|FR|MI|PL column value" or
+ * section "[set] row value [row value]"; outside sections one change a line: "UP|LO|FX|FR|MI|PL column value" or
  * "RHS row value". NAME and ENDATA lines and '*' comments are skipped. ---- */
 EXP int XPRSalter(void *prob, const char *f) {
   P(prob) CHK(f && *f, "XPRSalter: no file name");
   FILE *in = fopen(f, "r"); CHK(in, "XPRSalter: cannot read '%s'", f);
-  char l[1100], a[512], b[512], c[512], d[64]; int ln = 0, rc = 0, sec = 0;  /* 1 BOUNDS, 2 RHS */
+  char l[1100], a[512], b[512], c[512], d[512], f5[64], *tk[] = {a, b, c, d, f5}; int ln = 0, rc = 0, sec = 0;  /* 1 BOUNDS, 2 RHS */
   while (!rc && fgets(l, sizeof l, in)) {
-    ln++; int k = sscanf(l, "%511s %511s %511s %63s", a, b, c, d);
+    ln++; int k = sscanf(l, "%511s %511s %511s %511s %63s", a, b, c, d, f5);
     if (k < 1 || l[0] == '*') continue;
     if (!isspace((unsigned char)l[0]) && k == 1) { sec = !strcmp(a, "BOUNDS") ? 1 : !strcmp(a, "RHS") ? 2 : 0; continue; }
     if (k < 2 || !strcmp(a, "NAME")) continue;
     int isrhs = sec == 2 || (!sec && !strcmp(a, "RHS"));
     const char *name, *vs;
-    if (sec == 2) { name = k >= 3 ? b : a; vs = k >= 3 ? c : b; }
-    else { if (k < 3 && strcmp(a, "FR") && strcmp(a, "MI") && strcmp(a, "PL")) continue; name = k == 4 ? c : b; vs = k == 4 ? d : k == 3 ? c : "0"; }
+    if (sec == 2) { name = tk[k % 2]; vs = tk[k % 2 + 1]; }
+    else { if (k < 3 && strcmp(a, "FR") && strcmp(a, "MI") && strcmp(a, "PL")) continue; name = k >= 4 ? c : b; vs = k >= 4 ? d : k == 3 ? c : "0"; }
+  pair:;
     char *e; double v = strtod(vs, &e);
     if (*e) { rc = seterr(p, RC_ERR, "XPRSalter: line %d: bad value '%s'", ln, vs); break; }
     int idx = byname(p, isrhs, name);
@@ -502,6 +512,7 @@ EXP int XPRSalter(void *prob, const char *f) {
       int i = idx + 1, t = glp_get_row_type(p->lp, i); double lo = glp_get_row_lb(p->lp, i), up = glp_get_row_ub(p->lp, i);
       if (t == GLP_DB) { lo += v - up; up = v; } else if (t == GLP_LO) lo = v; else if (t == GLP_FX) lo = up = v; else up = v;
       if (t != GLP_FR) glp_set_row_bnds(p->lp, i, t, lo, up);
+      if (sec == 2 && k >= 4 && name != tk[k % 2 + 2]) { name = tk[k % 2 + 2]; vs = tk[k % 2 + 3]; goto pair; }  /* the line's second pair */
     } else {
       int j = idx + 1; double lo, up; vbnd(p->lp, nrows(p) + j, &lo, &up);
       if (!strcmp(a, "UP")) up = v; else if (!strcmp(a, "LO")) lo = v; else if (!strcmp(a, "FX")) lo = up = v;

@@ -17,6 +17,16 @@ namespace xprsdn.Tests
             return prob;
         }
 
+        /// <summary>Model A, solved: min -3x - 2y s.t. x + y &lt;= 4, x + 3y &lt;= 7, 0 &lt;= x &lt;= 3, y &gt;= 0; x = 3 at its bound, y = 1.</summary>
+        private static XPRSprob ModelA()
+        {
+            XPRSprob prob = new XPRSprob();
+            prob.LoadLP("a", 2, 2, new[] { 'L', 'L' }, new double[] { 4, 7 }, null, new double[] { -3, -2 }, new[] { 0, 2, 4 }, null,
+                new[] { 0, 1, 0, 1 }, new double[] { 1, 1, 1, 3 }, new double[] { 0, 0 }, new[] { 3, XPRS.PLUSINFINITY });
+            prob.LpOptimize();
+            return prob;
+        }
+
         [Fact]
         public void OptimalBasisReloadedSolvesWithoutIterations()
         {
@@ -46,6 +56,36 @@ namespace xprsdn.Tests
                 prob.ObjSA(1, new[] { 0 }, lower, upper);
                 Assert.Equal(0.5, lower[0], 6);
                 Assert.True(upper[0] >= XPRS.PLUSINFINITY);
+            }
+        }
+
+        [Fact]
+        public void RangesOfNonbasicColumnAndBasicEqualityRow()
+        {
+            double[] lower = new double[2], upper = new double[2];
+            using (XPRSprob prob = ModelA())
+            {
+                prob.ObjSA(1, new[] { 0 }, lower, upper);
+                Assert.True(lower[0] <= XPRS.MINUSINFINITY);
+                Assert.Equal(-2, upper[0], 6);
+                string alter = Path.GetTempFileName();
+                File.WriteAllText(alter, "RHS\n    RHS R1 5 R2 6\n");
+#pragma warning disable CS0618 // Alter is obsolete
+                prob.Alter(alter);
+#pragma warning restore CS0618
+                File.Delete(alter);
+                prob.GetRHS(lower, 0, 1);
+                Assert.Equal(new double[] { 5, 6 }, lower);
+            }
+            using (XPRSprob prob = new XPRSprob())
+            {
+                // min x s.t. x + y = 2, 2x + 2y = 4: the first row is basic
+                prob.LoadLP("e", 2, 2, new[] { 'E', 'E' }, new double[] { 2, 4 }, null, new double[] { 1, 0 }, new[] { 0, 2, 4 }, null,
+                    new[] { 0, 1, 0, 1 }, new double[] { 1, 2, 1, 2 }, new double[] { 0, 0 }, new[] { XPRS.PLUSINFINITY, XPRS.PLUSINFINITY });
+                prob.LpOptimize();
+                prob.RhsSA(1, new[] { 0 }, lower, upper);
+                Assert.Equal(2, lower[0], 6);
+                Assert.Equal(2, upper[0], 6);
             }
         }
 
@@ -107,6 +147,14 @@ namespace xprsdn.Tests
                 prob.BasisCondition(out double cond, out double scaled);
 #pragma warning restore CS0618
                 Assert.True(cond >= 1);
+            }
+            using (XPRSprob prob = ModelA())
+            {
+                Assert.Equal(11, prob.BasisStability(0, 2, 0), 6);
+                double[] x = new double[4];
+                prob.GetPivots(2, new int[4], x, out double obj, out int npiv, 4);
+                Assert.Equal(1, npiv);
+                Assert.Equal(new[] { 0, 0, 2.5, 1.5 }, x);
             }
         }
 
