@@ -78,7 +78,7 @@ void ment_copy(xprob *d, xprob *s) {
 /* save file (analyze.c): "MENT", the record, its arrays, then the arrays each entry points to */
 void ment_save(xprob *p, FILE *o) {
   struct ment *m = p->me; if (!m) return;
-  fprintf(o, "MENT\n"); sv_put(o, m, sizeof *m); sv_put(o, m->sc, m->nsc * sizeof(xsc)); sv_put(o, m->ind, m->nind * sizeof(xind));
+  fprintf(o, "MENT\n"); sv_put(o, m, sizeof *m); sv_put(o, m->sc, m->nsc * sizeof(xsc)); sv_put(o, m->bt, m->nbt * sizeof(xsc)); sv_put(o, m->ind, m->nind * sizeof(xind));
   sv_put(o, m->dir, m->ndir * sizeof(xdir)); sv_put(o, m->rf, m->nrf * sizeof(xrf)); sv_put(o, m->set, m->nset * sizeof(xset));
   sv_put(o, m->gc, m->ngc * sizeof(xgc)); sv_put(o, m->pw, m->npw * sizeof(xpw)); sv_put(o, m->cut, m->ncut * sizeof(xcut));
 #define SVNAME(s) sv_put(o, (s), (s) ? strlen(s) + 1 : 0)
@@ -89,7 +89,7 @@ void ment_save(xprob *p, FILE *o) {
   for (int k = 0; k < m->ncut; k++) { xcut *c = &m->cut[k]; sv_put(o, c->col, c->n * sizeof(int)); sv_put(o, c->val, c->n * sizeof(double)); }
 }
 void ment_load(xprob *p, FILE *in) {
-  struct ment *m = p->me = sv_get(in, NULL); m->sc = sv_get(in, NULL); m->ind = sv_get(in, NULL); m->dir = sv_get(in, NULL); m->rf = sv_get(in, NULL);
+  struct ment *m = p->me = sv_get(in, NULL); m->sc = sv_get(in, NULL); m->bt = sv_get(in, NULL); m->ind = sv_get(in, NULL); m->dir = sv_get(in, NULL); m->rf = sv_get(in, NULL);
   m->set = sv_get(in, NULL); m->gc = sv_get(in, NULL); m->pw = sv_get(in, NULL); m->cut = sv_get(in, NULL);
   for (int k = 0; k < m->nset; k++) { xset *t = &m->set[k]; t->col = sv_get(in, NULL); t->ref = sv_get(in, NULL); t->name = sv_get(in, NULL); }
   for (int k = 0; k < m->ngc; k++) { xgc *g = &m->gc[k]; g->col = sv_get(in, NULL); g->val = sv_get(in, NULL); g->name = sv_get(in, NULL); }
