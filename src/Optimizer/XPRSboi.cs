@@ -36,7 +36,7 @@ namespace Optimizer
         {
             if (obj != null && obj.objPtr != IntPtr.Zero)
             {
-                WeakReference wr = new WeakReference(obj);
+                WeakReference wr = new WeakReference(obj, true);
                 Hashtable.Synchronized(currentObjects)[obj.objPtr] = wr;
             }
             removeNullObjects();
