@@ -413,6 +413,7 @@ public partial class XPRSprob : XPRSobject, System.ICloneable
                     xprob.AddNamesWithNull(Namespaces.GenCons, firstCon + oldCreated, created-oldCreated, names.GetData());
                     names.Reset(); nameCached = false;
                 }
+                if (names != null) { names.Reset(); }
                 types.Reset(); resultants.Reset(); colstart.Reset(); valstart.Reset(); colinds.Reset(); values.Reset();
             }
 

@@ -234,6 +234,13 @@ namespace xprsdn.Tests
                 Assert.Equal(5, y.GetSolution(), 6);
                 Assert.Equal(6, z.GetSolution(), 6);
                 Assert.Equal(3, a.GetSolution(), 6);
+
+                var creator = new XPRSprob.ConstraintCreator(prob, true, false);
+                creator.AddGeneralConstraint(y.GetIndex(), GenConsType.max, new[] { x1.GetIndex() }, null, null);
+                creator.Commit();
+                creator.AddGeneralConstraint(a.GetIndex(), GenConsType.abs, new[] { x2.GetIndex() }, null, "g");
+                creator.Commit();
+                Assert.Equal("g", prob.GetGenConsName(prob.GenCons - 1));
             }
             using (XpressProblem prob = new XpressProblem())
             {
