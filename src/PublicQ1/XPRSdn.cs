@@ -76,7 +76,7 @@ public partial class RowCreator:IPostfixExtractor {
 		int oldlen=this.colinds.GetLength();
 		this.colinds.Append(idx);
 		this.rowcoefs.Append(coef);
-		if (factor!=1.0d && oldlen>0) {
+		if (factor!=1.0d) {
 			double[] tmp=this.rowcoefs.GetData();
 			for (int i=this.colinds.GetLength(), j=oldlen; j<i; ++j) tmp[j]*=factor;
 		}

@@ -62,6 +62,13 @@ namespace xprsdn.Tests
                     Assert.Equal(0, col1[0]);
                     Assert.Equal(1, col2[0]);
                     Assert.Equal(new double[] { 2, 3 }, prob.GetObj(0, 1));
+
+                    var creator = new XPRSprob.ConstraintCreator(prob, false, false);
+                    creator.AddNonzeros(new[] { 0, 1 }, new double[] { 1, 2 }, 2);
+                    creator.SetType('L');
+                    creator.FinishRow(false);
+                    creator.Commit();
+                    Assert.Equal(new double[] { 2, 4 }, prob.GetRows(2, 2).val);
                 }
             }
             finally
