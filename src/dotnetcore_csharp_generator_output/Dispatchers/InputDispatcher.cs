@@ -127,9 +127,10 @@ namespace Optimizer
                                   context, 
                                   out line, 
                                   ref len);
-                if (dll_line != IntPtr.Zero)
+                if (dll_line != IntPtr.Zero && line != null)
                 {
-                Marshal.Copy(line, 0, dll_line, (int) arraySizesStruct.line.len);
+                byte[] lineBytes = System.Text.Encoding.Default.GetBytes(line);
+                Marshal.Copy(lineBytes, 0, dll_line, Math.Min(lineBytes.Length, (int) arraySizesStruct.line.len));
                 }
                 dll_len = len;
             }
