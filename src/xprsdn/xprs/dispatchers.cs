@@ -676,8 +676,10 @@ namespace Optimizer
 
 						// Get the right return values and objects
 			
-						if (dll_MessageBuffer != IntPtr.Zero)
-							Marshal.Copy(MessageBuffer, 0, dll_MessageBuffer, (int)cf_arrAttr.MessageBuffer.len);
+						if (dll_MessageBuffer != IntPtr.Zero && MessageBuffer != null) {
+							byte[] msgBytes = System.Text.Encoding.Default.GetBytes(MessageBuffer);
+							Marshal.Copy(msgBytes, 0, dll_MessageBuffer, Math.Min(msgBytes.Length, (int)cf_arrAttr.MessageBuffer.len));
+						}
 
 			return ret;		
 		}
@@ -773,8 +775,10 @@ namespace Optimizer
 
 						// Get the right return values and objects
 			
-						if (dll_MessageBuffer != IntPtr.Zero)
-							Marshal.Copy(MessageBuffer, 0, dll_MessageBuffer, (int)cf_arrAttr.MessageBuffer.len);
+						if (dll_MessageBuffer != IntPtr.Zero && MessageBuffer != null) {
+							byte[] msgBytes = System.Text.Encoding.Default.GetBytes(MessageBuffer);
+							Marshal.Copy(msgBytes, 0, dll_MessageBuffer, Math.Min(msgBytes.Length, (int)cf_arrAttr.MessageBuffer.len));
+						}
 
 			return ret;		
 		}
