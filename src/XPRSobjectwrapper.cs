@@ -62,8 +62,9 @@ namespace Optimizer
             int nRow = dll_nRow;
             char [] MessageBuffer_array;
             int retVal = userDelegate(prob, context, nRow, out MessageBuffer_array);
-            if (dll_MessageBuffer != IntPtr.Zero) {
-                Marshal.Copy(MessageBuffer_array, 0, dll_MessageBuffer, (int) cfArgSizes.MessageBuffer.len);
+            if (dll_MessageBuffer != IntPtr.Zero && MessageBuffer_array != null) {
+                byte[] msgBytes = Encoding.Default.GetBytes(MessageBuffer_array);
+                Marshal.Copy(msgBytes, 0, dll_MessageBuffer, Math.Min(msgBytes.Length, (int) cfArgSizes.MessageBuffer.len));
             }
             return retVal;
         }
@@ -143,8 +144,9 @@ namespace Optimizer
             }
             char [] MessageBuffer_array;
             int retVal = userDelegate(prob, context, nCol, Cols_array, out MessageBuffer_array);
-            if (dll_MessageBuffer != IntPtr.Zero) {
-                Marshal.Copy(MessageBuffer_array, 0, dll_MessageBuffer, (int) cfArgSizes.MessageBuffer.len);
+            if (dll_MessageBuffer != IntPtr.Zero && MessageBuffer_array != null) {
+                byte[] msgBytes = Encoding.Default.GetBytes(MessageBuffer_array);
+                Marshal.Copy(msgBytes, 0, dll_MessageBuffer, Math.Min(msgBytes.Length, (int) cfArgSizes.MessageBuffer.len));
             }
             return retVal;
         }
@@ -224,8 +226,9 @@ namespace Optimizer
             }
             char [] MessageBuffer_array;
             int retVal = userDelegate(prob, context, nRow, Rows_array, out MessageBuffer_array);
-            if (dll_MessageBuffer != IntPtr.Zero) {
-                Marshal.Copy(MessageBuffer_array, 0, dll_MessageBuffer, (int) cfArgSizes.MessageBuffer.len);
+            if (dll_MessageBuffer != IntPtr.Zero && MessageBuffer_array != null) {
+                byte[] msgBytes = Encoding.Default.GetBytes(MessageBuffer_array);
+                Marshal.Copy(msgBytes, 0, dll_MessageBuffer, Math.Min(msgBytes.Length, (int) cfArgSizes.MessageBuffer.len));
             }
             return retVal;
         }
