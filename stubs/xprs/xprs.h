@@ -1,5 +1,5 @@
 /* xprs stand-in: a replacement for the native FICO Xpress library (libxprs.so),
- * written from the calls of the xprsdn wrapper (dllimports.tsv, INTEROP.md, STANDIN.md).
+ * written from the calls of the xprsdn wrapper.
  * LP/MIP solving and MPS/LP files are handed to GLPK. Internal header. */
 #ifndef XPRS_STANDIN_H
 #define XPRS_STANDIN_H

@@ -143,7 +143,7 @@ namespace xprsdn.Tests
                 v[0] = 1;
                 prob.FTran(v);
                 Assert.Equal(1, v[0], 9);
-#pragma warning disable CS0618 // J28 names the obsolete BasisCondition
+#pragma warning disable CS0618 // BasisCondition is obsolete
                 prob.BasisCondition(out double cond, out double scaled);
 #pragma warning restore CS0618
                 Assert.True(cond >= 1);

@@ -62,8 +62,8 @@ namespace xprsdn.Tests
                 Assert.True(sols >= 1);
             }
         }
-            /// <summary>J35: x in [0,10], y free, min y, row y &gt;= 0 plus the formula -(x - 2)^2.</summary>
-        static XPRSprob J35()
+        /// <summary>x in [0,10], y free, min y, row y &gt;= 0 plus the formula -(x - 2)^2.</summary>
+        static XPRSprob FormulaRowModel()
         {
             XPRSprob prob = new XPRSprob();
             prob.LoadLP("nlp", 2, 1, new[] { 'G' }, new double[] { 0 }, null, new double[] { 0, 1 }, new[] { 0, 0, 1 }, null,
@@ -78,7 +78,7 @@ namespace xprsdn.Tests
         [Fact]
         public void FormulaRowsAndUserFunctionsSolve()
         {
-            using (XPRSprob prob = J35())
+            using (XPRSprob prob = FormulaRowModel())
             {
                 prob.NlpOptimize("");
                 Assert.Equal(2, prob.GetSolution()[0], 3);
@@ -102,7 +102,7 @@ namespace xprsdn.Tests
         [Fact]
         public void UserFunctionExceptionIsRethrownBySolve()
         {
-            using (XPRSprob prob = J35())
+            using (XPRSprob prob = FormulaRowModel())
             {
                 prob.NlpAddUserFunction("bad", 0, v => throw new InvalidOperationException("bad value"));
                 prob.NlpChgFormulaStr(0, "-bad(x)");
@@ -198,7 +198,7 @@ namespace xprsdn.Tests
         [Fact]
         public void MultistartRunsEveryJob()
         {
-            using (XPRSprob prob = J35())
+            using (XPRSprob prob = FormulaRowModel())
             {
                 int started = 0, won = 0;
                 prob.AddMsJobStartCallback((XPRSprob p, object data, object job, string desc, out int status) => { status = 0; started++; return 0; });
