@@ -873,8 +873,8 @@ namespace Optimizer
 			{
 				var prob = (XPRSprob)XPRSobject.findOrMakeObject(dll_cbprob);
 				var ctx = this.userContext;
-				var cbprob = (XPRSprob)XPRSobject.findOrMakeObject(dll_threadprob);
-				this.userDelegate(prob, ctx, cbprob);
+				var threadprob = (XPRSprob)XPRSobject.findOrMakeObject(dll_threadprob);
+				this.userDelegate(prob, ctx, threadprob);
 			}
 
 			catch (Exception exc)

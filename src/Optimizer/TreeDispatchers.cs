@@ -577,7 +577,7 @@ namespace Optimizer
 			userContext = ctx;
 		}
 		protected override int Dispatch(IntPtr dll_cbprob, int dll_bndidx)
-		{ try { XPRSprob cbprob = (XPRSprob)XPRSobject.findOrMakeObject(dll_cbprob); var localvar_p_context = this.userContext;int localvar_bidx = dll_bndidx;return userDelegate(cbprob, localvar_p_context, localvar_bidx);  } catch (System.Exception ex) { userObj.StoreCBException(ex); DLLImports.XPRSinterrupt(dll_cbprob, 7); return 0; }
+		{ try { XPRSprob cbprob = (XPRSprob)XPRSobject.findOrMakeObject(dll_cbprob); var localvar_p_context = this.userContext;int localvar_bndidx = dll_bndidx;return userDelegate(cbprob, localvar_p_context, localvar_bndidx);  } catch (System.Exception ex) { userObj.StoreCBException(ex); DLLImports.XPRSinterrupt(dll_cbprob, 7); return 0; }
 		}
 	}
 	internal abstract class BeforeSolveDispatcher

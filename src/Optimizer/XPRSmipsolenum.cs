@@ -140,14 +140,14 @@ namespace Optimizer
         public virtual void RemoveGetSolutionDiffCallback(MseGetSolutionDiffCallback cb)
         {
             this.CheckNullObject();
-            int dummyNumberOfCallbacks = 0;
-            int retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(this.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, 0, null, 0, null, 0, null, 0);
-            IntPtr[] rch_list = new IntPtr[dummyNumberOfCallbacks];
+            int numCallbacks = 0;
+            int retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(this.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, 0, null, 0, null, 0, null, 0);
+            IntPtr[] rch_list = new IntPtr[numCallbacks];
             if (retCode == 0)
             {
-                retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(this.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, dummyNumberOfCallbacks, null, 0, rch_list, dummyNumberOfCallbacks, null, 0);
+                retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(this.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, numCallbacks, null, 0, rch_list, numCallbacks, null, 0);
             }
-            for (int k = 0; k < dummyNumberOfCallbacks && retCode == 0; k++)
+            for (int k = 0; k < numCallbacks && retCode == 0; k++)
             {
                 if (cb == null || ((MseGetSolutionDiffDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(rch_list[k])).userDelegate == (Delegate)cb)
                 {
@@ -194,14 +194,14 @@ namespace Optimizer
         public override void RemoveMsgHandlerCallback(MsgHandlerCallback cb)
         {
             this.CheckNullObject();
-            int dummyNumberOfCallbacks = 0;
-            int retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(this.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, 0, null, 0, null, 0, null, 0);
-            IntPtr[] rch_list = new IntPtr[dummyNumberOfCallbacks];
+            int numCallbacks = 0;
+            int retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(this.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, 0, null, 0, null, 0, null, 0);
+            IntPtr[] rch_list = new IntPtr[numCallbacks];
             if (retCode == 0)
             {
-                retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(this.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, dummyNumberOfCallbacks, null, 0, rch_list, dummyNumberOfCallbacks, null, 0);
+                retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(this.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, numCallbacks, null, 0, rch_list, numCallbacks, null, 0);
             }
-            for (int k = 0; k < dummyNumberOfCallbacks && retCode == 0; k++)
+            for (int k = 0; k < numCallbacks && retCode == 0; k++)
             {
                 if (cb == null || ((MsgHandlerDispatcherXPRSprob)XPRS.CbDispatchersRefCounter.DereferenceHandle(rch_list[k])).userDelegate == (Delegate)cb)
                 {
@@ -957,13 +957,13 @@ namespace Optimizer
         {
             this.CheckNullObject();
             //Get Solution Diff callbacks
-            int dummyNumberOfCallbacks = 0;
-            int retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(src.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, 0, null, 0, null, 0, null, 0);
-            IntPtr[] rch_list = new IntPtr[dummyNumberOfCallbacks];
-            int[] priorities = new int[dummyNumberOfCallbacks];
+            int numCallbacks = 0;
+            int retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(src.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, 0, null, 0, null, 0, null, 0);
+            IntPtr[] rch_list = new IntPtr[numCallbacks];
+            int[] priorities = new int[numCallbacks];
             if (retCode == 0)
             {
-                retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(src.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, dummyNumberOfCallbacks, null, 0, rch_list, dummyNumberOfCallbacks, priorities, dummyNumberOfCallbacks);
+                retCode = DLLImports.XPRS_mse_getcbarraygetsolutiondiff_witharraysizes(src.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, numCallbacks, null, 0, rch_list, numCallbacks, priorities, numCallbacks);
             }
             if (retCode != 0)
             {
@@ -971,7 +971,7 @@ namespace Optimizer
             }
             this.RemoveGetSolutionDiffCallbacks();
             int k;
-            for (k = 0; k < dummyNumberOfCallbacks && retCode == 0; k++)
+            for (k = 0; k < numCallbacks && retCode == 0; k++)
             {
                 retCode = DLLImports.XPRS_mse_addcbgetsolutiondiff(this.objPtr, MseGetSolutionDiffDispatcher.DllDelegate, rch_list[k], priorities[k]);
             }
@@ -980,20 +980,20 @@ namespace Optimizer
                 throw XPRSException.FromRetCode(this, retCode);
             }
             //Get Msghandler callbacks
-            dummyNumberOfCallbacks = 0;
-            retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(src.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, 0, null, 0, null, 0, null, 0);
-            rch_list = new IntPtr[dummyNumberOfCallbacks];
-            priorities = new int[dummyNumberOfCallbacks];
+            numCallbacks = 0;
+            retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(src.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, 0, null, 0, null, 0, null, 0);
+            rch_list = new IntPtr[numCallbacks];
+            priorities = new int[numCallbacks];
             if (retCode == 0)
             {
-                retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(src.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out dummyNumberOfCallbacks, dummyNumberOfCallbacks, null, 0, rch_list, dummyNumberOfCallbacks, priorities, dummyNumberOfCallbacks);
+                retCode = DLLImports.XPRS_mse_getcbarraymsghandler_witharraysizes(src.objPtr, MsgHandlerDispatcher.DllDelegate, IntPtr.Zero, out numCallbacks, numCallbacks, null, 0, rch_list, numCallbacks, priorities, numCallbacks);
             }
             if (retCode != 0)
             {
                 throw XPRSException.FromRetCode(src, retCode);
             }
             this.RemoveMsgHandlerCallbacks();
-            for (k = 0; k < dummyNumberOfCallbacks && retCode == 0; k++)
+            for (k = 0; k < numCallbacks && retCode == 0; k++)
             {
                 retCode = DLLImports.XPRS_mse_addcbmsghandler(this.objPtr, MsgHandlerDispatcher.DllDelegate, rch_list[k], priorities[k]);
             }

@@ -1486,7 +1486,7 @@ namespace Optimizer
         public string GetSolName(int iSolutionId)
         {
             string _sname; int _iBytes_Net_I_String_ = 2048; int _iBytesInInternalString = 0;
-            int __local_sol_retFlag = 0; GetSolName(iSolutionId, out _sname, _iBytes_Net_I_String_ , out _iBytesInInternalString, out __local_sol_retFlag); return _sname;
+            int _sol = 0; GetSolName(iSolutionId, out _sname, _iBytes_Net_I_String_ , out _iBytesInInternalString, out _sol); return _sname;
         }
 
         /// <summary> Get the name of a problem-solution attribute.

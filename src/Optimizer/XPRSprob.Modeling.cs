@@ -595,24 +595,24 @@ namespace Optimizer
       if (n <= 0)
         return new GeneralConstraintInfo();
 
-      int mystart, mystartval;
+      int myncols, mynvals;
 
       GenConsType[] mytype = new GenConsType[n];
       int[] myresultant = new int[n];
       int[] mycolstart = new int[n + 1];
-      int[] mystartval_array = new int[n + 1];
+      int[] myvalstart = new int[n + 1];
 
       GetGenCons(mytype, myresultant, mycolstart,
-                 null, 0, out mystart, mystartval_array,
-                 null, 0, out mystartval, first, last);
+                 null, 0, out myncols, myvalstart,
+                 null, 0, out mynvals, first, last);
 
       GeneralConstraintInfo ret = new GeneralConstraintInfo(mytype, myresultant,
-                                                            mycolstart, mystartval_array,
-                                                            mystart, mystartval);
+                                                            mycolstart, myvalstart,
+                                                            myncols, mynvals);
 
       GetGenCons(ret.type, ret.resultant, ret.colstart, ret.colind,
-                 mystart, out mystart, ret.valstart, ret.val,
-                 mystartval, out mystartval, first, last);
+                 myncols, out myncols, ret.valstart, ret.val,
+                 mynvals, out mynvals, first, last);
 
       return ret;
     }
@@ -1491,7 +1491,7 @@ namespace Optimizer
 
           var lb = builder.GetLB();
           var ub = builder.GetUB();
-          var cost = builder.GetLimit();
+          var limit = builder.GetLimit();
           var name = builder.GetName();
           var coltype = builder.GetType();
 
@@ -1500,7 +1500,7 @@ namespace Optimizer
                 lb?.Invoke(i) ?? 0.0,
                 ub?.Invoke(i) ?? double.PositiveInfinity,
                 coltype == null ? 'C' : (char)(byte)coltype(i),
-                cost?.Invoke(i) ?? 0.0,
+                limit?.Invoke(i) ?? 0.0,
                 name?.Invoke(i)
               );
               retVal[i] = numCols++;
@@ -1566,7 +1566,7 @@ namespace Optimizer
           var lb = builder.GetLB();
           var ub = builder.GetUB();
           var coltype = builder.GetType();
-          var cost = builder.GetLimit();
+          var limit = builder.GetLimit();
           var name = builder.GetName();
           var filter = builder.GetFilter();
 
@@ -1578,7 +1578,7 @@ namespace Optimizer
                       lb?.Invoke(k1) ?? 0.0,
                       ub?.Invoke(k1) ?? Double.PositiveInfinity,
                       coltype == null ? 'C' : (char)(byte)coltype(k1),
-                      cost?.Invoke(k1) ?? 0.0,
+                      limit?.Invoke(k1) ?? 0.0,
                       name?.Invoke(k1)
                   );
                   addKey(k1, col++);

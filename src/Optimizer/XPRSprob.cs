@@ -724,17 +724,17 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lbs, ubs);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
                     if (doNames)
                         AddNames(Namespaces.Column, names, beginning, beginning + colidx.Length - 1);
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }
@@ -760,17 +760,17 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lb, ub);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
                     if (name != null)
                         AddNames(Namespaces.Column, name, beginning, beginning + colidx.Length - 1);
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }
@@ -808,17 +808,17 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lbs, ubs);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
                     if (doNames)
                         AddNames(Namespaces.Column, names, beginning, beginning + colidx.Length - 1);
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }
@@ -858,17 +858,17 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lbs, ubs);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
                     if (doNames)
                         AddNames(Namespaces.Column, names, beginning, beginning + colidx.Length - 1);
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }
@@ -908,17 +908,17 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lbs, ubs);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
                     if (doNames)
                         AddNames(Namespaces.Column, names, beginning, beginning + colidx.Length - 1);
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }
@@ -960,7 +960,7 @@ namespace Optimizer
             {
                 AddCols(colidx.Length, 0L, objcoefs, null, null, null, lbs, ubs);
 
-                bool addCompleted = true;
+                bool addFailed = true;
                 try
                 {
                     ChgColType(colidx.Length, colidx, types);
@@ -971,11 +971,11 @@ namespace Optimizer
                     {
                         map[obj] = colidx[i++];
                     }
-                    addCompleted = false;
+                    addFailed = false;
                 }
                 finally
                 {
-                    if (addCompleted)
+                    if (addFailed)
                         DelCols(colidx.Length, colidx);
                 }
             }

@@ -421,8 +421,8 @@ public sealed class Definition : ConstraintDefinition<Inequality> {
         var prb = (XpressProblem)creator.prob;
         bool hasTerms = prb.AddToRow(1, this.Lhs, creator);
         if(this.Type == RowType.Range) {
-            var ub = this.Range;
-            creator.ApplyRange(ub[0], ub[1]);
+            var range = this.Range;
+            creator.ApplyRange(range[0], range[1]);
         }else{
             hasTerms |= prb.AddToRow(-1, this.Rhs, creator);
             creator.SetType((char)this.Type);

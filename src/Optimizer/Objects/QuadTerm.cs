@@ -202,10 +202,10 @@ namespace Optimizer.Objects
     {
       if (coef == 0.0)
         return "0.0";
-      var swap = LinQuadUtils.IsVariablePairOrdered(v1, v2);
-      var var1 = swap ? v1 : v2;
-      var var2 = swap ? v2 : v1;
-      if (LinQuadUtils.IsConstant(swap ? var1 : var2, swap ? var2 : var1))
+      var ordered = LinQuadUtils.IsVariablePairOrdered(v1, v2);
+      var var1 = ordered ? v1 : v2;
+      var var2 = ordered ? v2 : v1;
+      if (LinQuadUtils.IsConstant(ordered ? var1 : var2, ordered ? var2 : var1))
         return InternalUtils.FloatToString(coef);
       if (LinQuadUtils.IsLinear(var1, var2))
       {

@@ -95,7 +95,7 @@ namespace Optimizer.Objects
         /// <summary>
         ///Returns the solution value for a variable. </summary>
         ///<param name='v'> A variable.</param>
-        /// <seealso cref="zz_optimizer_XpressProblem.GetSolution(IEnumerable{Variable})"/>
+        /// <seealso cref="XpressProblem.GetSolution(IEnumerable{Variable})"/>
         public double GetSolution(Variable v)
         {
             return base.GetSolution(v.GetIndexForProb(toplevel ?? this));
@@ -112,7 +112,7 @@ namespace Optimizer.Objects
         /// <summary>
         ///Returns the reduced costs for a variable. </summary>
         ///<param name='v'> A variable.</param>
-        /// <seealso cref="zz_optimizer_XpressProblem.GetRedCosts(IEnumerable{Variable})"/>
+        /// <seealso cref="XpressProblem.GetRedCosts(IEnumerable{Variable})"/>
         public double GetRedCost(Variable v)
         {
             return GetRedCost(v.GetIndexForProb(toplevel ?? this));
@@ -130,7 +130,7 @@ namespace Optimizer.Objects
         /// <summary>
         ///In a callback function, returns the solution value for a variable. </summary>
         ///<param name='v'> A variable.</param>
-        /// <seealso cref="zz_optimizer_XpressProblem.GetCallbackSolution(IEnumerable{Variable})"/>
+        /// <seealso cref="XpressProblem.GetCallbackSolution(IEnumerable{Variable})"/>
         public double GetCallbackSolution(Variable v)
         {
             return base.GetCallbackSolution(v.GetIndexForProb(toplevel ?? this));
@@ -148,7 +148,7 @@ namespace Optimizer.Objects
         /// <summary>
         ///In a callback function, returns the reduced costs for a variable. </summary>
         ///<param name='v'> A variable.</param>
-        /// <seealso cref="zz_optimizer_XpressProblem.GetCallbackRedCosts(IEnumerable{Variable})"/>
+        /// <seealso cref="XpressProblem.GetCallbackRedCosts(IEnumerable{Variable})"/>
         public double GetCallbackRedCost(Variable v)
         {
             return GetCallbackRedCost(v.GetIndexForProb(toplevel ?? this));

@@ -109,17 +109,17 @@ namespace Optimizer.Objects
         internal String GetNameSafe(Namespaces ns, int origIndex)
         {
             // obtain storage size
-            int nameLenDull = 0;
-            int r0 = DLLImports.XPRSgetnamesafe(this.objPtr, (int)ns, origIndex, null, 0, out nameLenDull);
+            int nameLen = 0;
+            int r0 = DLLImports.XPRSgetnamesafe(this.objPtr, (int)ns, origIndex, null, 0, out nameLen);
             if (r0 != 0)
                 throw new XPRSException(String.Format("Failed to get name (error {0})", r0));
             // get name
-            char[] nameChars = new char[nameLenDull];
-            r0 = DLLImports.XPRSgetnamesafe(this.objPtr, (int)ns, origIndex, nameChars, nameLenDull, out nameLenDull);
+            char[] nameChars = new char[nameLen];
+            r0 = DLLImports.XPRSgetnamesafe(this.objPtr, (int)ns, origIndex, nameChars, nameLen, out nameLen);
             if (r0 != 0)
                 throw new XPRSException(String.Format("Failed to get name (error {0})", r0));
             // result
-            return new String(nameChars, 0, nameLenDull-1);
+            return new String(nameChars, 0, nameLen-1);
         }
         
         internal bool IsInUse()
@@ -171,15 +171,15 @@ namespace Optimizer.Objects
             this.variableHandler = new VariableHandler();
             if (problemName != null && !problemName.Equals(""))
             {
-                bool success = true;
+                bool failed = true;
                 try
                 {
                     this.SetProbName(problemName);
-                    success = false;
+                    failed = false;
                 }
                 finally
                 {
-                    if (success)
+                    if (failed)
                         Dispose();
                 }
             }
@@ -361,16 +361,16 @@ namespace Optimizer.Objects
             IntPtr boptr = IntPtr.Zero;
             if (DLLImports.XPRS_bo_create(out boptr, this.objPtr, 1) != 0)
                 throw new XPRSException(this);
-            bool success = true;
+            bool failed = true;
             try
             {
                 BranchObject result = new BranchObject(boptr, this);
-                success = false;
+                failed = false;
                 return result;
             }
             finally
             {
-                if (success)
+                if (failed)
                     DLLImports.XPRS_bo_destroy(boptr);
             }
         }
@@ -389,7 +389,7 @@ namespace Optimizer.Objects
         {
             RowCreator row = ExtractObjective(obj, true);
             ClearObjective();
-            bool success = true;
+            bool failed = true;
             try
             {
                 if (row.colinds.GetLength() > 0)
@@ -401,11 +401,11 @@ namespace Optimizer.Objects
                     FixupQObjForExpression(length, qcoef);
                     ChgMQObj(length, row.qind1.GetData(), row.qind2.GetData(), qcoef);
                 }
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     ClearObjective();
             }
         }
@@ -417,16 +417,16 @@ namespace Optimizer.Objects
         /// <param name="sense">The sense of the objective.</param>
         public void SetObjective(Expression obj, ObjSense sense)
         {
-            bool success = true;
+            bool failed = true;
             try
             {
                 SetObjective(obj);
                 ChgObjSense(sense);
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     ClearObjective();
             }
         }
@@ -493,7 +493,7 @@ namespace Optimizer.Objects
                 origAbsTol = GetObjDblControl(idx, ObjControl.AbsTol);
                 origRelTol = GetObjDblControl(idx, ObjControl.RelTol);
             }
-            bool success = true;
+            bool failed = true;
             if (idx == 0)
             {
                 SetObjective(obj);
@@ -503,11 +503,11 @@ namespace Optimizer.Objects
                     SetObjDblControl(0, ObjControl.Weight, weight);
                     SetObjDblControl(0, ObjControl.AbsTol, abstol);
                     SetObjDblControl(0, ObjControl.RelTol, reltol);
-                    success = false;
+                    failed = false;
                 }
                 finally
                 {
-                    if (success)
+                    if (failed)
                     {
                         linind[0] = -1;
                         for (int i = 1; i < linind.Length; ++i)
@@ -538,11 +538,11 @@ namespace Optimizer.Objects
                     SetObjDblControl(idx, ObjControl.Weight, weight);
                     SetObjDblControl(idx, ObjControl.AbsTol, abstol);
                     SetObjDblControl(idx, ObjControl.RelTol, reltol);
-                    success = false;
+                    failed = false;
                 }
                 finally
                 {
-                    if (success)
+                    if (failed)
                     {
                         if (appending)
                         {
@@ -917,18 +917,18 @@ namespace Optimizer.Objects
         public void AddConstraints<C>(int count1, int count2, Func<int, int, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 for (int i = 0; i < count1; ++i)
                     for (int j = 0; j < count2; ++j)
                         makeConstraint(i, j).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -937,18 +937,18 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, C>(IEnumerable<K1> iterable1, IEnumerable<K2> iterable2, Func<K1, K2, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in iterable1)
                     foreach (K2 j in iterable2)
                         makeConstraint(i, j).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -958,18 +958,18 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, C>(K1[] array1, K2[] array2, Func<K1, K2, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in array1)
                     foreach (K2 j in array2)
                         makeConstraint(i, j).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -978,7 +978,7 @@ namespace Optimizer.Objects
         public void AddConstraints<C>(int count1, int count2, int count3, Func<int, int, int, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 for (int i = 0; i < count1; ++i)
@@ -986,11 +986,11 @@ namespace Optimizer.Objects
                         for (int k = 0; k < count3; ++k)
                             makeConstraint(i, j, k).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -999,7 +999,7 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, K3, C>(IEnumerable<K1> iterable1, IEnumerable<K2> iterable2, IEnumerable<K3> iterable3, Func<K1, K2, K3, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in iterable1)
@@ -1007,11 +1007,11 @@ namespace Optimizer.Objects
                         foreach (K3 k in iterable3)
                             makeConstraint(i, j, k).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -1021,7 +1021,7 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, K3, C>(K1[] array1, K2[] array2, K3[] array3, Func<K1, K2, K3, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in array1)
@@ -1029,11 +1029,11 @@ namespace Optimizer.Objects
                         foreach (K3 k in array3)
                             makeConstraint(i, j, k).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -1042,7 +1042,7 @@ namespace Optimizer.Objects
         public void AddConstraints<C>(int count1, int count2, int count3, int count4, Func<int, int, int, int, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 for (int i = 0; i < count1; ++i)
@@ -1051,11 +1051,11 @@ namespace Optimizer.Objects
                             for (int l = 0; l < count4; ++l)
                                 makeConstraint(i, j, k, l).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -1064,7 +1064,7 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, K3, K4, C>(IEnumerable<K1> iterable1, IEnumerable<K2> iterable2, IEnumerable<K3> iterable3, IEnumerable<K4> iterable4, Func<K1, K2, K3, K4, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in iterable1)
@@ -1073,11 +1073,11 @@ namespace Optimizer.Objects
                             foreach (K4 l in iterable4)
                                 makeConstraint(i, j, k, l).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -1087,7 +1087,7 @@ namespace Optimizer.Objects
         public void AddConstraints<K1, K2, K3, K4, C>(K1[] array1, K2[] array2, K3[] array3, K4[] array4, Func<K1, K2, K3, K4, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 foreach (K1 i in array1)
@@ -1096,11 +1096,11 @@ namespace Optimizer.Objects
                             foreach (K4 l in array4)
                                 makeConstraint(i, j, k, l).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
@@ -1109,7 +1109,7 @@ namespace Optimizer.Objects
         public void AddConstraints<C>(int count1, int count2, int count3, int count4, int count5, Function5<int, int, int, int, int, ConstraintDefinition<C>> makeConstraint) where C : IIndex
         {
             ConstraintCreator creator = MakeConstraintCreator();
-            bool success = true;
+            bool failed = true;
             try
             {
                 for (int i = 0; i < count1; ++i)
@@ -1119,11 +1119,11 @@ namespace Optimizer.Objects
                                 for (int m = 0; m < count5; ++m)
                                     makeConstraint(i, j, k, l, m).Create(creator);
                 creator.Commit();
-                success = false;
+                failed = false;
             }
             finally
             {
-                if (success)
+                if (failed)
                     creator.Undo();
             }
         }
