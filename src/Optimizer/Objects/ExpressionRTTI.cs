@@ -10,7 +10,6 @@ namespace Optimizer.Objects
         QuadExpression = 5,
         Formula = 6,
         Sum = 7,
-        Constant0 = Constant,
         MetaBinary = 8,
         BinaryMin = 9,
         BinaryMax = 10,

@@ -243,7 +243,7 @@ namespace Optimizer.Objects
             RowCreator creator = new NoCommitRowCreator(this, 1, 16, false, false);
             bool modified = AddToRow(1.0, l, creator);
             modified = AddToRow(-1.0, r, creator) || modified;
-            if (l.GetRTTI() != ExpressionRTTI.Constant0 && r.GetRTTI() != ExpressionRTTI.Constant0)
+            if (l.GetRTTI() != ExpressionRTTI.Constant && r.GetRTTI() != ExpressionRTTI.Constant)
                 modified = true;
             if (modified)
                 creator.NormalizeCurrentRow();
@@ -300,7 +300,7 @@ namespace Optimizer.Objects
             RowCreator creator = new NoCommitRowCreator(this, 1, 16, false, false);
             bool modified = AddToRow(1.0, l, creator);
             modified = AddToRow(-1.0, r, creator) || modified;
-            if (l.GetRTTI() != ExpressionRTTI.Constant0 && r.GetRTTI() != ExpressionRTTI.Constant0)
+            if (l.GetRTTI() != ExpressionRTTI.Constant && r.GetRTTI() != ExpressionRTTI.Constant)
                 modified = true;
             if (modified)
                 creator.NormalizeCurrentRow();
@@ -593,7 +593,7 @@ namespace Optimizer.Objects
         internal bool AddToRow(double factor, Expression expr, RowCreator creator)
         {
             ExpressionRTTI rtti = expr.GetRTTI();
-            if (rtti == ExpressionRTTI.Constant0 || rtti == ExpressionRTTI.Formula || rtti == ExpressionRTTI.MetaBinary || rtti == ExpressionRTTI.BinaryMin || rtti == ExpressionRTTI.BinaryMax || rtti == ExpressionRTTI.MetaAbs)
+            if (rtti == ExpressionRTTI.Constant || rtti == ExpressionRTTI.Formula || rtti == ExpressionRTTI.MetaBinary || rtti == ExpressionRTTI.BinaryMin || rtti == ExpressionRTTI.BinaryMax || rtti == ExpressionRTTI.MetaAbs)
                 return expr.Extract(factor, creator);
             int deg = expr.GetMaxDegree();
             switch (deg)
