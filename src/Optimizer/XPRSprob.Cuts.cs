@@ -1492,7 +1492,7 @@ namespace Optimizer
    *  <list type="table">
    *  <item>
    *   <term><c>l</c></term>
-   *   <description>Write as LPT to <c>filename.lp</c>.</description></item>
+   *   <description>Write as LP to <c>filename.lp</c>.</description></item>
    *  <item>
    *   <term><c>m</c></term>
    *   <description>Write as MPS to <c>filename.mps</c>.</description></item>

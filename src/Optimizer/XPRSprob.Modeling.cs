@@ -68,7 +68,7 @@ namespace Optimizer
     ///
     ///  <h4>Implicit restrictions</h4>
     ///
-    ///  Not all problems accept external Mlp solutions and when loaded,
+    ///  Not all problems accept external MIP solutions and when loaded,
     ///  all of its values get overwritten.
     ///  For this reason, this method cannot be called in the following scenarios:
     ///
@@ -111,7 +111,7 @@ namespace Optimizer
     ///
     ///  <h4>Implicit restrictions</h4>
     ///
-    ///  Not all problems accept external Mlp solutions and when loaded,
+    ///  Not all problems accept external MIP solutions and when loaded,
     ///  all of its values get overwritten.
     ///  For this reason, this method cannot be called in the following scenarios:
     ///
