@@ -941,7 +941,6 @@ namespace Optimizer
 				throw new XPRSException("Error " + retCode + " returned by XPRS_pwq_getlasterror");
 			}
 
-			iMsgCode = iMsgCode;
 			_msg = _FmtMsgSB.ToString();
 			_iBytesInInternalString = iReqFmtMsgBufferBytes;
 		}

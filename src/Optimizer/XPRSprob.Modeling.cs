@@ -231,7 +231,7 @@ namespace Optimizer
                                                new double[]{rng},new int[]{0,numElms},colind,colval);
                             } else {
                                 AddRows(1,numElms,new char[]{rowtype},new double[]{rhs},
-                                               new double[]{rng},new int[]{00,0},null,null);
+                                               new double[]{rng},new int[]{0,0},null,null);
                             }
                             errIndxs[0] = index;
                             if (name != null)
@@ -1201,14 +1201,12 @@ namespace Optimizer
         /// </remarks>
         public int AddSet(SetType type, int[] elements, double[] weights, string name)
         {
-                int[] ind = new int[]{-1};
                 if (name == null)
                         AddSets(1, new int[1], new SetType[]{type}, elements, weights, null);
                 else
                         AddSets(1, new int[1], new SetType[]{type}, elements, weights, new string[]{name});
 
-                ind[0] = Sets-1;
-                return ind[0];
+                return Sets-1;
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Optimizer
             Marshal.StructureToPtr(cfArgs, structPtr, false);
             IntPtr cfArgSizesPtr = Marshal.AllocHGlobal(Marshal.SizeOf(cfArgSizes));
             Marshal.StructureToPtr(cfArgSizes, cfArgSizesPtr, false);
-            int code = DLLImports.XPRScf_getarraysizes((int) 752, false, structPtr, cfArgSizesPtr);
+            int code = DLLImports.XPRScf_getarraysizes(752, false, structPtr, cfArgSizesPtr);
             cfArgSizes = (Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_addrows) Marshal.PtrToStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_addrows));
             Marshal.DestroyStructure(structPtr, typeof(Cf_Args_XPRSCallbackFcn_revisemodule_addrows));
             Marshal.DestroyStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_addrows));
@@ -120,7 +120,7 @@ namespace Optimizer
             Marshal.StructureToPtr(cfArgs, structPtr, false);
             IntPtr cfArgSizesPtr = Marshal.AllocHGlobal(Marshal.SizeOf(cfArgSizes));
             Marshal.StructureToPtr(cfArgSizes, cfArgSizesPtr, false);
-            int code = DLLImports.XPRScf_getarraysizes((int) 753, false, structPtr, cfArgSizesPtr);
+            int code = DLLImports.XPRScf_getarraysizes(753, false, structPtr, cfArgSizesPtr);
             cfArgSizes = (Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delcols) Marshal.PtrToStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delcols));
             Marshal.DestroyStructure(structPtr, typeof(Cf_Args_XPRSCallbackFcn_revisemodule_delcols));
             Marshal.DestroyStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delcols));
@@ -202,7 +202,7 @@ namespace Optimizer
             Marshal.StructureToPtr(cfArgs, structPtr, false);
             IntPtr cfArgSizesPtr = Marshal.AllocHGlobal(Marshal.SizeOf(cfArgSizes));
             Marshal.StructureToPtr(cfArgSizes, cfArgSizesPtr, false);
-            int code = DLLImports.XPRScf_getarraysizes((int) 754, false, structPtr, cfArgSizesPtr);
+            int code = DLLImports.XPRScf_getarraysizes(754, false, structPtr, cfArgSizesPtr);
             cfArgSizes = (Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delrows) Marshal.PtrToStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delrows));
             Marshal.DestroyStructure(structPtr, typeof(Cf_Args_XPRSCallbackFcn_revisemodule_delrows));
             Marshal.DestroyStructure(cfArgSizesPtr, typeof(Cf_ArrayArgSizes_XPRSCallbackFcn_revisemodule_delrows));

@@ -418,7 +418,7 @@ namespace Optimizer.Objects
     [SuppressMessage("Microsoft.Design", "CA1000:DoNotDeclareStaticMembersOnGenericTypes")]
     public static QuadExpression Create()
     {
-      return createLists ? (QuadExpression) new QuadTermList() : (QuadExpression) new QuadTermMap();
+      return createLists ? (QuadExpression) new QuadTermList() : new QuadTermMap();
     }
 
     /// <summary>

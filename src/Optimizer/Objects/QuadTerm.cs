@@ -223,7 +223,7 @@ namespace Optimizer.Objects
       if (coef == -1.0)
         return "-" + var1.ToString() + "*" + var2.ToString();
 
-      return InternalUtils.FloatToString(coef) + "*" + var1.ToString() + "" + "*" + var2.ToString();
+      return InternalUtils.FloatToString(coef) + "*" + var1.ToString() + "*" + var2.ToString();
     }
 
     /// <inheritdoc />

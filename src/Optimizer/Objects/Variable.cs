@@ -515,8 +515,7 @@ namespace Optimizer.Objects
     /// <returns>The definition of the PWL.</returns>
     public PWL.Definition PwlOf(Variable input, double[] xval, double[] yval)
     {
-      string name = null;
-      return PwlOf(input, xval, yval, name);
+      return PwlOf(input, xval, yval, null);
     }
 
     /// <summary>Returns a piecewise linear function of <c>this</c> variable that can be used to define a constraint with.</summary>

@@ -1442,7 +1442,7 @@ namespace Optimizer.Objects
                 lRhs = rhs;
                 lStart = start;
                 lCutcoef = cutcoef;
-                int rc = DLLImports.XPRSaddmanagedcuts_witharraysizes(objPtr, lGlobalvalid, lNcuts, lRowtype, lRowtype == null ? 0 : lRowtype.Length, lRhs, lRhs == null ? 0 : lRhs.Length, lStart != null ? lStart : null, lStart == null ? 0 : lStart.Length, lColind != null ? lColind : null, lColind != null ? lColind.Length : 0, lCutcoef, lCutcoef == null ? 0 : lCutcoef.Length);
+                int rc = DLLImports.XPRSaddmanagedcuts_witharraysizes(objPtr, lGlobalvalid, lNcuts, lRowtype, lRowtype == null ? 0 : lRowtype.Length, lRhs, lRhs == null ? 0 : lRhs.Length, lStart, lStart == null ? 0 : lStart.Length, lColind, lColind != null ? lColind.Length : 0, lCutcoef, lCutcoef == null ? 0 : lCutcoef.Length);
                 ConsumeCBException();
                 if (rc != 0)
                 {

@@ -738,7 +738,6 @@ namespace Optimizer.Objects
                         }
                         ++i;
                         colind.Add(ind);
-                        ++i;
                     }
                     if (includeMinMax)
                     {
