@@ -111,9 +111,9 @@ public partial class RowCreator:IPostfixExtractor {
 
 	public virtual void StartExpression() {
 		++this.formulasStarted;
-		if (this.formulasInCurrentRow==0) AddToken(22, 0.0d);
+		if (this.formulasInCurrentRow==0) AddToken(XPRSTokenType.START, 0.0d);
 		if (this.formulasStarted==1) {
-			if (this.formulasInCurrentRow>0) AddToken(24, 1.0d);
+			if (this.formulasInCurrentRow>0) AddToken(XPRSTokenType.DELIMITER, 1.0d);
 			++this.formulasInCurrentRow;
 		}
 	}

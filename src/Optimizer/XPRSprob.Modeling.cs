@@ -662,7 +662,7 @@ namespace Optimizer
 
     public string[] GetRowNames(int first, int last)
     {
-            return GetNames(1, first, last);
+            return GetNames(Namespaces.Row, first, last);
     }
 
     public string GetRowName(int index)
@@ -672,7 +672,7 @@ namespace Optimizer
 
     public string[] GetColumnNames(int first, int last)
     {
-            return GetNames(2, first, last);
+            return GetNames(Namespaces.Column, first, last);
     }
 
     public string GetColumnName(int index)
@@ -682,7 +682,7 @@ namespace Optimizer
 
     public string[] GetSetNames(int first, int last)
     {
-            return GetNames(3, first, last);
+            return GetNames(Namespaces.Set, first, last);
     }
 
     public string GetSetName(int index)
@@ -692,7 +692,7 @@ namespace Optimizer
 
     public string[] GetPWLNames(int first, int last)
     {
-            return GetNames(4, first, last);
+            return GetNames(Namespaces.PwlCons, first, last);
     }
 
     public string GetPWLName(int index)
@@ -702,7 +702,7 @@ namespace Optimizer
 
     public string[] GetGenConsNames(int first, int last)
     {
-            return GetNames(5, first, last);
+            return GetNames(Namespaces.GenCons, first, last);
     }
 
     public string GetGenConsName(int index)

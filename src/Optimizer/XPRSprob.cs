@@ -319,7 +319,7 @@ namespace Optimizer
         [Obsolete("Deprecated since 45.00. Use SetNames() with a type of Optimizer.Namespace.Set instead.")]
         public void AddSetNames(string[] names, int first, int last)
         {
-            AddNames(3, names, first, last);
+            AddNames((int)Namespaces.Set, names, first, last);
         }
 
         /// <summary>

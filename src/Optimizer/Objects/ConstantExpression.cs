@@ -68,7 +68,7 @@ namespace Optimizer.Objects {
         /// <see cref="Optimizer.InfixParser"/>
         public override void Extract(double factor, IPostfixExtractor extractor) {
             extractor.StartExpression();
-            extractor.AddToken(1, factor * Value);
+            extractor.AddToken((int)ExpressionToken.Number, factor * Value);
             extractor.EndExpression();
         }
 

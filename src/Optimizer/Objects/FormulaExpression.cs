@@ -53,7 +53,7 @@ namespace Optimizer.Objects {
       // Trim the token sequence, which eliminates the arg count and the terminator.
       var tokenList = new List<Token>();
       for(int i = 0; i < type.Length; i++) {
-        if(type[i] == 0) break;
+        if(type[i] == (int)ExpressionToken.Terminator) break;
         tokenList.Add(Token.Of(type[i], value[i]));
       }
       // Interpret the token sequence by reverse Polish evaluation.

@@ -68,7 +68,7 @@ namespace Optimizer.Objects {
         public override void Extract(IPostfixExtractor extractor) {
             extractor.StartExpression();
             argument.Extract(1, extractor);
-            extractor.AddToken(31, (int) op);
+            extractor.AddToken((int)ExpressionToken.Operator, (int) op);
             extractor.EndExpression();
         }
 

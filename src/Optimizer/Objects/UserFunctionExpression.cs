@@ -82,20 +82,20 @@ namespace Optimizer.Objects {
         /// <see cref="Optimizer.InfixParser"/>
         public override void Extract(IPostfixExtractor extractor) {
             extractor.StartExpression();
-            extractor.AddToken(22, 0);
+            extractor.AddToken((int)ExpressionToken.Delimiter, 0);
             if (function.IsMultiOutput()) {
-                extractor.AddToken(1, output);
-                extractor.AddToken(24, 2);
+                extractor.AddToken((int)ExpressionToken.Number, output);
+                extractor.AddToken((int)ExpressionToken.SpecialDelimiter, (int)ExpressionTokenSub.extended);
             }
             bool first = false;
             for (int i = arguments.Length - 1; i >= 0; i--) { 
                 if (first) { 
-                    extractor.AddToken(24, 1);
+                    extractor.AddToken((int)ExpressionToken.SpecialDelimiter, (int)ExpressionTokenSub.normal);
                 }
                 arguments[i].Extract(1.0, extractor);
                 first = true;
             }
-            extractor.AddToken(11, function.GetId());
+            extractor.AddToken((int)ExpressionToken.FunctionCall, function.GetId());
             extractor.EndExpression();
         }
 

@@ -432,11 +432,11 @@ namespace Optimizer.Objects
     public override void Extract(double factor, IPostfixExtractor extractor)
     {
       extractor.StartExpression();
-      extractor.AddToken(10, extractor.DereferenceVariable(this));
+      extractor.AddToken((int)ExpressionToken.ColReference, extractor.DereferenceVariable(this));
       if (factor != 1.0)
       {
-        extractor.AddToken(1, factor);
-        extractor.AddToken(31, 3.0);
+        extractor.AddToken((int)ExpressionToken.Number, factor);
+        extractor.AddToken((int)ExpressionToken.Operator, (int)ExpressionTokenSub.multiply);
       }
 
       extractor.EndExpression();

@@ -514,10 +514,10 @@ namespace Optimizer.Objects
                             linind[i] = i-1;
                         DLLImports.XPRSchgobj_witharraysizes(objPtr, linind.Length, linind, linind.Length, lincoef, lincoef.Length);
                         DLLImports.XPRSdelqmatrix(objPtr, -1);
-                        DLLImports.XPRSsetobjintcontrol(objPtr, 0, 20001, origPriority);
-                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, 20002, origWeight);
-                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, 20003, origAbsTol);
-                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, 20004, origRelTol);
+                        DLLImports.XPRSsetobjintcontrol(objPtr, 0, (int)ObjControl.Priority, origPriority);
+                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, (int)ObjControl.Weight, origWeight);
+                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, (int)ObjControl.AbsTol, origAbsTol);
+                        DLLImports.XPRSsetobjdblcontrol(objPtr, 0, (int)ObjControl.RelTol, origRelTol);
                     }
                 }
             }
@@ -552,10 +552,10 @@ namespace Optimizer.Objects
                         else
                         {
                             DLLImports.XPRSchgobjn_witharraysizes(objPtr, idx, linind.Length, linind, linind.Length, lincoef, lincoef.Length);
-                            DLLImports.XPRSsetobjintcontrol(objPtr, idx, 20001, origPriority);
-                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, 20002, origWeight);
-                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, 20003, origAbsTol);
-                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, 20004, origRelTol);
+                            DLLImports.XPRSsetobjintcontrol(objPtr, idx, (int)ObjControl.Priority, origPriority);
+                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, (int)ObjControl.Weight, origWeight);
+                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, (int)ObjControl.AbsTol, origAbsTol);
+                            DLLImports.XPRSsetobjdblcontrol(objPtr, idx, (int)ObjControl.RelTol, origRelTol);
                         }
                     }
                 }
