@@ -134,7 +134,7 @@ namespace Optimizer
         public Cf_ArrayArgSizes_FlatArray r_cb_priority_values;
     }
 
-    #region mim
+    #region Native argument structs
 
     /// <summary>
     /// <c>XPRSiisstatus</c> retrieves the status of the IISs found so far.
